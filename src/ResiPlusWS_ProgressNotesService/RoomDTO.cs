@@ -1,0 +1,195 @@
+namespace ResiPlusWS_ProgressNotesService {
+    using System.Runtime.Serialization;
+    using System;
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="RoomDTO", Namespace="http://schemas.datacontract.org/2004/07/LorreDex.ResiPlus.Services.Servic" +
+        "esDTOs.Residents")]
+    [System.SerializableAttribute()]
+    public partial class RoomDTO : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
+        
+        [System.NonSerializedAttribute()]
+        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private ResiPlusWS_ProgressNotesService.BedDTO[] BedsField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string CodeField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool DischargeField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private ResiPlusWS_ProgressNotesService.TelephoneExtensionDTO[] ExtensionsField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int IdField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private ResiPlusWS_ProgressNotesService.LocationDTO LocationField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private short NumberOfBedsField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private ResiPlusWS_ProgressNotesService.ReservationDTO[] ReservationsField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private ResiPlusWS_ProgressNotesService.ResidentDTO[] ResidentsField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private ResiPlusWS_ProgressNotesService.RoomTypeDTO RoomTypeField;
+        
+        [global::System.ComponentModel.BrowsableAttribute(false)]
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
+            get {
+                return this.extensionDataField;
+            }
+            set {
+                this.extensionDataField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public ResiPlusWS_ProgressNotesService.BedDTO[] Beds {
+            get {
+                return this.BedsField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.BedsField, value) != true)) {
+                    this.BedsField = value;
+                    this.RaisePropertyChanged("Beds");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Code {
+            get {
+                return this.CodeField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.CodeField, value) != true)) {
+                    this.CodeField = value;
+                    this.RaisePropertyChanged("Code");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public bool Discharge {
+            get {
+                return this.DischargeField;
+            }
+            set {
+                if ((this.DischargeField.Equals(value) != true)) {
+                    this.DischargeField = value;
+                    this.RaisePropertyChanged("Discharge");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public ResiPlusWS_ProgressNotesService.TelephoneExtensionDTO[] Extensions {
+            get {
+                return this.ExtensionsField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ExtensionsField, value) != true)) {
+                    this.ExtensionsField = value;
+                    this.RaisePropertyChanged("Extensions");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int Id {
+            get {
+                return this.IdField;
+            }
+            set {
+                if ((this.IdField.Equals(value) != true)) {
+                    this.IdField = value;
+                    this.RaisePropertyChanged("Id");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public ResiPlusWS_ProgressNotesService.LocationDTO Location {
+            get {
+                return this.LocationField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.LocationField, value) != true)) {
+                    this.LocationField = value;
+                    this.RaisePropertyChanged("Location");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public short NumberOfBeds {
+            get {
+                return this.NumberOfBedsField;
+            }
+            set {
+                if ((this.NumberOfBedsField.Equals(value) != true)) {
+                    this.NumberOfBedsField = value;
+                    this.RaisePropertyChanged("NumberOfBeds");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public ResiPlusWS_ProgressNotesService.ReservationDTO[] Reservations {
+            get {
+                return this.ReservationsField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ReservationsField, value) != true)) {
+                    this.ReservationsField = value;
+                    this.RaisePropertyChanged("Reservations");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public ResiPlusWS_ProgressNotesService.ResidentDTO[] Residents {
+            get {
+                return this.ResidentsField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ResidentsField, value) != true)) {
+                    this.ResidentsField = value;
+                    this.RaisePropertyChanged("Residents");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public ResiPlusWS_ProgressNotesService.RoomTypeDTO RoomType {
+            get {
+                return this.RoomTypeField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.RoomTypeField, value) != true)) {
+                    this.RoomTypeField = value;
+                    this.RaisePropertyChanged("RoomType");
+                }
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}
