@@ -19,7 +19,7 @@ using System.Xml.Linq;
 using PAComun.Clases.NewSistemaCodificaciones.MotivosCodificacion;
 using PGNucleo.Clases.Crypt;
 using System.Data.Linq;
-using Servicio_Migracion.Clases.ServicioMigracion;
+using static Servicio_Migracion.Clases.ServicioMigracion;
 
 namespace Servicio_Migracion
 {
@@ -30,7 +30,7 @@ namespace Servicio_Migracion
     /// Todas las clases harán extends de esta clase para tener las funciones
     /// comunes a todos
     /// </summary>
-    public abstract class Migrador : ICreadorFactory
+    public abstract partial class Migrador : ICreadorFactory
     {
         #region Constantes
 

@@ -226,7 +226,7 @@ namespace Servicio_Migracion
             /// </summary>
             protected override void EliminarObjeto(int id)
             {
-                int? idZona = Migrador.BuscarIDHelpnexPorIDMigracion(id);
+                int? idZona = Migrador.BuscarIDQualetoPorIDMigracion(id);
                 if (idZona != null)
                 {
                     PLA_Zona zona = _DC.PLA_Zonas.FirstOrDefault(x => x.ID == idZona.Value);
@@ -243,7 +243,7 @@ namespace Servicio_Migracion
             /// Migration records of beds and rooms left unmarked in this run. Beds are listed
             /// before rooms, so beds are removed before the room that holds them.
             /// </summary>
-            protected override List<int> IDHelpnexAEliminar
+            protected override List<int> IDQualetoAEliminar
             {
                 get
                 {
@@ -435,7 +435,7 @@ namespace Servicio_Migracion
 
             protected override void EliminarObjeto(int id)
             {
-                int? idTerminal = Migrador.BuscarIDHelpnexPorIDMigracion(id);
+                int? idTerminal = Migrador.BuscarIDQualetoPorIDMigracion(id);
                 if (idTerminal != null)
                 {
                     REC_Recurso recursoAEliminar = _DC.REC_Recursos.FirstOrDefault(x => x.ID == idTerminal.Value);
@@ -447,7 +447,7 @@ namespace Servicio_Migracion
                 }
             }
 
-            protected override List<int> IDHelpnexAEliminar
+            protected override List<int> IDQualetoAEliminar
             {
                 get 
                 {
@@ -486,7 +486,7 @@ namespace Servicio_Migracion
                 get { return false; }
             }
 
-            protected override List<int> IDHelpnexAEliminar
+            protected override List<int> IDQualetoAEliminar
             {
                 get 
                 {
@@ -561,7 +561,7 @@ namespace Servicio_Migracion
             /// </summary>
             protected override void EliminarObjeto(int id)
             {
-                int? idP = Migrador.BuscarIDHelpnexPorIDMigracion(id);
+                int? idP = Migrador.BuscarIDQualetoPorIDMigracion(id);
                 if (idP != null)
                 {
                     PAC_Persona persona = _DC.PAC_Personas.FirstOrDefault(x => x.ID == idP.Value);
@@ -599,7 +599,7 @@ namespace Servicio_Migracion
                 get { return false; }
             }
 
-            protected override List<int> IDHelpnexAEliminar
+            protected override List<int> IDQualetoAEliminar
             {
                 get 
                 {
@@ -664,7 +664,7 @@ namespace Servicio_Migracion
 
             protected override void EliminarObjeto(int id)
             {
-                int? idP = Migrador.BuscarIDHelpnexPorIDMigracion(id);
+                int? idP = Migrador.BuscarIDQualetoPorIDMigracion(id);
                 if (idP != null)
                 {
                     PAC_Persona persona = _DC.PAC_Personas.FirstOrDefault(x => x.ID == idP.Value);
@@ -1007,7 +1007,7 @@ namespace Servicio_Migracion
             protected override void Validar()
             {
                 ObjetoMigrableCliente omc = new ObjetoMigrableCliente();
-                int? idCliente = Migrador.BuscarIDHelpnexDesdeIDOrigen(IDResidente, omc.TablaMigracion);
+                int? idCliente = Migrador.BuscarIDQualetoDesdeIDOrigen(IDResidente, omc.TablaMigracion);
                 if (idCliente == null)
                     throw new Exception(String.Format(Properties.Resources.MigradorGesterapia_ElClienteConIDGesterapia0NoHaSidoMigrado, IDResidente));
 

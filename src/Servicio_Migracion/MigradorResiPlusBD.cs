@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using InterfazBD;
 using PAComun.Clases.ServicioMigracion;
 using BD;
-using Migrador;
 using PAComun.Clases.Recursos;
 using PAComun.SistemaAvisos;
 using PAComun.Clases;
@@ -79,7 +78,7 @@ namespace Servicio_Migracion
                 if (String.IsNullOrEmpty(Configuracion.ServidorBD) ||
                     String.IsNullOrEmpty(Configuracion.BaseDatos) ||
                     String.IsNullOrEmpty(Configuracion.UsuarioBD))
-                    throw new Exception(Servicio_Migracion.Properties.Resources.LosParámetrosDeConexiónALaBDDeResiPlusNoSonCorrectos);
+                    throw new Exception(global::Servicio_Migracion.Properties.Resources.LosParámetrosDeConexiónALaBDDeResiPlusNoSonCorrectos);
 
                 Conexion = new SqlConnection(GestionBD.CrearCadenaConexion(Configuracion.ServidorBD,
                     Configuracion.BaseDatos,
@@ -1087,7 +1086,7 @@ namespace Servicio_Migracion
         /// Migra las tareas programadas automáticas de residplus
         /// </summary>
         public new class MigradorTareasAQualetoResiPlusBD
-            : MigradorResiPlusBase.MigradorTareasAQualetoResiPlus
+            : MigradorResiPlusBase.MigradorTareasAHelpnexResiPlus
         {
             #region Propiedades públicas
             /// <summary>

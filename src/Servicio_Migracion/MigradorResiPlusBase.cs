@@ -4,7 +4,6 @@ using System.Data.Linq.SqlClient;
 using System.Linq;
 using System.Text;
 using BD;
-using Migrador;
 using PAComun;
 using PAComun.Clases;
 using PAComun.Clases.Areas.NewSistemaCodificaciones.Eventos;
@@ -17,7 +16,7 @@ namespace Servicio_Migracion
     /// Runs one full sync pass for the ResiPlus source, either by direct database access or through
     /// the web service. Each step fails on its own, logs the error and lets the later steps run.
     /// </summary>
-    public abstract class MigradorResiPlusBase : Migrador.Migrador
+    public abstract class MigradorResiPlusBase : Migrador
     {
         protected abstract bool ConexionEstablecida { get; }
 
@@ -462,7 +461,7 @@ namespace Servicio_Migracion
 
                         #endregion Eliminación de los registros de migración erróneos.
 
-                        EnviarEventoLog(Properties.Resources.Migrador_MigrandoTareasAHelpnex);
+                        EnviarEventoLog(Properties.Resources.Migrador_MigrandoTareasAQualeto);
                         PGLog.LogInfo("Migrando tareas a Helpnex");
                         realizado &= migradorTareasAHelpnex.MigrarObjetos();
 
@@ -662,7 +661,7 @@ namespace Servicio_Migracion
         /// </summary>
         public void EliminarRegistroMigracionErroneos()
         {
-            _DC.MIG_Migracions.DeleteAllOnSubmit(_DC.MIG_Migracions.Where(m => (m.Tabla == ObjetoMigrableTareaHelpnex.NombreTablaMigracion || m.Tabla == ObjetoMigrablePlan.NombreTablaMigracion) && m.IDHelpnex == -1));
+            _DC.MIG_Migracions.DeleteAllOnSubmit(_DC.MIG_Migracions.Where(m => (m.Tabla == ObjetoMigrableTareaQualeto.NombreTablaMigracion || m.Tabla == ObjetoMigrablePlan.NombreTablaMigracion) && m.IDHelpnex == -1));
             _DC.SubmitChanges();
         }
 
@@ -761,7 +760,7 @@ namespace Servicio_Migracion
                     // source room ID. For example, 1200345 becomes "00345", so the parent room is
                     // looked up as 345.
                     int idResiplusCama = int.Parse(idCama.ToString().Substring(2));
-                    int? idPadre = BuscarIDHelpnexDesdeIDOrigen(idResiplusCama, omHabitacion.TablaMigracion);
+                    int? idPadre = BuscarIDQualetoDesdeIDOrigen(idResiplusCama, omHabitacion.TablaMigracion);
 
                     if (!idPadre.HasValue)
                         return idCama;
@@ -886,7 +885,7 @@ namespace Servicio_Migracion
 
                 // A known mapping is marked as migrated so the type survives the deletion pass. An
                 // unknown type is created and mapped on first use.
-                int? id = BuscarIDHelpnexDesdeIDOrigen(idTipoDoc.Value, TablaMigracionTipoDocumento);
+                int? id = BuscarIDQualetoDesdeIDOrigen(idTipoDoc.Value, TablaMigracionTipoDocumento);
                 if (!id.HasValue)
                     id = InsertarTipoDocumentoEnBD(idTipoDoc.Value);
                 else
@@ -971,7 +970,7 @@ namespace Servicio_Migracion
 
                             // A bed that is already migrated is mapped straight to its Helpnex ID.
                             // Otherwise an indefinite bed is resolved inside its room.
-                            int? idMigrado = BuscarIDHelpnexDesdeIDOrigen(asig_CLI.IDPlaza, oc.TablaMigracion);
+                            int? idMigrado = BuscarIDQualetoDesdeIDOrigen(asig_CLI.IDPlaza, oc.TablaMigracion);
                             if (idMigrado.HasValue)
                                 asig_CLI.IDPlaza = idMigrado.Value;
                             else
@@ -979,7 +978,7 @@ namespace Servicio_Migracion
                                 // Zero stands in as the person ID when the client has no migration
                                 // record yet. The person match in the bed search then only hits an
                                 // assignment whose client ID is 0.
-                                int? id = BuscarIDHelpnexDesdeIDOrigen(IDObjetoAMigrar, TablaMigracion);
+                                int? id = BuscarIDQualetoDesdeIDOrigen(IDObjetoAMigrar, TablaMigracion);
                                 if (!id.HasValue)
                                     id = 0;
                                 idMigrado = BuscarCamaIndefinida(asig_CLI.IDPlaza, (int)id);
@@ -1136,7 +1135,7 @@ namespace Servicio_Migracion
                 ObjetoMigrableTipoRelacionContacto objTipoRelacionContacto = new ObjetoMigrableTipoRelacionContacto();
                 // The cast throws if the relation type has no migration record yet. This is why
                 // relation types migrate before contacts in Migrar.
-                IdRelacion = (int)BuscarIDHelpnexDesdeIDOrigen(IdRelacion, objTipoRelacionContacto.TablaMigracion);
+                IdRelacion = (int)BuscarIDQualetoDesdeIDOrigen(IdRelacion, objTipoRelacionContacto.TablaMigracion);
             }
 
             public override int? ExisteEnDestino
@@ -1146,13 +1145,13 @@ namespace Servicio_Migracion
                     // A mapping to a person that no longer exists is removed. The contact is then
                     // matched by full name, compared without regard to case, against the source
                     // Nombre.
-                    var id = BuscarIDHelpnexDesdeIDOrigen(IDObjetoAMigrar, TablaMigracion);
+                    var id = BuscarIDQualetoDesdeIDOrigen(IDObjetoAMigrar, TablaMigracion);
                     if (!id.HasValue)
                         return null;
 
                     if (_DC.PAC_Personas.FirstOrDefault(x => x.ID == id) != null)
                     {
-                        // Marking as migrated keeps this contact out of IDHelpnexAEliminar in the
+                        // Marking as migrated keeps this contact out of IDQualetoAEliminar in the
                         // deletion pass.
                         MarcarComoMigrado(id.Value, TablaMigracion);
                         return id;
@@ -1223,7 +1222,7 @@ namespace Servicio_Migracion
             {
                 // This guarantees a mapping for the situation type before GuardarComoObjetoDestino
                 // casts its lookup to int.
-                var id = BuscarIDHelpnexDesdeIDOrigen(IdTipoSituacionCliente, TablaMigracion);
+                var id = BuscarIDQualetoDesdeIDOrigen(IdTipoSituacionCliente, TablaMigracion);
                 if (!id.HasValue)
                     id = CrearTipoSituacionCliente(IdTipoSituacionCliente);
                 else
@@ -1236,7 +1235,7 @@ namespace Servicio_Migracion
                 ((CLI_TipoMotivoSituacionCliente)ObjetoDestino).ID = (int)IDObjetoAMigrar;
                 ((CLI_TipoMotivoSituacionCliente)ObjetoDestino).Nombre = ((CLI_TipoMotivoSituacionCliente)ObjetoAMigrar).Nombre;
                 // From here on IdTipoSituacionCliente holds the Helpnex ID, not the source ID.
-                IdTipoSituacionCliente = (int)BuscarIDHelpnexDesdeIDOrigen(IdTipoSituacionCliente, TablaMigracion);
+                IdTipoSituacionCliente = (int)BuscarIDQualetoDesdeIDOrigen(IdTipoSituacionCliente, TablaMigracion);
             }
 
             public override int? ExisteEnDestino
@@ -1245,7 +1244,7 @@ namespace Servicio_Migracion
                 {
                     // This reads ObjetoDestino, so GuardarComoObjetoDestino must have run before
                     // this property is used.
-                    var idHN = BuscarIDHelpnexDesdeIDOrigen(((CLI_TipoMotivoSituacionCliente)ObjetoDestino).ID, ObjetoMigrableTipoMotivoSituacionCliente
+                    var idHN = BuscarIDQualetoDesdeIDOrigen(((CLI_TipoMotivoSituacionCliente)ObjetoDestino).ID, ObjetoMigrableTipoMotivoSituacionCliente
                         .TablaMigracionTipoMotivo);
                     if (idHN.HasValue)
                     {
@@ -1337,13 +1336,13 @@ namespace Servicio_Migracion
 
                 ObjetoMigrableCliente omCliente = new ObjetoMigrableCliente();
                 ObjetoMigrableTipoMotivoSituacionClienteResiPlus ommsc = new ObjetoMigrableTipoMotivoSituacionClienteResiPlus();
-                int? idCliente = BuscarIDHelpnexDesdeIDOrigen(objOrigen.IDCliente, omCliente.TablaMigracion);
+                int? idCliente = BuscarIDQualetoDesdeIDOrigen(objOrigen.IDCliente, omCliente.TablaMigracion);
                 // Situation changes need their client migrated first, which is why clients run
                 // before situations in Migrar.
                 if (!idCliente.HasValue)
                     throw new Exception(Properties.Resources.MigradorResiPlus_NoSePuedeMigrarLaSituacionDelClientePorqueElCl_Etc);
 
-                int? idTipoSituacionCliente = BuscarIDHelpnexDesdeIDOrigen(objOrigen.IDTipoSituacionCliente, ommsc.TablaMigracion);
+                int? idTipoSituacionCliente = BuscarIDQualetoDesdeIDOrigen(objOrigen.IDTipoSituacionCliente, ommsc.TablaMigracion);
                 if (!idTipoSituacionCliente.HasValue)
                 {
                     // An unknown situation type is created on the fly so the change is not lost.
@@ -1353,7 +1352,7 @@ namespace Servicio_Migracion
                 int? idTipoMotivoSituacionCliente = null;
                 // -999 from the source means no motive and is stored as null.
                 if (objOrigen.IDTipoMotivoSituacionCliente.HasValue && objOrigen.IDTipoMotivoSituacionCliente != -999)
-                    idTipoMotivoSituacionCliente = BuscarIDHelpnexDesdeIDOrigen(objOrigen.IDTipoMotivoSituacionCliente.Value, ObjetoMigrableTipoMotivoSituacionCliente.TablaMigracionTipoMotivo);
+                    idTipoMotivoSituacionCliente = BuscarIDQualetoDesdeIDOrigen(objOrigen.IDTipoMotivoSituacionCliente.Value, ObjetoMigrableTipoMotivoSituacionCliente.TablaMigracionTipoMotivo);
 
                 objOrigen.IDCliente = idCliente.Value;
                 objOrigen.IDTipoSituacionCliente = idTipoSituacionCliente.Value;
@@ -1375,9 +1374,9 @@ namespace Servicio_Migracion
 
             /// <summary>
             /// These are migration-table row IDs, not Helpnex IDs. EliminarObjeto turns each one
-            /// into a zone through BuscarIDHelpnexPorIDMigracion.
+            /// into a zone through BuscarIDQualetoPorIDMigracion.
             /// </summary>
-            protected override List<int> IDHelpnexAEliminar
+            protected override List<int> IDQualetoAEliminar
             {
                 get
                 {
@@ -1397,7 +1396,7 @@ namespace Servicio_Migracion
 
             protected override void EliminarObjeto(int id)
             {
-                int? idZona = BuscarIDHelpnexPorIDMigracion(id);
+                int? idZona = BuscarIDQualetoPorIDMigracion(id);
                 if (idZona.HasValue)
                 {
                     PLA_Zona zona = _DC.PLA_Zonas.FirstOrDefault(x => x.ID == idZona.Value);
@@ -1420,7 +1419,7 @@ namespace Servicio_Migracion
 
             protected override bool EsMigradorPlanes => false;
 
-            protected override List<int> IDHelpnexAEliminar
+            protected override List<int> IDQualetoAEliminar
             {
                 get
                 {
@@ -1435,7 +1434,7 @@ namespace Servicio_Migracion
 
             protected override void EliminarObjeto(int id)
             {
-                int? idTerminal = BuscarIDHelpnexPorIDMigracion(id);
+                int? idTerminal = BuscarIDQualetoPorIDMigracion(id);
                 if (idTerminal.HasValue)
                 {
                     REC_Recurso rec = _DC.REC_Recursos.FirstOrDefault(x => x.ID == idTerminal.Value);
@@ -1458,7 +1457,7 @@ namespace Servicio_Migracion
 
             protected override bool EliminarClientes => true;
 
-            protected override List<int> IDHelpnexAEliminar
+            protected override List<int> IDQualetoAEliminar
             {
                 get
                 {
@@ -1473,7 +1472,7 @@ namespace Servicio_Migracion
 
             protected override void EliminarObjeto(int id)
             {
-                int? idP = BuscarIDHelpnexPorIDMigracion(id);
+                int? idP = BuscarIDQualetoPorIDMigracion(id);
                 if (idP.HasValue)
                 {
                     PAC_Persona p = _DC.PAC_Personas.FirstOrDefault(x => x.ID == idP);
@@ -1504,7 +1503,7 @@ namespace Servicio_Migracion
             {
             }
 
-            protected override List<int> IDHelpnexAEliminar
+            protected override List<int> IDQualetoAEliminar
             {
                 get
                 {
@@ -1521,7 +1520,7 @@ namespace Servicio_Migracion
 
             protected override bool EsMigradorPlanes => false;
 
-            protected override List<int> IDHelpnexAEliminar
+            protected override List<int> IDQualetoAEliminar
             {
                 get
                 {
@@ -1536,7 +1535,7 @@ namespace Servicio_Migracion
 
             protected override void EliminarObjeto(int id)
             {
-                int? idH = BuscarIDHelpnexPorIDMigracion(id);
+                int? idH = BuscarIDQualetoPorIDMigracion(id);
                 // If there is no mapping, idH is null and no row matches, so nothing happens.
                 CLI_SituacionCliente sitC = _DC.CLI_SituacionClientes.FirstOrDefault(x => x.ID == idH);
                 if (sitC != null)
@@ -1559,7 +1558,7 @@ namespace Servicio_Migracion
 
             protected override void EliminarObjeto(int id)
             {
-                int? idP = BuscarIDHelpnexPorIDMigracion(id);
+                int? idP = BuscarIDQualetoPorIDMigracion(id);
                 if (idP.HasValue)
                 {
                     PAC_Persona p = _DC.PAC_Personas.FirstOrDefault(x => x.ID == idP);
@@ -1571,7 +1570,7 @@ namespace Servicio_Migracion
                 }
             }
 
-            protected override List<int> IDHelpnexAEliminar
+            protected override List<int> IDQualetoAEliminar
             {
                 get
                 {
@@ -1597,7 +1596,7 @@ namespace Servicio_Migracion
             {
             }
 
-            protected override List<int> IDHelpnexAEliminar
+            protected override List<int> IDQualetoAEliminar
             {
                 get
                 {
@@ -1616,7 +1615,7 @@ namespace Servicio_Migracion
 
             protected override void EliminarObjeto(int id)
             {
-                int? idH = BuscarIDHelpnexPorIDMigracion(id);
+                int? idH = BuscarIDQualetoPorIDMigracion(id);
                 PAC_Persona p = _DC.PAC_Personas.FirstOrDefault(x => x.ID == idH);
                 if (p != null)
                 {
@@ -1626,7 +1625,7 @@ namespace Servicio_Migracion
                 }
             }
 
-            protected override List<int> IDHelpnexAEliminar
+            protected override List<int> IDQualetoAEliminar
             {
                 get
                 {
@@ -1652,7 +1651,7 @@ namespace Servicio_Migracion
             {
             }
 
-            protected override List<int> IDHelpnexAEliminar
+            protected override List<int> IDQualetoAEliminar
             {
                 get
                 {
@@ -1672,7 +1671,7 @@ namespace Servicio_Migracion
             {
             }
 
-            protected override List<int> IDHelpnexAEliminar
+            protected override List<int> IDQualetoAEliminar
             {
                 get
                 {
@@ -1693,7 +1692,7 @@ namespace Servicio_Migracion
             {
             }
 
-            protected override List<int> IDHelpnexAEliminar
+            protected override List<int> IDQualetoAEliminar
             {
                 get
                 {
@@ -1714,7 +1713,7 @@ namespace Servicio_Migracion
             {
                 // Plans live on as notices. Removing one means asking the server to finish that
                 // notice.
-                int? idAviso = BuscarIDHelpnexPorIDMigracion(id);
+                int? idAviso = BuscarIDQualetoPorIDMigracion(id);
                 if (idAviso.HasValue)
                 {
                     PAComun.SistemaAvisos.SAEvento_FinalizarAviso ev = new PAComun.SistemaAvisos.SAEvento_FinalizarAviso();
@@ -1723,7 +1722,7 @@ namespace Servicio_Migracion
                 }
             }
 
-            protected override List<int> IDHelpnexAEliminar
+            protected override List<int> IDQualetoAEliminar
             {
                 get
                 {
@@ -1749,7 +1748,7 @@ namespace Servicio_Migracion
             {
             }
 
-            protected override List<int> IDHelpnexAEliminar
+            protected override List<int> IDQualetoAEliminar
             {
                 get
                 {
@@ -1769,7 +1768,7 @@ namespace Servicio_Migracion
             {
             }
 
-            protected override List<int> IDHelpnexAEliminar
+            protected override List<int> IDQualetoAEliminar
             {
                 get
                 {
@@ -1789,7 +1788,7 @@ namespace Servicio_Migracion
             {
             }
 
-            protected override List<int> IDHelpnexAEliminar
+            protected override List<int> IDQualetoAEliminar
             {
                 get
                 {

@@ -1,4 +1,3 @@
-using Migrador;
 using PAComun;
 using PAComun.Clases.CifradoCadenas;
 using PAComun.Clases.NewSistemaCodificaciones.MotivosCodificacion;

@@ -11,7 +11,7 @@ using PAComun.Comunicacion;
 using PAComun.CultureInfoHelper;
 using PAComun.Utiles;
 using PGNucleo;
-using Servicio_Migracion.Clases.ServicioMigracion;
+using static Servicio_Migracion.Clases.ServicioMigracion;
 using ResiPlusWS_TrabajadorService = Servicio_Migracion.ResiPlusWS_TrabajadorService;
 using ResiPlusWS_FacturacionService = Servicio_Migracion.ResiPlusWS_FacturacionService;
 using ResiPlusWS_R_DirEnvioContactoService = Servicio_Migracion.ResiPlusWS_R_DirEnvioContactoService;
@@ -47,7 +47,7 @@ namespace Servicio_Migracion
                         ObjetoMigrableTipoMotivosAccion objMigTipoMotivoAccion = new ObjetoMigrableTipoMotivosAccion();
                         ObjetoMigrableTrabajador objMigTrabajador = new ObjetoMigrableTrabajador();
                         ObjetoMigrableTarea objMigTarea = new ObjetoMigrableTarea();
-                        ObjetoMigrableTareaHelpnex objMigTareaHelpnex = new ObjetoMigrableTareaHelpnex();
+                        ObjetoMigrableTareaQualeto objMigTareaHelpnex = new ObjetoMigrableTareaQualeto();
                         ObjetoMigrablePlan objMigPlan = new ObjetoMigrablePlan();
                         PGLog.LogInfo("Iniciando lectura de info para el MigradorTareasResiplus");
                         // Kept as full rows, not just IDs, because the Objeto column is later
@@ -307,13 +307,13 @@ namespace Servicio_Migracion
                                             // For a worker who was not migrated the name may be
                                             // null (FirstOrDefault); for a migrated one First
                                             // throws if the person row is missing.
-                                            objMigracion.NombreTrabajadorHelpnex = (idRealizador < 0) ? personasBD.FirstOrDefault((t) => t.ID == (idRealizador * -1))?.NombreCompleto : personasBD.First((t) => t.ID == idRealizador).NombreCompleto;
+                                            objMigracion.NombreTrabajadorQualeto = (idRealizador < 0) ? personasBD.FirstOrDefault((t) => t.ID == (idRealizador * -1))?.NombreCompleto : personasBD.First((t) => t.ID == idRealizador).NombreCompleto;
                                             // Si el trabajador que ha hecho la tarea no se ha migrado desde R+, se envía su nombre en los comentarios
                                             if (idRealizador < 0)
                                             {
                                                 // The name goes into the comment because the remote
                                                 // user is only the -999 placeholder.
-                                                observacionRDTO.Comments += String.Format(" [Tarea atendida por un trabajador que no existe en R+ ({0})]", objMigracion.NombreTrabajadorHelpnex);
+                                                observacionRDTO.Comments += String.Format(" [Tarea atendida por un trabajador que no existe en R+ ({0})]", objMigracion.NombreTrabajadorQualeto);
                                             }
                                         }
                                         catch (Exception e)

@@ -1,6 +1,5 @@
 using BD;
 using Estructuras;
-using Migrador;
 using PAComun.Clases;
 using PAComun.Clases.NewSistemaCodificaciones;
 using PAComun.Clases.NewSistemaCodificaciones.MotivosCodificacion;
@@ -10,7 +9,7 @@ using DallaLor;
 using ResiPlusWS_ProgressNotesService;
 using ResiPlusWS_RoomsService;
 using FendaVo;
-using Servicio_Migracion.Properties;
+using global::Servicio_Migracion.Properties;
 using System;
 using System.Collections.Generic;
 using System.Data;

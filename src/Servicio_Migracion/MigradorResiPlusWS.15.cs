@@ -9,7 +9,7 @@ using PGNucleo;
 using ComponentFactory.Krypton.Toolkit;
 using Servicio_Migracion.Clases.RestApi.RestApiQualeto;
 using Servicio_Migracion.Clases.Servicio_Migracion;
-using Servicio_Migracion.Clases.ServicioMigracion;
+using static Servicio_Migracion.Clases.ServicioMigracion;
 using Servicio_Migracion.Clases.ServiciosWebComunes;
 using PAComun.Clases.NewSistemaCodificaciones.Implementacion;
 using System.Security.Cryptography;

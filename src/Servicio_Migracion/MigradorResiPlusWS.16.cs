@@ -1,9 +1,8 @@
 using BD;
-using Migrador;
 using PAComun;
 using DallaLor;
 using FendaVo;
-using Servicio_Migracion.Clases.ServicioMigracion;
+using static Servicio_Migracion.Clases.ServicioMigracion;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -17,7 +16,7 @@ namespace Servicio_Migracion
 {
     public partial class MigradorResiPlusWS : MigradorResiPlusBase
     {
-        public partial class MigradorAlarmasResiPlusWS : Servicio_Migracion.MigradorResiPlusBase.MigradorAlarmasResiPlus
+        public partial class MigradorAlarmasResiPlusWS : global::Servicio_Migracion.MigradorResiPlusBase.MigradorAlarmasResiPlus
         {
 
             /// <summary>

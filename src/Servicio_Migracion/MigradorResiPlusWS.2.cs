@@ -27,12 +27,6 @@ namespace Servicio_Migracion
 {
     public partial class MigradorResiPlusWS : MigradorResiPlusBase
     {
-        private static Guid _SessionGuid = Guid.Empty;
-        private static int _UserId = 0;
-        internal static ResiPlusWS_LogInService.DatabaseDTO[] _Databases = null;
-        private static string _DatabaseToConnect = null;
-        private static int _DatabaseIdToConnect = 0;
-        internal static bool _Autenticated = false;
         private static List<TrabajadorUsuarioResiplus> _ListaTrabajadores = new List<TrabajadorUsuarioResiplus>();
         private static List<TrabajadorUsuarioResiplus> _ListaTrabajadoresActivos = new List<TrabajadorUsuarioResiplus>();
         private static List<GalneBex.CareTasksTaskDTO> _ListaTareasPlanificadasResiPlus = new List<GalneBex.CareTasksTaskDTO>();

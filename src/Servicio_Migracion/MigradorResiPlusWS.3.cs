@@ -1,5 +1,4 @@
 using BD;
-using Migrador;
 using PAComun.Clases.Recursos;
 using PACServer_Clases.Location;
 using ResiPlusWS_AddressesService;

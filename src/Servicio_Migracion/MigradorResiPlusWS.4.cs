@@ -1,5 +1,4 @@
 using BD;
-using Migrador;
 using PAComun;
 using PGNucleo;
 using ZenriZa;

@@ -9,7 +9,6 @@ using System.Xml;
 
 using BD;
 using Helpnex;
-using Migrador;
 using System.Globalization;
 using PGNucleo;
 
@@ -380,7 +379,7 @@ namespace Servicio_Migracion
                                                             BD.SBA_Aviso tareaCuidadosHelpnex = Migrador.CrearTarea(tareaCuidadosManual.Id, false, tareaCuidadosManual.DateTimeEntered, (int)Helpnex.Base.EstadoTarea.Comunicada,
                                                                 idTrabajador: (int)Helpnex.Base.Trabajador.Enfermera, idCliente: tareaCuidadosManual.ResidentId,
                                                                 Texto: tareaCuidadosManual.Description, Comentarios: tareaCuidadosManual.Comments);
-                                                            ObjetoMigrableTareaHelpnex omTareaAHelpnex = new ObjetoMigrableTareaHelpnex();
+                                                            ObjetoMigrableTareaQualeto omTareaAHelpnex = new ObjetoMigrableTareaQualeto();
                                                             //Trabajador principal de la tarea
                                                             omTareaAHelpnex.IDUsuario = tareaCuidadosManual.UserWhoShouldPerformTask?.Id;
                                                             //Trabajadores realizadores de la tarea

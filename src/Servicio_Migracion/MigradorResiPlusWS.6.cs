@@ -1,4 +1,3 @@
-using Migrador;
 using PAComun.Clases.Areas.SistemaAvisos.Clases.SAProgramacionAviso;
 using PGNucleo;
 using Servicio_Migracion.GalneBex;

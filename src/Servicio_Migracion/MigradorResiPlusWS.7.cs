@@ -1,4 +1,3 @@
-using Migrador;
 using PAComun.Clases.NewSistemaCodificaciones.MotivosCodificacion;
 using Servicio_Migracion.GalneBex;
 using System;
@@ -38,7 +37,7 @@ namespace Servicio_Migracion
 
                             var trabajadorTemporal = new ObjetoMigrableTrabajador();
                             var residenteTemporal = new ObjetoMigrableCliente();
-                            var tareaHelpnexTemporal = new ObjetoMigrableTareaHelpnex();
+                            var tareaHelpnexTemporal = new ObjetoMigrableTareaQualeto();
                             var planTemporal = new ObjetoMigrablePlan();
                             var tipoMotivoAccionTemporal = new ObjetoMigrableTipoMotivosAccion();
 
@@ -100,7 +99,7 @@ namespace Servicio_Migracion
                                 IDTipoRealizador = ar.IDTipoRealizador,
                                 SBA_DisparoAviso = ar.SBA_DisparoAviso,
                                 IDRealizadorPorDefecto = -999,
-                                IDRealizadorHelpnex = ar.IDRealizador,
+                                IDRealizadorQualeto = ar.IDRealizador,
                                 IDRealizador = trabajadoresMigrados.Any(x => x.IDHelpnex == ar.IDRealizador) ? ObtenerIDUsuarioResiplus(int.Parse(trabajadoresMigrados.First(x => x.IDHelpnex == ar.IDRealizador).Objeto)) : (int?)null,
                                 EsUsuarioResiPlus = trabajadoresMigrados.Any(x => x.IDHelpnex == ar.IDRealizador) ? ObtenerIDUsuarioResiplus(int.Parse(trabajadoresMigrados.First(x => x.IDHelpnex == ar.IDRealizador).Objeto)).HasValue : false,
                                 NombreRealizador = realizadores.Any(x => x.ID == ar.IDRealizador) ? realizadores.First(p => p.ID == ar.IDRealizador).NombreCompleto : "",
@@ -176,7 +175,7 @@ namespace Servicio_Migracion
                                                     Observaciones = tareaGuardada.Observaciones,
                                                     IDTipoRealizador = tareaGuardada.IDTipoRealizador,
                                                     IDRealizador = tareaGuardada.IDRealizador ?? tareaGuardada.IDRealizadorPorDefecto,
-                                                    IDRealizadorHelpnex = tareaGuardada.IDRealizadorHelpnex,
+                                                    IDRealizadorQualeto = tareaGuardada.IDRealizadorQualeto,
                                                     NombreRealizador = tareaGuardada.NombreRealizador,
                                                     EsUsuarioResiPlus = tareaGuardada.IDRealizador != null && (tareaGuardada.IDRealizador == -999 || tareaGuardada.EsUsuarioResiPlus),
                                                     FechaRealizacion = tareaGuardada.FechaRealizacion,
@@ -218,7 +217,7 @@ namespace Servicio_Migracion
                                                     Observaciones = tareaGuardada.Observaciones,
                                                     IDTipoRealizador = tareaGuardada.IDTipoRealizador,
                                                     IDRealizador = tareaGuardada.IDRealizador ?? tareaGuardada.IDRealizadorPorDefecto,
-                                                    IDRealizadorHelpnex = tareaGuardada.IDRealizadorHelpnex,
+                                                    IDRealizadorQualeto = tareaGuardada.IDRealizadorQualeto,
                                                     NombreRealizador = tareaGuardada.NombreRealizador,
                                                     EsUsuarioResiPlus = tareaGuardada.IDRealizador != null && tareaGuardada.EsUsuarioResiPlus,
                                                     FechaRealizacion = tareaGuardada.FechaRealizacion,

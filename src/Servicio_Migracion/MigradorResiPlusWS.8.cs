@@ -2,7 +2,6 @@ using System;
 using System.Xml.XPath;
 using System.Linq;
 using System.Linq.Expressions;
-using Migrador;
 using System.Collections.Generic;
 using System.ServiceModel;
 using System.Globalization;

@@ -5,7 +5,7 @@ using PAComun.SistemaAvisos;
 using PGNucleo;
 using ResiPlusWS_LogInService;
 using DallaLor;
-using Servicio_Migracion.Properties;
+using global::Servicio_Migracion.Properties;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -21,7 +21,7 @@ namespace Servicio_Migracion
     /// <summary>
     /// Implementa el código necesario para comunicarse con ResiPlus a través de webservices para importar y exportar datos
     /// </summary>
-    public class MigradorResiPlusWS : MigradorResiPlusBase
+    public partial class MigradorResiPlusWS : MigradorResiPlusBase
     {
         private const string _Language = "es-ES";
         private const int _Extension = 0;

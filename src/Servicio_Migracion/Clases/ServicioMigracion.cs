@@ -28,7 +28,7 @@ namespace Servicio_Migracion.Clases
     using System.Net;
     using ServiceModel = System.ServiceModel;
     using ServiceModelChannels = System.ServiceModel.Channels;
-    using Servicio_Migracion.Properties;
+    using global::Servicio_Migracion.Properties;
 
     public class ServicioMigracion
 	{

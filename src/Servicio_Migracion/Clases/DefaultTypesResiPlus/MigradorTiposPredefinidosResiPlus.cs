@@ -5,7 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
-using static Servicio_Migracion.Clases.Migrador;
+using static Servicio_Migracion.Migrador;
 
 namespace Servicio_Migracion.Clases.DefaultTypesResiPlus
 {
