@@ -7,7 +7,6 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using PAComun.Clases.Recursos;
 using PAComun.Clases.Areas.SistemaAvisos.Clases.SAProgramacionAviso;
-using PAComun.Clases.Areas.SistemaAvisos.Clases.SATareasProgramadas;
 using PAComun.SistemaAvisos;
 using BD;
 using PAComun;
@@ -38,6 +37,17 @@ namespace Servicio_Migracion
         /// Código del mensaje unificado del alarma en el catálogo de programación de resiplus
         /// </summary>
         public const string CODIGO_UNIFICADO_ALARMAS = "ALARM_HN";
+
+        /// <summary>
+        /// Tipos de realizador de una acción (SBA_AccionRealizada.IDTipoRealizador)
+        /// </summary>
+        public enum enumTipoRealizador
+        {
+            /// <summary>
+            /// Codificada por el sistema para todos los cuidadores (tarea de grupo caducada)
+            /// </summary>
+            CuidadoresTODOS = 7
+        }
 
         #endregion
 

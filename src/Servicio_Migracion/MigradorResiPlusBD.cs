@@ -9,10 +9,7 @@ using PAComun.Clases.ServicioMigracion;
 using BD;
 using PAComun.Clases.Recursos;
 using PAComun.SistemaAvisos;
-using PAComun.Clases;
 using PAComun.ConfiguracionRecursosXML.Terminal;
-using PAComun.ConfiguracionRecursosXML.Camas;
-using PAComun.ConfiguracionRecursosXML.Habitaciones;
 
 
 namespace Servicio_Migracion
@@ -29,7 +26,7 @@ namespace Servicio_Migracion
         {
             get
             {
-                return TipoMigracion.ResiPlusPorBD;
+                return TipoMigracion.ResiPlusBD;
             }
         }
         #endregion

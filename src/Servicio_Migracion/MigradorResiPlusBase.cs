@@ -5,8 +5,6 @@ using System.Linq;
 using System.Text;
 using BD;
 using PAComun;
-using PAComun.Clases;
-using PAComun.Clases.Areas.NewSistemaCodificaciones.Eventos;
 using PGNucleo;
 using Servicio_Migracion.Clases.DefaultTypesResiPlus;
 
@@ -51,7 +49,7 @@ namespace Servicio_Migracion
             MigradorTareasGuardadasResiPlus migradorTareasGuardadas = null;
             MigradorAlarmasResiPlus migradorAlarmas = null;
 
-            if (GetTipoMigrador == PAComun.Clases.ServicioMigracion.TipoMigracion.ReciPlusBD)
+            if (GetTipoMigrador == PAComun.Clases.ServicioMigracion.TipoMigracion.ResiPlusBD)
             {
                 migradorHabitaciones = new MigradorResiPlusBD.MigradorHabitacionesResiPlusBD();
                 migradorExtensiones = new MigradorResiPlusBD.MigradorExtensionesResiPlusBD();
@@ -402,7 +400,7 @@ namespace Servicio_Migracion
             #region PASO 4: Migración de las tareas y planes del módulo del Trabajador de ResiPlus a Helpnex
 
             //Si el tipo de migracion es la tercera, exportamos las tareas
-            if (Configuracion.Tipo == PAComun.Clases.ServicioMigracion.TipoMigracion.HelpnexResiplus)
+            if (Configuracion.Tipo == PAComun.Clases.ServicioMigracion.TipoMigracion.ResiPlusWS)
             {
                 if (Configuracion.ExportarTareas || Configuracion.ImportarTareas || Configuracion.ExportarAlarmas)
                 {
@@ -661,7 +659,7 @@ namespace Servicio_Migracion
         /// </summary>
         public void EliminarRegistroMigracionErroneos()
         {
-            _DC.MIG_Migracions.DeleteAllOnSubmit(_DC.MIG_Migracions.Where(m => (m.Tabla == ObjetoMigrableTareaQualeto.NombreTablaMigracion || m.Tabla == ObjetoMigrablePlan.NombreTablaMigracion) && m.IDHelpnex == -1));
+            _DC.MIG_Migracions.DeleteAllOnSubmit(_DC.MIG_Migracions.Where(m => (m.Tabla == ObjetoMigrableTareaQualeto.NombreTablaMigracion || m.Tabla == ObjetoMigrablePlan.NombreTablaMigracion) && m.IDQualeto == -1));
             _DC.SubmitChanges();
         }
 
@@ -733,7 +731,7 @@ namespace Servicio_Migracion
                 int? resiPlusId;
                 try
                 {
-                    resiPlusId = int.Parse(_DC.MIG_Migracions.FirstOrDefault(x => x.IDHelpnex == idCama && x.Tabla == oc.TablaMigracion)?.Objeto);
+                    resiPlusId = int.Parse(_DC.MIG_Migracions.FirstOrDefault(x => x.IDQualeto == idCama && x.Tabla == oc.TablaMigracion)?.Objeto);
                     // A source bed ID above 100000 marks an indefinite bed. If there is no
                     // migration record, Objeto is null and int.Parse throws, so the catch below
                     // returns false.
@@ -1292,7 +1290,7 @@ namespace Servicio_Migracion
                     // A changed name means the mapping is stale. The link and the record are
                     // removed, and the motive itself is deleted only when this was its last
                     // mapping row.
-                    int iCount = _DC.MIG_Migracions.Count(x => x.IDHelpnex == id && x.Tabla == ObjetoMigrableTipoMotivoSituacionCliente.TablaMigracionTipoMotivo);
+                    int iCount = _DC.MIG_Migracions.Count(x => x.IDQualeto == id && x.Tabla == ObjetoMigrableTipoMotivoSituacionCliente.TablaMigracionTipoMotivo);
                     if (iCount > 0)
                     {
                         CLI_Motivo_SituacionCliente msc = _DC.CLI_Motivo_SituacionClientes.FirstOrDefault(x => x.IDTipoMotivoSituacionCliente == id && x.IDTipoSituacionCliente == IdTipoSituacionCliente);

@@ -1,5 +1,4 @@
 using PAComun;
-using PAComun.Clases.CifradoCadenas;
 using PAComun.Clases.NewSistemaCodificaciones.MotivosCodificacion;
 using PGNucleo;
 using ResiPlusWS_ActionIncidenceService;
@@ -103,7 +102,7 @@ namespace Servicio_Migracion
                                     }
                                     catch (Exception exc)
                                     {
-                                        LogErrorLlamadaWS("GetCustomObservationTypes", exc);
+                                        LogErrorLlamadaWS("GetCustomObservationTypes", exc, null);
                                         throw;
                                     }
                                     foreach (CustomObservationTypeDTO customObservationType in customObservationTypes)

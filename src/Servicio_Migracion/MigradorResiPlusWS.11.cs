@@ -4,12 +4,7 @@ using System.Linq;
 using BD;
 using BD.Interfaz;
 using PAComun;
-using PAComun.Auxiliares;
-using PAComun.Clases;
 using PAComun.Clases.NewSistemaCodificaciones.MotivosCodificacion;
-using PAComun.Comunicacion;
-using PAComun.CultureInfoHelper;
-using PAComun.Utiles;
 using PGNucleo;
 using static Servicio_Migracion.Clases.ServicioMigracion;
 using ResiPlusWS_TrabajadorService = Servicio_Migracion.ResiPlusWS_TrabajadorService;
@@ -56,14 +51,14 @@ namespace Servicio_Migracion
                                                                   where m.Tabla == objMigCliente.TablaMigracion
                                                                   select m).ToList<MIG_Migracion>();
                         PGLog.LogInfo("MigradorTareasResiplus: residentesMigrados leidos");
-                        HashSet<int> IDResidentesMigrados = new HashSet<int>(residentesMigrados.Select(m => m.IDHelpnex));
+                        HashSet<int> IDResidentesMigrados = new HashSet<int>(residentesMigrados.Select(m => m.IDQualeto));
                         PGLog.LogInfo("MigradorTareasResiplus: IDResidentesMigrados leidos");
                         Descansa();
                         // Same table filter as motivosMigrados below; this set is built but the
                         // loop looks reasons up through motivosMigrados.
                         HashSet<int> tiposMotivosAccionMigrados = new HashSet<int>(from m in Migrador._DC.MIG_Migracions
                                                                                    where m.Tabla == objMigTipoMotivoAccion.TablaMigracion
-                                                                                   select m.IDHelpnex);
+                                                                                   select m.IDQualeto);
                         PGLog.LogInfo("MigradorTareasResiplus: tiposMotivosAccionMigrados leidos");
                         Descansa();
                         // Full rows are kept so that the worker's Objeto can later be turned into
@@ -74,7 +69,7 @@ namespace Servicio_Migracion
                         PGLog.LogInfo("MigradorTareasResiplus: trabjajadoresMigrados leidos");
                         // Stored as strings, so lookups must use IDRealizador.ToString(); a null
                         // IDRealizador gives an empty string and is never found.
-                        HashSet<string> idTrabajadoresMigrados = new HashSet<string>(trabjajadoresMigrados.Select(m => m.IDHelpnex.ToString()));
+                        HashSet<string> idTrabajadoresMigrados = new HashSet<string>(trabjajadoresMigrados.Select(m => m.IDQualeto.ToString()));
                         PGLog.LogInfo("MigradorTareasResiplus: idTrabajadoresMigrados leidos");
                         Descansa();
                         List<MIG_Migracion> motivosMigrados = (from mig in Migrador._DC.MIG_Migracions
@@ -95,7 +90,7 @@ namespace Servicio_Migracion
                         // once.
                         HashSet<string> tareasExportadasExcluidas = new HashSet<string>(from m in Migrador._DC.MIG_Migracions
                                                                                         where m.Tabla == objMigTarea.TablaMigracion
-                                                                                        select m.IDHelpnex.ToString());
+                                                                                        select m.IDQualeto.ToString());
                         PGLog.LogInfo("MigradorTareasResiplus: tareasExportadasExcluidas leidos");
                         Descansa();
                         // Only ID and name are loaded, to give worker names and resident names for
@@ -111,10 +106,10 @@ namespace Servicio_Migracion
                         // keeps only today's alerts.
                         DateTime fechaMinima = DateTime.Today.AddDays(-1 * Configuracion.DiasExportarTareas);
                         List<SBA_AccionRealizada> tareas = (from t in Migrador._DC.SBA_AccionRealizadas
-                                                            where t.SBA_DisparoAviso.SBA_Aviso.IDTipoAviso == (int)AvisoTipoAviso.Tarea && t.SBA_DisparoAviso.Fecha >= fechaMinima
+                                                            where t.SBA_DisparoAviso.SBA_Aviso.IDTipoAviso == (int)PAComun.SistemaAvisos.SATipoAviso.Tarea && t.SBA_DisparoAviso.Fecha >= fechaMinima
                                                             select t).ToList<SBA_AccionRealizada>();
                         PGLog.LogInfo("MigradorTareasResiplus: tareas leidas");
-                        HashSet<int> idTareasSincronizadasExcluidas = new HashSet<int>(tareasSincronizadasExcluidas.Select(x => x.IDHelpnex));
+                        HashSet<int> idTareasSincronizadasExcluidas = new HashSet<int>(tareasSincronizadasExcluidas.Select(x => x.IDQualeto));
                         // Dereferences SBA_DisparoAviso for every task, so a task without a
                         // trigger throws here and fails the whole read; the null-trigger branch
                         // further down is reached only if this line does not touch it.
@@ -148,7 +143,7 @@ namespace Servicio_Migracion
                                 // migration table and present in SBA_TipoMotivoAccion; in that
                                 // case its ID equals IDMotivoAccion, and it later also serves as
                                 // the "reason came from R+" flag.
-                                var tmp = (accionRealizada.IDMotivoAccion != null && motivosMigrados.Any((MIG_Migracion mig) => mig.IDHelpnex == accionRealizada.IDMotivoAccion)) ? motivosBD.FirstOrDefault((tma) => tma.ID == accionRealizada.IDMotivoAccion.Value) : null;
+                                var tmp = (accionRealizada.IDMotivoAccion != null && motivosMigrados.Any((MIG_Migracion mig) => mig.IDQualeto == accionRealizada.IDMotivoAccion)) ? motivosBD.FirstOrDefault((tma) => tma.ID == accionRealizada.IDMotivoAccion.Value) : null;
                                 if (tmp != null)
                                 {
                                     idMotivoAccionResiplus = tmp.ID;
@@ -156,7 +151,7 @@ namespace Servicio_Migracion
                                 }
                                 Descansa();
                                 // 2.- Referencia y Realizador
-                                if (accionRealizada.SBA_DisparoAviso != null && accionRealizada.IDTipoRealizador != (int)TipoRealizador.Sistema)
+                                if (accionRealizada.SBA_DisparoAviso != null && accionRealizada.IDTipoRealizador != (int)Migrador.enumTipoRealizador.CuidadoresTODOS)
                                 {
                                     int? idReferencia = 0;
                                     int? idRealizador = 0;
@@ -164,7 +159,7 @@ namespace Servicio_Migracion
                                     // Only alerts whose reference type is
                                     // TiposReferencia.Trabajador go on; any other reference type
                                     // is treated as "not done on a resident" in the else branch.
-                                    if (accionRealizada.SBA_DisparoAviso.SBA_Aviso.IDTipoReferencia != null && accionRealizada.SBA_DisparoAviso.SBA_Aviso.IDTipoReferencia == (int)TiposReferencia.Trabajador)
+                                    if (accionRealizada.SBA_DisparoAviso.SBA_Aviso.IDTipoReferencia != null && accionRealizada.SBA_DisparoAviso.SBA_Aviso.IDTipoReferencia == (int)PAComun.SistemaAvisos.SATipoActor.Trabajador)
                                     {
                                         // Si la tarea referencia a un residente/cliente se obtiene el IDReferencia
                                         // desde SBA_Aviso (que es el que guarda la referencia al residente/cliente).
@@ -250,7 +245,7 @@ namespace Servicio_Migracion
                                             // Objeto holds the resident's ID in the remote service
                                             // as text; a missing row or a non-numeric value
                                             // throws, and the outer per-task catch logs it.
-                                            observacionRDTO.ResidentId = Int32.Parse((residentesMigrados.First((MIG_Migracion mig) => mig.IDHelpnex == idReferencia)).Objeto);
+                                            observacionRDTO.ResidentId = Int32.Parse((residentesMigrados.First((MIG_Migracion mig) => mig.IDQualeto == idReferencia)).Objeto);
                                         }
                                         catch (Exception e)
                                         {
@@ -262,7 +257,7 @@ namespace Servicio_Migracion
                                             if (tmp != null)
                                             {
                                                 // 3.2.1.a.- Si el tipo de motivo ha sido importado de Resiplus, recuperamos su Id y lo asignamos
-                                                string objetoMigracionMotivo = motivosMigrados.FirstOrDefault((MIG_Migracion mig) => mig.IDHelpnex == idMotivoAccionResiplus)?.Objeto;
+                                                string objetoMigracionMotivo = motivosMigrados.FirstOrDefault((MIG_Migracion mig) => mig.IDQualeto == idMotivoAccionResiplus)?.Objeto;
                                                 // Loads the coding reason with the usage context of
                                                 // this trigger; it is passed on as
                                                 // MotivoCodificacion with the export record.
@@ -292,7 +287,7 @@ namespace Servicio_Migracion
                                             else
                                             {
                                                 // 3.3.1.b.- EL realizador está migrado desde R+ -> Obtengo el 'Objeto de Migración' (almacenado por la Aplicación) que es el Id de Usuario en R+ y se lo asigno también en la tarea a migrar
-                                                observacionRDTO.User = new DallaLor.UserDTO { Id = (int)ObtenerIDUsuarioResiplus(Int32.Parse((trabjajadoresMigrados.First((MIG_Migracion mig) => mig.IDHelpnex == idRealizador)).Objeto)) };
+                                                observacionRDTO.User = new DallaLor.UserDTO { Id = (int)ObtenerIDUsuarioResiplus(Int32.Parse((trabjajadoresMigrados.First((MIG_Migracion mig) => mig.IDQualeto == idRealizador)).Objeto)) };
                                             }
                                         }
                                         catch (Exception e)
@@ -349,7 +344,7 @@ namespace Servicio_Migracion
                                     // 2.3.- Marcamos como exportado, pues es un caso inválido
                                     MarcarComoMigrado(accionRealizada.ID, ObjetoMigrableTarea.NombreTablaMigracion);
                                 }
-                                else if (accionRealizada.IDTipoRealizador == (int)TipoRealizador.Sistema)
+                                else if (accionRealizada.IDTipoRealizador == (int)Migrador.enumTipoRealizador.CuidadoresTODOS)
                                 {
                                     // 2.1.- La tarea ha sido realizada por un programa No exportar, es irrelevante
                                     RegistrarTareaNoMigrada(string.Format("Tarea ignorada. La tarea con ID {0} ha sido codificada por Sistema.", accionRealizada.IDDisparoAviso));

@@ -1,14 +1,6 @@
 #region Usigns
 using BD;
-using Nucleo.Web;
-using PAComun.Agrupadores;
-using PAComun.Agrupadores.Menus;
-using PAComun.Clases;
 using PAComun.Clases.NewSistemaCodificaciones.MotivosCodificacion;
-using PAComun.Clases.SistemaCaducidades;
-using PAComun.ControlesUsuarioBase.Codificaciones;
-using PAComun.Utiles;
-using PAComun.Utiles.Atributos;
 using Servicio_Migracion.Helpers;
 using Servicio_Migracion.P2D.Helpers;
 using System;
@@ -174,7 +166,7 @@ namespace Servicio_Migracion
 												// the migration table. If no row matches, Objeto is
 												// null, and Convert.ToInt32(null) gives 0.
 												posturalChangesType.Id = Convert.ToInt32(Migrador._DC.MIG_Migracions
-													.Where(m => m.Tabla == "TipoMotivoAccionParamListaValor" && m.IDHelpnex == valorLista).Select(m => m.Objeto).FirstOrDefault());
+													.Where(m => m.Tabla == "TipoMotivoAccionParamListaValor" && m.IDQualeto == valorLista).Select(m => m.Objeto).FirstOrDefault());
 
 												// A negative mapped id is reduced to the digits
 												// between the sign and the last four digits. For
@@ -209,7 +201,7 @@ namespace Servicio_Migracion
 												// 0.
 												int? valorLista = ((IList<int>)(motivoCodificacion.ListaParametros.FirstOrDefault()).Valor)?.FirstOrDefault();
 												bowelMovementsAspect.Id = Convert.ToInt32(Migrador._DC.MIG_Migracions
-													.Where(m => m.Tabla == "TipoMotivoAccionParamListaValor" && m.IDHelpnex == valorLista).Select(m => m.Objeto).FirstOrDefault());
+													.Where(m => m.Tabla == "TipoMotivoAccionParamListaValor" && m.IDQualeto == valorLista).Select(m => m.Objeto).FirstOrDefault());
 
 												// This uses the same sign-and-last-four-digits
 												// reduction as the postural changes branch.

@@ -1,7 +1,4 @@
 using BD;
-using Estructuras;
-using PAComun.Clases;
-using PAComun.Clases.NewSistemaCodificaciones;
 using PAComun.Clases.NewSistemaCodificaciones.MotivosCodificacion;
 using PGNucleo;
 using GalneBex;
@@ -521,7 +518,7 @@ namespace Servicio_Migracion
                     // Objeto parses as an integer. Otherwise int.Parse throws and the whole fill
                     // fails.
                     var idResiplus = Migrador._DC.MIG_Migracions.Where(m => m.Tabla == "TipoMotivoAccionParam" &&
-                                                                             m.IDHelpnex == parametro.ID).Select(m => m.Objeto).FirstOrDefault();
+                                                                             m.IDQualeto == parametro.ID).Select(m => m.Objeto).FirstOrDefault();
 
                     // If no column has the mapped id, columna is null and the switch hits default,
                     // so the parameter is skipped.
@@ -545,7 +542,7 @@ namespace Servicio_Migracion
                             // is mapped. An empty list maps id 0. A missing mapping row gives a
                             // null Objeto, which Convert.ToInt32 turns into index 0.
                             var valorHn = Migrador._DC.MIG_Migracions.Where(m => m.Tabla == "TipoMotivoAccionParamListaValor"
-                                                                             && m.IDHelpnex == ((IList<int>)parametro.Valor).FirstOrDefault()).Select(m => m.Objeto).FirstOrDefault();
+                                                                             && m.IDQualeto == ((IList<int>)parametro.Valor).FirstOrDefault()).Select(m => m.Objeto).FirstOrDefault();
                             columna.ListIndexValue = Convert.ToInt32(valorHn);
                             break;
                         default:

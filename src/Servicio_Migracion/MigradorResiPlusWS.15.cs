@@ -2,16 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BD;
-using PAComun.Clases;
-using PAComun.Clases.Constantes;
-using PAComun.Clases.TablasCodigos.LegacyXMLIDs;
 using PGNucleo;
-using ComponentFactory.Krypton.Toolkit;
 using Servicio_Migracion.Clases.RestApi.RestApiQualeto;
 using Servicio_Migracion.Clases.Servicio_Migracion;
 using static Servicio_Migracion.Clases.ServicioMigracion;
 using Servicio_Migracion.Clases.ServiciosWebComunes;
-using PAComun.Clases.NewSistemaCodificaciones.Implementacion;
 using System.Security.Cryptography;
 using System.Collections.Concurrent;
 using Servicio_Migracion.Clases.RestApi.RestApiQualeto.MetodosAuxiliares;
@@ -77,7 +72,7 @@ namespace Servicio_Migracion
                         DateTime fechaMinima = Configuracion.FechaInicioExportarAlarmas.Date;
 
                         //No filtramos por motivos pq le alarma puede haber sido codificada y sin motivo
-                        List<VSBA_AvisoDisparado> alarmas = Migrador._DC.VSBA_AvisoDisparados.Where(a => a.FechaDisparo >= fechaMinima && a.IDTipoAviso == (int)TipoAviso.alarma && !a.DisparoVivo).ToList();
+                        List<VSBA_AvisoDisparado> alarmas = Migrador._DC.VSBA_AvisoDisparados.Where(a => a.FechaDisparo >= fechaMinima && a.IDTipoAviso == (int)PAComun.SistemaAvisos.SATipoAviso.Alarma && !a.DisparoVivo).ToList();
                         PGLog.LogInfo("MigradorAlarmasResiplus: alarmas leidas");
 
                         // Already migrated alarms are dropped before the action and room queries,
@@ -182,11 +177,11 @@ namespace Servicio_Migracion
                                     // The resident on the coding action wins over the resident on
                                     // the alarm itself; the alarm's own reference is used only
                                     // when the coding action has none of resident type.
-                                    if (accion.IDReferencia != null && accion.IDTipoReferencia == (int)PACP.Referencias.Residente)//Alarmas del tipo residentes
+                                    if (accion.IDReferencia != null && accion.IDTipoReferencia == (int)PAComun.SistemaAvisos.SATipoActor.Cliente)//Alarmas del tipo residentes
                                     {
                                         idResidente = (int)accion.IDReferencia;
                                     }
-                                    else if (alarma.IDReferencia != null && alarma.IDTipoReferencia == (int)PACP.Referencias.Residente)
+                                    else if (alarma.IDReferencia != null && alarma.IDTipoReferencia == (int)PAComun.SistemaAvisos.SATipoActor.Cliente)
                                     {
                                         idResidente = (int)alarma.IDReferencia;
                                     }

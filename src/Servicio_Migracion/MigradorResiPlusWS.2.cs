@@ -21,7 +21,6 @@ using System.ServiceModel.Description;
 using System.ServiceModel.Web;
 using System.Net.FtpClient;
 using System.ServiceModel.Dispatcher;
-using PGNucleo.Extensiones;
 
 namespace Servicio_Migracion
 {

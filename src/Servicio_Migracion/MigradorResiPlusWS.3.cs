@@ -1,6 +1,5 @@
 using BD;
 using PAComun.Clases.Recursos;
-using PACServer_Clases.Location;
 using ResiPlusWS_AddressesService;
 using ResiPlusWS_AreasService;
 using ResiPlusWS_BillsService;
@@ -497,7 +496,7 @@ namespace Servicio_Migracion
                                     }
                                     catch (Exception e)
                                     {
-                                        LogErrorLlamadaWS("GetAllRooms", e);
+                                        LogErrorLlamadaWS("GetAllRooms", e, null);
                                         throw;
                                     }
                                     string MensajeError = "";

@@ -8,7 +8,6 @@ using System.ServiceModel.Description;
 using System.Xml;
 
 using BD;
-using Helpnex;
 using System.Globalization;
 using PGNucleo;
 
@@ -376,9 +375,8 @@ namespace Servicio_Migracion
                                                     {
                                                         try
                                                         {
-                                                            BD.SBA_Aviso tareaCuidadosHelpnex = Migrador.CrearTarea(tareaCuidadosManual.Id, false, tareaCuidadosManual.DateTimeEntered, (int)Helpnex.Base.EstadoTarea.Comunicada,
-                                                                idTrabajador: (int)Helpnex.Base.Trabajador.Enfermera, idCliente: tareaCuidadosManual.ResidentId,
-                                                                Texto: tareaCuidadosManual.Description, Comentarios: tareaCuidadosManual.Comments);
+                                                            BD.SBA_Aviso tareaCuidadosHelpnex = Migrador.CrearTarea(tareaCuidadosManual.Id, false, tareaCuidadosManual.DateTimeEntered, 1, null, null, 1, tareaCuidadosManual.ResidentId, null, null, null,
+                                                                tareaCuidadosManual.Description, tareaCuidadosManual.Comments, null, null, -1);
                                                             ObjetoMigrableTareaQualeto omTareaAHelpnex = new ObjetoMigrableTareaQualeto();
                                                             //Trabajador principal de la tarea
                                                             omTareaAHelpnex.IDUsuario = tareaCuidadosManual.UserWhoShouldPerformTask?.Id;
@@ -476,7 +474,7 @@ namespace Servicio_Migracion
                             // migration record are left out.
                             BD.MIG_Migracion tipoMigracionVisita = Migrador._DC.MIG_Migracions
                             .FirstOrDefault(m => m.Tabla == clienteTemporal.TablaMigracion &&
-                                                m.IDHelpnex == idCliente);
+                                                m.IDQualeto == idCliente);
                             if (tipoMigracionVisita != null)
                             {
                                 // Objeto holds the Resiplus Id as text. A value that is not an

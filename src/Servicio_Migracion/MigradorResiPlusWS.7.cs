@@ -54,7 +54,7 @@ namespace Servicio_Migracion
                             // Tabla value is later used to split the completed actions back into
                             // the two kinds.
                             var tareasMigradas = (from m in _DC.MIG_Migracions where m.Tabla == tareaHelpnexTemporal.TablaMigracion || m.Tabla == planTemporal.TablaMigracion select m).ToList();
-                            var idTareasMigradas = (from x in tareasMigradas select x.IDHelpnex).ToList();
+                            var idTareasMigradas = (from x in tareasMigradas select x.IDQualeto).ToList();
                             Migrador.Descansa();
                             var motivosMigrados = (from mig in _DC.MIG_Migracions where mig.Tabla == tipoMotivoAccionTemporal.TablaMigracion select mig).ToList();
                             Migrador.Descansa();
@@ -84,28 +84,28 @@ namespace Servicio_Migracion
                             // aborts the whole read through the outer catch.
                             var tareasGuardadas = accionesRealizadas.Select(ar => new
                             {
-                                Objeto = (from tm in tareasMigradas where tm.IDHelpnex == ar.SBA_DisparoAviso.SBA_Aviso.ID select tm).First().Objeto,
-                                IDResidenteAviso = ar.SBA_DisparoAviso.SBA_Aviso.IDReferencia != null && clientesMigrados.Any(um => um.IDHelpnex == (ar.SBA_DisparoAviso.SBA_Aviso.IDReferencia.Value)) ? int.Parse((from um in clientesMigrados where um.IDHelpnex == (ar.SBA_DisparoAviso.SBA_Aviso.IDReferencia.Value) select um).First().Objeto) : ar.SBA_DisparoAviso.SBA_Aviso.IDReferencia,
-                                EsResidenteResiPlusAviso = ar.SBA_DisparoAviso.SBA_Aviso.IDReferencia != null && clientesMigrados.Any(um => um.IDHelpnex == (ar.SBA_DisparoAviso.SBA_Aviso.IDReferencia.Value)),
-                                IDResidenteAccionRealizada = ar.IDReferencia != null && clientesMigrados.Any(um => um.IDHelpnex == (ar.IDReferencia.Value)) ? int.Parse((from um in clientesMigrados where um.IDHelpnex == (ar.IDReferencia.Value) select um).First().Objeto) : ar.IDReferencia,
-                                EsResidenteResiPlusAccionRealizada = ar.IDReferencia != null && clientesMigrados.Any(um => um.IDHelpnex == (ar.IDReferencia.Value)),
+                                Objeto = (from tm in tareasMigradas where tm.IDQualeto == ar.SBA_DisparoAviso.SBA_Aviso.ID select tm).First().Objeto,
+                                IDResidenteAviso = ar.SBA_DisparoAviso.SBA_Aviso.IDReferencia != null && clientesMigrados.Any(um => um.IDQualeto == (ar.SBA_DisparoAviso.SBA_Aviso.IDReferencia.Value)) ? int.Parse((from um in clientesMigrados where um.IDQualeto == (ar.SBA_DisparoAviso.SBA_Aviso.IDReferencia.Value) select um).First().Objeto) : ar.SBA_DisparoAviso.SBA_Aviso.IDReferencia,
+                                EsResidenteResiPlusAviso = ar.SBA_DisparoAviso.SBA_Aviso.IDReferencia != null && clientesMigrados.Any(um => um.IDQualeto == (ar.SBA_DisparoAviso.SBA_Aviso.IDReferencia.Value)),
+                                IDResidenteAccionRealizada = ar.IDReferencia != null && clientesMigrados.Any(um => um.IDQualeto == (ar.IDReferencia.Value)) ? int.Parse((from um in clientesMigrados where um.IDQualeto == (ar.IDReferencia.Value) select um).First().Objeto) : ar.IDReferencia,
+                                EsResidenteResiPlusAccionRealizada = ar.IDReferencia != null && clientesMigrados.Any(um => um.IDQualeto == (ar.IDReferencia.Value)),
                                 IDResidenteHelpnexAviso = ar.SBA_DisparoAviso.SBA_Aviso.IDReferencia,
-                                IDResidenteResiplusAviso = ar.SBA_DisparoAviso.SBA_Aviso.IDReferencia != null ? (from um in clientesMigrados where um.IDHelpnex == (ar.SBA_DisparoAviso.SBA_Aviso.IDReferencia.Value) select um).FirstOrDefault()?.Objeto : null,
+                                IDResidenteResiplusAviso = ar.SBA_DisparoAviso.SBA_Aviso.IDReferencia != null ? (from um in clientesMigrados where um.IDQualeto == (ar.SBA_DisparoAviso.SBA_Aviso.IDReferencia.Value) select um).FirstOrDefault()?.Objeto : null,
                                 IDResidenteHelpnexAccionRealizada = ar.IDReferencia,
-                                IDResidenteResiplusAccionRealizada = ar.IDReferencia != null ? (from um in clientesMigrados where um.IDHelpnex == (ar.IDReferencia.Value) select um).FirstOrDefault()?.Objeto : null,
-                                Tabla = (from tm in tareasMigradas where tm.IDHelpnex == ar.SBA_DisparoAviso.SBA_Aviso.ID select tm).First().Tabla,
+                                IDResidenteResiplusAccionRealizada = ar.IDReferencia != null ? (from um in clientesMigrados where um.IDQualeto == (ar.IDReferencia.Value) select um).FirstOrDefault()?.Objeto : null,
+                                Tabla = (from tm in tareasMigradas where tm.IDQualeto == ar.SBA_DisparoAviso.SBA_Aviso.ID select tm).First().Tabla,
                                 IDDisparoAviso = ar.SBA_DisparoAviso.ID,
                                 Observaciones = ar.Observaciones,
                                 IDTipoRealizador = ar.IDTipoRealizador,
                                 SBA_DisparoAviso = ar.SBA_DisparoAviso,
                                 IDRealizadorPorDefecto = -999,
                                 IDRealizadorQualeto = ar.IDRealizador,
-                                IDRealizador = trabajadoresMigrados.Any(x => x.IDHelpnex == ar.IDRealizador) ? ObtenerIDUsuarioResiplus(int.Parse(trabajadoresMigrados.First(x => x.IDHelpnex == ar.IDRealizador).Objeto)) : (int?)null,
-                                EsUsuarioResiPlus = trabajadoresMigrados.Any(x => x.IDHelpnex == ar.IDRealizador) ? ObtenerIDUsuarioResiplus(int.Parse(trabajadoresMigrados.First(x => x.IDHelpnex == ar.IDRealizador).Objeto)).HasValue : false,
+                                IDRealizador = trabajadoresMigrados.Any(x => x.IDQualeto == ar.IDRealizador) ? ObtenerIDUsuarioResiplus(int.Parse(trabajadoresMigrados.First(x => x.IDQualeto == ar.IDRealizador).Objeto)) : (int?)null,
+                                EsUsuarioResiPlus = trabajadoresMigrados.Any(x => x.IDQualeto == ar.IDRealizador) ? ObtenerIDUsuarioResiplus(int.Parse(trabajadoresMigrados.First(x => x.IDQualeto == ar.IDRealizador).Objeto)).HasValue : false,
                                 NombreRealizador = realizadores.Any(x => x.ID == ar.IDRealizador) ? realizadores.First(p => p.ID == ar.IDRealizador).NombreCompleto : "",
                                 FechaDisparoAviso = ar.SBA_DisparoAviso.Fecha,
                                 FechaRealizacion = ar.Fecha,
-                                IDMotivoAccion = ar.IDMotivoAccion == null || !motivosMigrados.Any(m => m.IDHelpnex == ar.IDMotivoAccion) ? ar.IDMotivoAccion.ToString() : (from m in motivosMigrados where m.IDHelpnex == ar.IDMotivoAccion select m).First().Objeto,
+                                IDMotivoAccion = ar.IDMotivoAccion == null || !motivosMigrados.Any(m => m.IDQualeto == ar.IDMotivoAccion) ? ar.IDMotivoAccion.ToString() : (from m in motivosMigrados where m.IDQualeto == ar.IDMotivoAccion select m).First().Objeto,
                                 NombreMotivoAccionCodificado = ar.IDMotivoAccion != null && motivos.Any(tma => tma.ID == ar.IDMotivoAccion) ? motivos.First(tma => tma.ID == ar.IDMotivoAccion).Nombre : "",
                             }).ToList();
 

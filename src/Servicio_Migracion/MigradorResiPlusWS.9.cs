@@ -1,9 +1,6 @@
 using BD;
-using Nucleo.Modulos;
 using PAComun;
-using PAComun.Clases;
 using PAComun.Clases.NewSistemaCodificaciones.MotivosCodificacion;
-using PAComun.Collections;
 using Servicio_Migracion.GalneBex;
 using System;
 using System.Collections;
@@ -160,7 +157,7 @@ namespace Servicio_Migracion
 										int idParametro = ((IList<int>)parametro.Valor)[0];
 
 										//let's check if it is a list and if it is it has the new IDHelpnex
-										string migracion = Migrador._DC.MIG_Migracions.Where(m=>m.Tabla == "TipoMotivoAccionParamListaValor" && m.IDHelpnex == idParametro).Select(m=>m.Objeto).FirstOrDefault();
+										string migracion = Migrador._DC.MIG_Migracions.Where(m=>m.Tabla == "TipoMotivoAccionParamListaValor" && m.IDQualeto == idParametro).Select(m=>m.Objeto).FirstOrDefault();
 										// A value below -10000 is read as an encoded ID:
 										// Substring(1, Length - 5) drops the first character and
 										// the last four, so "-1239999" becomes "23". Any other

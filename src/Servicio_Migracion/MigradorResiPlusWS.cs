@@ -80,7 +80,7 @@ namespace Servicio_Migracion
         {
             get
             {
-                return TipoMigracion.ResidentialPlus;
+                return TipoMigracion.ResiPlusWS;
             }
         }
 

@@ -133,7 +133,7 @@ namespace Servicio_Migracion
         protected override void OnIniciar()
         {
             //Definimos la próxima migración en el futuro
-            if (MiConfiguracion.UnidadesMigracion == TipoUnidadTiempoMigracion.Dias)
+            if (MiConfiguracion.UnidadesMigracion == TipoUnidadTiempoMigracion.DiasALasHoras)
             {
                 // If the configured hour has not arrived today the first run is today at that
                 // hour, otherwise tomorrow; at 14:10 with HoraMigracion 6 the first run is 06:00
@@ -227,7 +227,7 @@ namespace Servicio_Migracion
                     // Identifier updates only apply to the migracionHS type; when no configuration
                     // is loaded the event is still processed.
                     if ((MiConfiguracion != null) &&
-                        (MiConfiguracion.Tipo != TipoMigracion.migracionHS))
+                        (MiConfiguracion.Tipo != TipoMigracion.ResiPlusWS))
                     {
                         break;
                     }

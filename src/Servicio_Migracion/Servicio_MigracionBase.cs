@@ -1,5 +1,4 @@
 using BD;
-using PAComun.Clases;
 using PAComun.Clases.ServicioMigracion;
 using PGNucleo;
 using System;

@@ -6,7 +6,6 @@ namespace Servicio_Migracion.Clases
 
 	using System.Data.Linq;
 	using PAComun;
-    using PAComun.Clases;
     using PAComun.ConfiguracionRecursosXML;
 
     using BD;
@@ -14,7 +13,6 @@ namespace Servicio_Migracion.Clases
     using PGNucleo;
     using static PGNucleo.GestorClase;
     using InterfazBD;
-    using Ventanas;
 
     using System.ServiceModel;
     using System.ServiceModel.Description;

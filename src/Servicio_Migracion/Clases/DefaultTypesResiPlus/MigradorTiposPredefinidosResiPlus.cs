@@ -165,7 +165,7 @@ namespace Servicio_Migracion.Clases.DefaultTypesResiPlus
                 return false;
 
             // The record is kept only if the SBA_TipoMotivoAccion row it points to still exists.
-            bool existe = dc.SBA_TipoMotivoAccions.Any(x => x.ID == registroMigracion.IDHelpnex);
+            bool existe = dc.SBA_TipoMotivoAccions.Any(x => x.ID == registroMigracion.IDQualeto);
             // Deleting the stale mapping lets a later cycle find no record and reinstall the type,
             // while this call still returns false.
             if(!existe)         //Si no existiera, por lo que fuera, lo eliminamos de la tabla de Migracion para que se migre en el proximo ciclo
