@@ -224,7 +224,7 @@ namespace Servicio_Migracion
                     }
 					break;
                 case SAEvento_NuevoAvisoCreado e:
-                    // Identifier updates only apply to the migracionHS type; when no configuration
+                    // Identifier updates only apply to the ResiPlusWS type; when no configuration
                     // is loaded the event is still processed.
                     if ((MiConfiguracion != null) &&
                         (MiConfiguracion.Tipo != TipoMigracion.ResiPlusWS))
