@@ -113,8 +113,8 @@ namespace PGNucleo
             return _Recursos.GetString(clave);
         }
 
-        /// Una sección por categoría (el prefijo antes de "Seccion" da el orden: 1, 2, 20B, 21, 3, 30...)
-        /// y un campo por propiedad visible, en el orden de declaración.
+        /// Una sección por categoría (el prefijo antes de "Seccion" da el orden: 1, 2, 20B, 21, 3, 30...; las propiedades
+        /// sin categoría, al final y sin sección) y un campo por propiedad visible, en el orden de declaración.
         void CrearCampos()
         {
             string clase = Objeto.GetType().Name;
@@ -122,7 +122,7 @@ namespace PGNucleo
                 .Where(p => p.CanRead && p.GetIndexParameters().Length == 0
                     && (p.GetCustomAttribute<BrowsableAttribute>()?.Browsable ?? true))
                 .GroupBy(p => p.GetCustomAttribute<CategoryAttribute>()?.Category)
-                .OrderBy(g => g.Key == null ? "" : g.Key.Split(new[] { "Seccion" }, StringSplitOptions.None)[0], StringComparer.Ordinal)
+                .OrderBy(g => g.Key == null ? "\uffff" : g.Key.Split(new[] { "Seccion" }, StringSplitOptions.None)[0], StringComparer.Ordinal)
                 .ThenBy(g => g.Key, StringComparer.Ordinal);
             foreach (var grupo in propiedades)
             {
