@@ -31,12 +31,15 @@ namespace PGNucleo
 
         public IList<PGServicio> Servicios { get { lock (_Servicios) return _Servicios.ToList(); } }
 
-        /// <summary>Crea el servicio (con su ventana), le da la configuración guardada en PGT_Servicio y lo registra.</summary>
-        public PGServicio CargarServicio(Type tipo)
+        /// <summary>
+        /// Crea el servicio (con su ventana), le da la configuración indicada o, sin ella, la guardada en
+        /// PGT_Servicio, y lo registra para recibir eventos.
+        /// </summary>
+        public PGServicio CargarServicio(Type tipo, PGConfiguracion configuracion = null)
         {
             var servicio = (PGServicio)Activator.CreateInstance(tipo);
             servicio.Servidor = this;
-            servicio.Configuracion = LeerConfiguracion(servicio);
+            servicio.Configuracion = configuracion ?? LeerConfiguracion(servicio);
             lock (_Servicios) _Servicios.Add(servicio);
             return servicio;
         }
@@ -45,7 +48,7 @@ namespace PGNucleo
         public List<PGServicio> CargarServicios(Assembly ensamblado)
         {
             return ensamblado.GetTypes().Where(t => typeof(PGServicio).IsAssignableFrom(t) && !t.IsAbstract && t.GetConstructor(Type.EmptyTypes) != null)
-                .Select(CargarServicio).ToList();
+                .Select(t => CargarServicio(t)).ToList();
         }
 
         /// <summary>Configuración guardada en la fila PGT_Servicio del servicio; si no hay, una nueva por defecto.</summary>

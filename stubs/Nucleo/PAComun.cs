@@ -183,7 +183,7 @@ namespace PAComun.Clases.Recursos
         private static REC_Recurso Crear(string nombre, int tipo, Terminal configuracion)
         {
             var recurso = new REC_Recurso { NSerie = nombre, Nombre = nombre, IDTipoRecurso = tipo };
-            recurso.EscribirConfiguracion(configuracion);
+            ExtensionBD.EscribirConfiguracion(recurso, configuracion);
             return recurso;
         }
     }
@@ -267,7 +267,7 @@ namespace PAComun.Clases.Areas.NewSistemaCodificaciones.AgendaTelefonica.PAAgend
             if (idCliente == 0) return;
             int tipo = (int)TipoRecurso.DispositoTelefonico;
             var centro = dc.REC_Recursos.Where(r => r.IDTipoRecurso == tipo).ToList()
-                .Select(r => new { r.Nombre, Telefono = (r.LeerConfiguracion() as ConfiguracionRecursosXML.Dispositivo_Telefonico)?.Telefono })
+                .Select(r => new { r.Nombre, Telefono = (ExtensionBD.LeerConfiguracion(r) as ConfiguracionRecursosXML.Dispositivo_Telefonico)?.Telefono })
                 .Where(t => !string.IsNullOrEmpty(t.Telefono)).ToList();
             var agenda = dc.PAC_TelefonosContactosClientes.Where(t => t.IDCliente == idCliente && t.IDContacto == null).ToList();
             dc.PAC_TelefonosContactosClientes.DeleteAllOnSubmit(agenda.Where(a => !centro.Any(c => c.Telefono == a.Telefono)));
