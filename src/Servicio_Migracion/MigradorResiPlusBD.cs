@@ -9,7 +9,7 @@ using PAComun.Clases.ServicioMigracion;
 using BD;
 using PAComun.Clases.Recursos;
 using PAComun.SistemaAvisos;
-using PAComun.ConfiguracionRecursosXML.Terminal;
+using static PAComun.ConfiguracionRecursosXML.Terminal;
 
 
 namespace Servicio_Migracion

@@ -562,7 +562,7 @@ namespace Servicio_Migracion
             public static void RegistrarTareaNoMigrada(string mensajeTareaNoMigrada)
             {
                 PGLog.LogInfo(mensajeTareaNoMigrada);
-                Migrador.ServicioMigracion.Migrador_EventoLog(mensajeTareaNoMigrada);
+                ((Servicio_Migracion)Migrador.ServicioMigracion).Migrador_EventoLog(mensajeTareaNoMigrada);
                 Migrador._DC.REC_CrearNuevaIncidencia(DateTime.Now, null, -100, Resources.RecibiendoAvisosDeUnaTareaQueNoEstaMigrada);
                 Migrador._DC.SubmitChanges();
             }
