@@ -112,7 +112,7 @@ namespace PAComun.SistemaAvisos
     public class SAActorAviso_Sistema : SAActorAviso { public SAActorAviso_Sistema() { IDTipoActor = (int)SATipoActor.Sistema; } }
     public class SAActorAviso_TodosTrabajadores : SAActorAviso { public SAActorAviso_TodosTrabajadores() { IDTipoActor = (int)SATipoActor.TodosTrabajadores; } }
 
-    public enum SATipoAviso { Tarea = 2 }
+    public enum SATipoAviso { Tarea = 2, Alarma = 3 }
     public enum SATipoAsignacionAviso { IndividualGuardandoRanking = 1 }
 
     public class SAEvento_CrearNuevoAviso : PGNucleo.PGEvento { public SAAviso Aviso { get; set; } }
