@@ -1,5 +1,4 @@
 using BD;
-using PAComun.Clases;
 using PAComun.Clases.ServicioMigracion;
 using PGNucleo;
 using System;
@@ -102,7 +101,7 @@ namespace Servicio_Migracion
 			// In day mode the first run is at HoraMigracion today, or tomorrow if that hour has
 			// passed. Example: hour 3 at 14:20 gives 03:00 tomorrow. Other units start 10 seconds
 			// after launch.
-			if (MiConfiguracion.UnidadesMigracion == TipoUnidadTiempoMigracion.UnidadTiempoMigracionDias)
+			if (MiConfiguracion.UnidadesMigracion == TipoUnidadTiempoMigracion.DiasALasHoras)
 			{
 				if (DateTime.Now.Hour < MiConfiguracion.HoraMigracion)
 				{
@@ -1012,12 +1011,12 @@ namespace Servicio_Migracion
 
 			switch(conf.UnidadesMigracion)
 			{
-				case  TipoUnidadTiempoMigracion.UnidadTiempoMigracionMinutos:
+				case  TipoUnidadTiempoMigracion.Minutos:
 					multMinutos = 1;
 				_FechaSiguienteMigracion = DateTime.Now.AddMinutes((uint)conf.TiempoMigracion * multMinutos);
 					break;
 
-				case TipoUnidadTiempoMigracion.UnidadTiempoMigracionHoras:
+				case TipoUnidadTiempoMigracion.Horas:
 					multMinutos = 60;
 				_FechaSiguienteMigracion = DateTime.Now.AddMinutes((uint)conf.TiempoMigracion * multMinutos);
 					break;
