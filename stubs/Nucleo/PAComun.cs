@@ -1,7 +1,6 @@
 // Stand-in de las bibliotecas comunes del anfitrión (PAComun): lectura y escritura de configuraciones XML en
 // las entidades, textos e imagen de recursos, eventos comunes, recursos (terminales, tarjetas), agenda del
-// cliente, enumerados del servicio de migración; y de InterfazBD (cadena de conexión, scripts) y de la parte
-// de System.Net.FtpClient que nombra el plug-in (sin servidor FTP).
+// cliente, enumerados del servicio de migración; y de InterfazBD (cadena de conexión, scripts).
 using System;
 using System.Collections.Generic;
 using System.Data.Linq;
@@ -327,16 +326,3 @@ namespace InterfazBD
     }
 }
 
-// Parte de la API pública de System.Net.FtpClient (netftp) que nombra el plug-in; no hay servidor FTP.
-namespace System.Net.FtpClient
-{
-    public class FtpClient : IDisposable
-    {
-        public bool IsDisposed { get; private set; }
-        public FtpDataConnectionType DataConnectionType { get; set; }
-        public FtpListItem[] GetListing() { throw new InvalidOperationException("No hay servidor FTP"); }
-        public void Dispose() { IsDisposed = true; }
-    }
-    public class FtpListItem { public string Name { get; set; } }
-    public enum FtpDataConnectionType { AutoPassive, AutoActive }
-}
