@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
-using System.Reflection;
 
 namespace MigracionBase
 {
@@ -81,18 +80,6 @@ namespace MigracionBase
 						break;
 				}
 			}
-		}
-
-		protected override void LeeDatosOrigen()
-		{
-			if (MiConfiguracion.Origen != ConfiguracionMigracionAccesos.TipoOrigen.Prueba)
-			{
-				base.LeeDatosOrigen();
-				return;
-			}
-			// La lectura del archivo de prueba de la clase base es privada y su LeeDatosOrigen no la
-			// elige nunca: se llama por su nombre.
-			typeof(Servicio_MigracionBase).GetMethod("LeeDatosTest", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
 		}
 
 		protected override void ProcesaDatos()

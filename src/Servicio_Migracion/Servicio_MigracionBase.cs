@@ -855,7 +855,8 @@ namespace Servicio_Migracion
 			if (MiConfiguracion.tablas.Length == 0)
 			{
 				Migrador_EventoLog("El origen de datos FTP");
-				LeeDatosFTP();
+				// Sin cliente FTP (ConectaTest) se lee el archivo de prueba
+				if (ftpClient == null) LeeDatosTest(); else LeeDatosFTP();
 			}
 			else
 			{
@@ -1244,7 +1245,7 @@ namespace Servicio_Migracion
 		private void BorraAsignacionCliente(MIG_Migracion l)
 		{
 			var asg = _DC.PLA_AsignacionPlazas
-				.FirstOrDefault(x => x.ID == l.ID);
+				.FirstOrDefault(x => x.ID == l.IDQualeto);
 			if (asg != null)
 			{
 				_DC.PLA_AsignacionPlazas.DeleteOnSubmit(asg);
