@@ -1,3 +1,4 @@
+using DallaLor;
 namespace GalneBex {
     using System.Diagnostics;
     using System.Threading.Tasks;

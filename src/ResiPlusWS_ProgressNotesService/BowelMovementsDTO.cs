@@ -1,4 +1,4 @@
-namespace ResiPlusWS_ProgressNotesService {
+namespace DallaLor {
     using System.Runtime.Serialization;
     using System;
     
@@ -8,19 +8,19 @@ namespace ResiPlusWS_ProgressNotesService {
     [System.Runtime.Serialization.DataContractAttribute(Name="BowelMovementsDTO", Namespace="http://schemas.datacontract.org/2004/07/LorreDex.ResiPlus.Services.Servic" +
         "esDTOs.Observations")]
     [System.SerializableAttribute()]
-    public partial class BowelMovementsDTO : ResiPlusWS_ProgressNotesService.ObservationBaseDTO {
+    public partial class BowelMovementsDTO : DallaLor.ObservationBaseDTO {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private ResiPlusWS_ProgressNotesService.BowelMovementsAspectDTO BowelMovementsAspectField;
+        private DallaLor.BowelMovementsAspectDTO BowelMovementsAspectField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private short NumberOfBowelMovementsField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private ResiPlusWS_ProgressNotesService.ResidentDTO ResidentField;
+        private DallaLor.ResidentDTO ResidentField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public ResiPlusWS_ProgressNotesService.BowelMovementsAspectDTO BowelMovementsAspect {
+        public DallaLor.BowelMovementsAspectDTO BowelMovementsAspect {
             get {
                 return this.BowelMovementsAspectField;
             }
@@ -46,7 +46,7 @@ namespace ResiPlusWS_ProgressNotesService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public ResiPlusWS_ProgressNotesService.ResidentDTO Resident {
+        public DallaLor.ResidentDTO Resident {
             get {
                 return this.ResidentField;
             }

@@ -1,4 +1,4 @@
-namespace ResiPlusWS_ProgressNotesService {
+namespace DallaLor {
     using System.Runtime.Serialization;
     using System;
     
@@ -8,7 +8,7 @@ namespace ResiPlusWS_ProgressNotesService {
     [System.Runtime.Serialization.DataContractAttribute(Name="FallsDTO", Namespace="http://schemas.datacontract.org/2004/07/LorreDex.ResiPlus.Services.Servic" +
         "esDTOs.Observations")]
     [System.SerializableAttribute()]
-    public partial class FallsDTO : ResiPlusWS_ProgressNotesService.ObservationBaseDTO {
+    public partial class FallsDTO : DallaLor.ObservationBaseDTO {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private int AboveBelowHeadField;
@@ -62,7 +62,7 @@ namespace ResiPlusWS_ProgressNotesService {
         private int FallWitnessedField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private ResiPlusWS_ProgressNotesService.FallsPlaceDTO FallsPlaceField;
+        private DallaLor.FallsPlaceDTO FallsPlaceField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private bool FamilyNotifiedField;
@@ -101,10 +101,10 @@ namespace ResiPlusWS_ProgressNotesService {
         private int ReflectiveFloorField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private ResiPlusWS_ProgressNotesService.ResidentDTO ResidentField;
+        private DallaLor.ResidentDTO ResidentField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private ResiPlusWS_ProgressNotesService.RiskFactorsDTO RiskFactorsField;
+        private DallaLor.RiskFactorsDTO RiskFactorsField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string RiskFactorsStingField;
@@ -367,7 +367,7 @@ namespace ResiPlusWS_ProgressNotesService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public ResiPlusWS_ProgressNotesService.FallsPlaceDTO FallsPlace {
+        public DallaLor.FallsPlaceDTO FallsPlace {
             get {
                 return this.FallsPlaceField;
             }
@@ -536,7 +536,7 @@ namespace ResiPlusWS_ProgressNotesService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public ResiPlusWS_ProgressNotesService.ResidentDTO Resident {
+        public DallaLor.ResidentDTO Resident {
             get {
                 return this.ResidentField;
             }
@@ -549,7 +549,7 @@ namespace ResiPlusWS_ProgressNotesService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public ResiPlusWS_ProgressNotesService.RiskFactorsDTO RiskFactors {
+        public DallaLor.RiskFactorsDTO RiskFactors {
             get {
                 return this.RiskFactorsField;
             }

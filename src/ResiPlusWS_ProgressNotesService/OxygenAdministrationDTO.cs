@@ -1,4 +1,4 @@
-namespace ResiPlusWS_ProgressNotesService {
+namespace DallaLor {
     using System.Runtime.Serialization;
     
 

@@ -1,3 +1,4 @@
+using DallaLor;
 namespace ResiPlusWS_ProgressNotesService {
     using System.Runtime.Serialization;
     using System;

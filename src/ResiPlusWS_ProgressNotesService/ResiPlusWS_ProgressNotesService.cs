@@ -1,4 +1,5 @@
-namespace ResiPlusWS_ProgressNotesService {
+namespace DallaLor {
+    using ResiPlusWS_ProgressNotesService;
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.SerializableAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name="MobilityDTO", Namespace="http://schemas.datacontract.org/2004/07/LorreDex.ResiPlus.Services.ServicesDTOs" +

@@ -1,4 +1,4 @@
-namespace ResiPlusWS_ProgressNotesService {
+namespace ZenriZa {
     using System.Runtime.Serialization;
     using System;
     
@@ -14,7 +14,7 @@ namespace ResiPlusWS_ProgressNotesService {
         private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private ResiPlusWS_ProgressNotesService.BedDTO[] BedsField;
+        private ZenriZa.BedDTO[] BedsField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string CodeField;
@@ -23,25 +23,25 @@ namespace ResiPlusWS_ProgressNotesService {
         private bool DischargeField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private ResiPlusWS_ProgressNotesService.TelephoneExtensionDTO[] ExtensionsField;
+        private ZenriZa.TelephoneExtensionDTO[] ExtensionsField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private int IdField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private ResiPlusWS_ProgressNotesService.LocationDTO LocationField;
+        private ZenriZa.LocationDTO LocationField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private short NumberOfBedsField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private ResiPlusWS_ProgressNotesService.ReservationDTO[] ReservationsField;
+        private ZenriZa.ReservationDTO[] ReservationsField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private ResiPlusWS_ProgressNotesService.ResidentDTO[] ResidentsField;
+        private ZenriZa.ResidentDTO[] ResidentsField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private ResiPlusWS_ProgressNotesService.RoomTypeDTO RoomTypeField;
+        private ZenriZa.RoomTypeDTO RoomTypeField;
         
         [global::System.ComponentModel.BrowsableAttribute(false)]
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
@@ -54,7 +54,7 @@ namespace ResiPlusWS_ProgressNotesService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public ResiPlusWS_ProgressNotesService.BedDTO[] Beds {
+        public ZenriZa.BedDTO[] Beds {
             get {
                 return this.BedsField;
             }
@@ -93,7 +93,7 @@ namespace ResiPlusWS_ProgressNotesService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public ResiPlusWS_ProgressNotesService.TelephoneExtensionDTO[] Extensions {
+        public ZenriZa.TelephoneExtensionDTO[] Extensions {
             get {
                 return this.ExtensionsField;
             }
@@ -119,7 +119,7 @@ namespace ResiPlusWS_ProgressNotesService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public ResiPlusWS_ProgressNotesService.LocationDTO Location {
+        public ZenriZa.LocationDTO Location {
             get {
                 return this.LocationField;
             }
@@ -145,7 +145,7 @@ namespace ResiPlusWS_ProgressNotesService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public ResiPlusWS_ProgressNotesService.ReservationDTO[] Reservations {
+        public ZenriZa.ReservationDTO[] Reservations {
             get {
                 return this.ReservationsField;
             }
@@ -158,7 +158,7 @@ namespace ResiPlusWS_ProgressNotesService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public ResiPlusWS_ProgressNotesService.ResidentDTO[] Residents {
+        public ZenriZa.ResidentDTO[] Residents {
             get {
                 return this.ResidentsField;
             }
@@ -171,7 +171,7 @@ namespace ResiPlusWS_ProgressNotesService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public ResiPlusWS_ProgressNotesService.RoomTypeDTO RoomType {
+        public ZenriZa.RoomTypeDTO RoomType {
             get {
                 return this.RoomTypeField;
             }

@@ -1,4 +1,4 @@
-namespace ResiPlusWS_ProgressNotesService {
+namespace ZenriZa {
     using System.Runtime.Serialization;
     using System;
     

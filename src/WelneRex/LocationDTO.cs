@@ -1,5 +1,6 @@
-namespace WelneRex
+namespace DallaLor
 {
+    using ZenriZa;
     using System;
     using System.Runtime.Serialization;
 

@@ -1,4 +1,4 @@
-namespace WelneRex
+namespace DallaLor
 {
     using System;
     using System.Runtime.Serialization;

@@ -1,5 +1,6 @@
-namespace WelneRex
+namespace DallaLor
 {
+    using ResiPlusWS_ProgressNotesService;
     using System;
     using System.Runtime.Serialization;
 
