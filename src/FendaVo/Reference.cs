@@ -1,3 +1,5 @@
+using DallaLor;
+using WorkGroupDTO = ResiPlusWS_PermissionsService.WorkGroupDTO;
 namespace FendaVo {
     
     
