@@ -6,7 +6,6 @@ using ResiPlusWS_LogInService;
 using ZenriZa;
 using WelneRex;
 using ResiPlusWS_AddressesService;
-using ResiPlusWS_PhotosService;
 using System.Collections.Generic;
 using System.Linq;
 using BD;
@@ -105,7 +104,7 @@ namespace Servicio_Migracion
                                             // The type is DNI only when the service reports DNI
                                             // and the check letter validates. Every other case
                                             // tries passport first.
-                                            if (residente.DocumentIdType == ZenriZa.DocumentTypeDTO.DNI && ValidarNumeroNIFNIE(cliente.Documento))
+                                            if (residente.DocumentIdType == ZenriZa.DocumentIdTypeDTO.TaxNumber && ValidarNumeroNIFNIE(cliente.Documento))
                                             {
                                                 cliente.IDTipoDocumento = 1;  // DNI
                                             }

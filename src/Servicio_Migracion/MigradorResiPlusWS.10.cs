@@ -2,26 +2,8 @@ using PAComun;
 using PAComun.Clases.CifradoCadenas;
 using PAComun.Clases.NewSistemaCodificaciones.MotivosCodificacion;
 using PGNucleo;
-using ResiPlusWS_ActionIncidenceService;
-using ResiPlusWS_ActionOrderService;
-using ResiPlusWS_ActivityService;
-using ResiPlusWS_AdmissionService;
 using GalneBex;
-using ResiPlusWS_ClinicalModelingService;
-using ResiPlusWS_ContingencyPlanService;
-using ResiPlusWS_DietOrderService;
-using ResiPlusWS_EmployeeService;
-using ResiPlusWS_ModuleFunctionalityService;
-using ResiPlusWS_MovementDataService;
-using ResiPlusWS_NotificationService;
 using DallaLor;
-using ResiPlusWS_ParametricDataService;
-using ResiPlusWS_PhysicalTherapService;
-using ResiplusWS_ScheduledTasksService;
-using ResiPlusWS_UserService;
-using ResiPlusWS_WardBoardService;
-using ResiPlusWS_RegistrationService;
-using ResiPlusWS_PhysicalTherapService.PhysicalTherapOrders;
 using System;
 using System.Collections.Generic;
 using System.Data.Linq;
@@ -35,7 +17,6 @@ using System.ServiceModel.Description;
 using System.ServiceModel.Web;
 using System.Windows.Forms;
 using System.Web.Services.Protocols;
-using ResiPlusWS_SubscriptionFunctionalityService;
 using BD;
 
 namespace Servicio_Migracion
@@ -403,7 +384,7 @@ namespace Servicio_Migracion
                                         // values.
                                         int BaseIDFictisio = 3000;
 
-                                        foreach (CareTasksTaskRecordItemListDTO obsCustomType in careTasksService.GetSubCareTypeValueListByObservationType(CareTasksRegistryTypeObservationTypeDTO.PostuaralChanges, null))
+                                        foreach (CareTasksTaskRecordItemListDTO obsCustomType in careTasksService.GetSubCareTypeValueListByObservationType(CareTasksRegistryTypeObservationTypeDTO.PosturalChanges, null))
                                         {
 
                                             // The synthetic ID is the source ID followed by the
@@ -498,7 +479,7 @@ namespace Servicio_Migracion
                                         int prioridad = 1;
                                         int BaseIDFictisio = 5000;
 
-                                        foreach (CareTasksTaskRecordItemListDTO obsCustomType in careTasksService.GetSubCareTypeValueListByObservationType(CareTasksRegistryTypeObservationTypeDTO.Toilet, null))
+                                        foreach (CareTasksTaskRecordItemListDTO obsCustomType in careTasksService.GetSubCareTypeValueListByObservationType(CareTasksRegistryTypeObservationTypeDTO.BowelMovements, null))
                                         {
 
                                             // This uses the same negated concatenation as the

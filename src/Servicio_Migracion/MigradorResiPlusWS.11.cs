@@ -12,13 +12,6 @@ using PAComun.CultureInfoHelper;
 using PAComun.Utiles;
 using PGNucleo;
 using static Servicio_Migracion.Clases.ServicioMigracion;
-using ResiPlusWS_TrabajadorService = Servicio_Migracion.ResiPlusWS_TrabajadorService;
-using ResiPlusWS_FacturacionService = Servicio_Migracion.ResiPlusWS_FacturacionService;
-using ResiPlusWS_R_DirEnvioContactoService = Servicio_Migracion.ResiPlusWS_R_DirEnvioContactoService;
-using ResiPlusWS_FamiliaService = Servicio_Migracion.ResiPlusWS_FamiliaService;
-using ResiPlusWS_ResidenteService = Servicio_Migracion.ResiPlusWS_ResidenteService;
-using ResiPlusWS_TelefonoService = Servicio_Migracion.ResiPlusWS_TelefonoService;
-using DallaLor = Servicio_Migracion.DallaLor;
 
 namespace Servicio_Migracion
 {

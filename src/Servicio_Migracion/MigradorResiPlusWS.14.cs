@@ -7,7 +7,6 @@ using PGNucleo;
 using GalneBex;
 using DallaLor;
 using ResiPlusWS_ProgressNotesService;
-using ResiPlusWS_RoomsService;
 using FendaVo;
 using global::Servicio_Migracion.Properties;
 using System;
@@ -22,7 +21,6 @@ using System.ServiceModel.Description;
 using System.ServiceModel.Web;
 using System.Windows.Forms;
 using DateTime = System.DateTime;
-using Task = ZenriZa.Task;
 
 namespace Servicio_Migracion
 {
@@ -146,7 +144,7 @@ namespace Servicio_Migracion
                                         string sTextoCompuesto = sTitulo + " - " + sDescripcion;
 
                                         // Creamos el objeto de la nota de seguimiento
-                                        ProgressNoteDTO notaSeguimiento = new ProgressNoteDTO();
+                                        ResiPlusWS_ProgressNotesService.ProgressNoteDTO notaSeguimiento = new ResiPlusWS_ProgressNotesService.ProgressNoteDTO();
                                         notaSeguimiento.ConfidentialInformation = "";
                                         // The note keeps the task's own timestamp, not the
                                         // migration time.
@@ -353,9 +351,9 @@ namespace Servicio_Migracion
             /// <summary>
             /// Same copy into the care-tasks contract. AttributesAccess must not be null.
             /// </summary>
-            public static GalneBex.UserDTO CopiarUserDTOEnCareTasksUserDTO(FendaVo.UserDTO usuarioACopiar)
+            public static DallaLor.UserDTO CopiarUserDTOEnCareTasksUserDTO(FendaVo.UserDTO usuarioACopiar)
             {
-                GalneBex.UserDTO usuarioCopiado = new GalneBex.UserDTO();
+                DallaLor.UserDTO usuarioCopiado = new DallaLor.UserDTO();
                 usuarioCopiado.Id = usuarioACopiar.Id;
                 usuarioCopiado.NameAndSurnames = usuarioACopiar.NameAndSurnames;
                 usuarioCopiado.IdentificationNumber = usuarioACopiar.IdentificationNumber;
@@ -373,7 +371,7 @@ namespace Servicio_Migracion
                 usuarioCopiado.SecondPhone = usuarioACopiar.SecondPhone;
                 usuarioCopiado.Email = usuarioACopiar.Email;
 
-                List<GalneBex.AttributeAccessDTO> atributosAccesoCopiados = new List<GalneBex.AttributeAccessDTO>();
+                List<DallaLor.AttributeAccessDTO> atributosAccesoCopiados = new List<DallaLor.AttributeAccessDTO>();
                 foreach (FendaVo.AttributeAccessDTO atributoAccesoACopiar in usuarioACopiar.AttributesAccess)
                 {
                     atributosAccesoCopiados.Add(CopiarAttributeAccessDTOEnCareTasksAttributeAccessDTO(atributoAccesoACopiar));
@@ -383,9 +381,9 @@ namespace Servicio_Migracion
                 return usuarioCopiado;
             }
 
-            public static GalneBex.AttributeAccessDTO CopiarAttributeAccessDTOEnCareTasksAttributeAccessDTO(FendaVo.AttributeAccessDTO attributeAccessACopiar)
+            public static DallaLor.AttributeAccessDTO CopiarAttributeAccessDTOEnCareTasksAttributeAccessDTO(FendaVo.AttributeAccessDTO attributeAccessACopiar)
             {
-                GalneBex.AttributeAccessDTO atributoAccesoCopiado = new GalneBex.AttributeAccessDTO()
+                DallaLor.AttributeAccessDTO atributoAccesoCopiado = new DallaLor.AttributeAccessDTO()
                 {
                     Id = attributeAccessACopiar.Id,
                     Description = attributeAccessACopiar.Description,

@@ -359,7 +359,7 @@ namespace Servicio_Migracion
                                     // last GroupId instead of throwing. If the call fails after
                                     // the clear, the map stays empty.
                                     MigradorResiPlusWS._ListaGruposDeTrabajo.Clear();
-                                    foreach (FendaVo.WorkGroupDTO groupDTO in usersServiceClient.GetWorkgroupsAssociatedWithTheCareHome())
+                                    foreach (ResiPlusWS_PermissionsService.WorkGroupDTO groupDTO in usersServiceClient.GetWorkgroupsAssociatedWithTheCareHome())
                                     {
                                         // Maps the work-group Id to its staff GroupId.
                                         MigradorResiPlusWS._ListaGruposDeTrabajo[groupDTO.Id] = groupDTO.GroupId;

@@ -7,7 +7,6 @@ using ResiPlusWS_LogInService;
 using ZenriZa;
 using WelneRex;
 using ResiPlusWS_AddressesService;
-using ResiPlusWS_PhotosService;
 using System.Collections.Generic;
 using System.Linq;
 using BD;

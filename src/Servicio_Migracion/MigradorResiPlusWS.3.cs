@@ -2,14 +2,8 @@ using BD;
 using PAComun.Clases.Recursos;
 using PACServer_Clases.Location;
 using ResiPlusWS_AddressesService;
-using ResiPlusWS_AreasService;
-using ResiPlusWS_BillsService;
-using ResiPlusWS_GlobalParametersService;
-using ResiPlusWS_LoginService;
-using ResiPlusWS_NurseryService;
-using ResiPlusWS_RequestTypesService;
+using ResiPlusWS_LogInService;
 using ZenriZa;
-using ResiPlusWS_RoomsService;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -250,7 +244,7 @@ namespace Servicio_Migracion
                                                         // The type is NIF only for a NIF that validates;
                                                         // otherwise passport (4) if that type exists, else
                                                         // NIF (1) as the fallback.
-                                                        if (cliRes.DocumentIdType == DocumentIdType.nif && ValidarNumeroNIFNIE(pcons.Documento))
+                                                        if (cliRes.DocumentIdType == ZenriZa.DocumentIdTypeDTO.TaxNumber && ValidarNumeroNIFNIE(pcons.Documento))
                                                             pcons.IDTipoDocumento = 1;
                                                         else if (BuscarTipoDocumentoPasaporte() != null)
                                                             pcons.IDTipoDocumento = 4;
@@ -317,7 +311,7 @@ namespace Servicio_Migracion
                                                                     EnviarMensajeLog(string.Format("Leyendo las direcciones del WebService"));
 
                                                                 LogLlamadaWS("GetResidentContactAddresses", new Dictionary<string, object> { { "ContactID", cliRes.Id } });
-                                                                AddressDTO[] contactAddresses;
+                                                                ResiPlusWS_AddressesService.AddressDTO[] contactAddresses;
                                                                 try
                                                                 {
                                                                     contactAddresses = contactsService.GetResidentContactAddresses(cliRes.Id);

@@ -2,7 +2,6 @@ using BD;
 using PAComun;
 using PGNucleo;
 using ZenriZa;
-using ResiPlusWS_SecurityService;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.Design;

@@ -1,6 +1,6 @@
 using PAComun.Clases.Areas.SistemaAvisos.Clases.SAProgramacionAviso;
 using PGNucleo;
-using Servicio_Migracion.GalneBex;
+using GalneBex;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlTypes;

@@ -1,5 +1,5 @@
 using PAComun.Clases.NewSistemaCodificaciones.MotivosCodificacion;
-using Servicio_Migracion.GalneBex;
+using GalneBex;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -156,7 +156,7 @@ namespace Servicio_Migracion
                                             // already lists a manual task with the same fired
                                             // alert ID. Actions without such a match are skipped
                                             // silently, with nothing logged.
-                                            var tgResiplus = _ListaTareasManualesResiPlus.FirstOrDefault(x => x.ID == tareaGuardada.IDDisparoAviso);
+                                            var tgResiplus = _ListaTareasManualesResiPlus.FirstOrDefault(x => x.Id == tareaGuardada.IDDisparoAviso);
                                             if (tgResiplus != null)
                                             {
                                                 // Manual tasks mark the performer as a care-system
@@ -206,7 +206,7 @@ namespace Servicio_Migracion
                                             // planned task list instead of the manual one. Unlike
                                             // the manual loop, this one does not pause between
                                             // items.
-                                            var tgResiplus = _ListaTareasPlanificadasResiPlus.FirstOrDefault(x => x.ID == tareaGuardada.IDDisparoAviso);
+                                            var tgResiplus = _ListaTareasPlanificadasResiPlus.FirstOrDefault(x => x.Id == tareaGuardada.IDDisparoAviso);
                                             if (tgResiplus != null)
                                             {
                                                 objetosAMigrar.Add(new ObjetoMigrableTareaGuardada

@@ -4,7 +4,7 @@ using PAComun;
 using PAComun.Clases;
 using PAComun.Clases.NewSistemaCodificaciones.MotivosCodificacion;
 using PAComun.Collections;
-using Servicio_Migracion.GalneBex;
+using GalneBex;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -255,7 +255,7 @@ namespace Servicio_Migracion
 					// The plain remarks go into DescriptionOfRealization even when the remarks
 					// field was changed above. The two can therefore differ.
 					tarea.DescriptionOfRealization = Observaciones;
-					List<ValidationErrorDTO> listaErroresGuardarTarea = new List<ValidationErrorDTO>();
+					List<DallaLor.ValidationErrorDTO> listaErroresGuardarTarea = new List<DallaLor.ValidationErrorDTO>();
 
 					if (IDTipoRealizador == (int)Migrador.enumTipoRealizador.CuidadoresTODOS)
 					{
