@@ -4280,7 +4280,7 @@ namespace Servicio_Migracion
                 GalneBex.CareTasksTaskDTO objetoMigrado = (GalneBex.CareTasksTaskDTO)this.ObjetoDestino;
 
                 // verificamos si el usuario que realiza la tarea es de GestarApi (cuidador sólo en este caso)
-                if (this.IDTipoRealizador != (int)s_ResiPlusWS_CommonTypesService.eUserTypeenum.HHWorkgroup)
+                if (this.IDTipoRealizador != (int)Migrador.enumTipoRealizador.CuidadoresTODOS)
                 { 
                     
                     // Miramos posibles errores en la información del residente

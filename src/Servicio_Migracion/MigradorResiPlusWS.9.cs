@@ -1,7 +1,7 @@
 using BD;
 using PAComun;
 using PAComun.Clases.NewSistemaCodificaciones.MotivosCodificacion;
-using Servicio_Migracion.GalneBex;
+using GalneBex;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -252,7 +252,7 @@ namespace Servicio_Migracion
 					// The plain remarks go into DescriptionOfRealization even when the remarks
 					// field was changed above. The two can therefore differ.
 					tarea.DescriptionOfRealization = Observaciones;
-					List<ValidationErrorDTO> listaErroresGuardarTarea = new List<ValidationErrorDTO>();
+					List<DallaLor.ValidationErrorDTO> listaErroresGuardarTarea = new List<DallaLor.ValidationErrorDTO>();
 
 					if (IDTipoRealizador == (int)Migrador.enumTipoRealizador.CuidadoresTODOS)
 					{
