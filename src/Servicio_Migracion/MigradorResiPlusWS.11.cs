@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BD;
-using BD.Interfaz;
 using PAComun;
 using PAComun.Clases.NewSistemaCodificaciones.MotivosCodificacion;
 using PGNucleo;

@@ -1,8 +1,6 @@
 #region Usigns
 using BD;
 using PAComun.Clases.NewSistemaCodificaciones.MotivosCodificacion;
-using Servicio_Migracion.Helpers;
-using Servicio_Migracion.P2D.Helpers;
 using System;
 using System.Collections;
 using System.Collections.Generic;

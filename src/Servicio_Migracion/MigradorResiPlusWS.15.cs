@@ -3,15 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using BD;
 using PGNucleo;
-using Servicio_Migracion.Clases.RestApi.RestApiQualeto;
-using Servicio_Migracion.Clases.Servicio_Migracion;
 using static Servicio_Migracion.Clases.ServicioMigracion;
-using Servicio_Migracion.Clases.ServiciosWebComunes;
 using System.Security.Cryptography;
 using System.Collections.Concurrent;
-using Servicio_Migracion.Clases.RestApi.RestApiQualeto.MetodosAuxiliares;
-using Servicio_Migracion.Clases.RestApi.RestApiQualeto.MetodosAuxiliares.JsonSerializadores;
-using Servicio_Migracion.Clases.Servicio_Migracion.Auxiliares;
 
 namespace Servicio_Migracion
 {
