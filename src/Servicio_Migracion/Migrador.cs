@@ -966,7 +966,7 @@ namespace Servicio_Migracion
 
                     if (asignacionPlazaDestino == null)
                     {
-                        this.AsignarPlaza(destino.CLI_Cliente, asig_origen.IDPlaza, asig_origen.Observaciones, asig_origen.FechaInicio);
+                        AsignarPlaza(destino.CLI_Cliente, asig_origen.IDPlaza, asig_origen.Observaciones, asig_origen.FechaInicio);
                         return;
                     }
                     else if (asig_origen.IDPlaza != asignacionPlazaDestino.IDPlaza)
@@ -991,7 +991,7 @@ namespace Servicio_Migracion
                         }
                         
                         //añadimos la asignación del origen a nuestra bbdd
-                        this.AsignarPlaza(destino.CLI_Cliente, asig_origen.IDPlaza, asig_origen.Observaciones, asig_origen.FechaInicio);
+                        AsignarPlaza(destino.CLI_Cliente, asig_origen.IDPlaza, asig_origen.Observaciones, asig_origen.FechaInicio);
 
                         return;
                     }

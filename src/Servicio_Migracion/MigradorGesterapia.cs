@@ -359,7 +359,7 @@ namespace Servicio_Migracion
 
                 if (!String.IsNullOrEmpty(teléfono))
                 {
-                    REC_Recurso nt = PAComun.Clases.Recursos.CreacionRecursos.CrearRecursoTerminal(teléfono, ConfiguracionRecursosXML.Terminal.TipoModeloTerminal.DispositivoTelefonico, false);
+                    REC_Recurso nt = PAComun.Clases.Recursos.CreacionRecursos.CrearRecursoTerminal(teléfono, PAComun.ConfiguracionRecursosXML.Terminal.TipoModeloTerminal.DispositivoTelefonico, false);
                     // The extension is attached to the room's source ID, not to any one bed.
                     nt.IDZona = idHabitacion;
                     ObjetoMigrableExtensionGesterapia ome = new ObjetoMigrableExtensionGesterapia
@@ -937,7 +937,7 @@ namespace Servicio_Migracion
             {
                 get 
                 {
-                    return ((ConfiguracionRecursosXML.Dispositivo_Telefonico)(object)(ObjetoAMigrar as REC_Recurso).LeerConfiguracion()).Telefono;
+                    return ((PAComun.ConfiguracionRecursosXML.Dispositivo_Telefonico)(object)(ObjetoAMigrar as REC_Recurso).LeerConfiguracion()).Telefono;
                 }
             }
 

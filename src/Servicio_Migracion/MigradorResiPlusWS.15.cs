@@ -151,7 +151,7 @@ namespace Servicio_Migracion
                                     }
                                     else
                                     {
-                                        ((Servicio_Migracion)Migrador.ServicioMigracion).Migrador_MensajeInformacion(string.Format("La alarma con ID {0} no ha sido atendida por ningún trabajador", alarmaAMigrar.IdAlarma));
+                                        ((Servicio_Migracion)Migrador.ServicioMigracion).Migrador_EventoLog(string.Format("La alarma con ID {0} no ha sido atendida por ningún trabajador", alarmaAMigrar.IdAlarma));
                                     }
                                 }
                                 else
@@ -231,7 +231,7 @@ namespace Servicio_Migracion
                                         }
                                         else
                                         {
-                                            ((Servicio_Migracion)Migrador.ServicioMigracion).Migrador_MensajeInformacion(string.Format("La alarma con ID {0} no ha sido atendida ni codificada por ningún trabajador", alarmaAMigrar.IdAlarma));
+                                            ((Servicio_Migracion)Migrador.ServicioMigracion).Migrador_EventoLog(string.Format("La alarma con ID {0} no ha sido atendida ni codificada por ningún trabajador", alarmaAMigrar.IdAlarma));
                                         }
                                     }
                                 }

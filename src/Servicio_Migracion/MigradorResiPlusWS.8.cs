@@ -137,7 +137,7 @@ namespace Servicio_Migracion
                                         // migration log rows whose Tabla matches the worker
                                         // migrable type; a throwaway ObjetoMigrableTrabajador is
                                         // built only to read that table name.
-                                        MIG_Migracion trabajadorRP = _DC.MIG_Migracions.FirstOrDefault(x => x.IDQualeto == idRealizadorHN.Value && x.Tabla == trabajadorTemporal.TablaMigracion);
+                                        BD.MIG_Migracion trabajadorRP = _DC.MIG_Migracions.FirstOrDefault(x => x.IDQualeto == idRealizadorHN.Value && x.Tabla == trabajadorTemporal.TablaMigracion);
 
                                         #region Si el trabajador no existe en R+
                                         if (trabajadorRP == null)
