@@ -19,8 +19,9 @@ namespace Servicio_Migracion.Tests
 	/// </summary>
 	public class MigracionBaseTests
 	{
-		private class Servidor : IServidorEventos
+		private class Servidor : IContenedorServidor
 		{
+			public PGLicencia Licencia { get; } = new PGLicencia();
 			public readonly List<PGEvento> Eventos = new List<PGEvento>();
 			public void EnviarEvento(PGServicio origen, PGEvento evento) { Eventos.Add(evento); }
 		}
