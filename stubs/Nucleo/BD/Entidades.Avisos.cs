@@ -25,7 +25,7 @@ namespace BD
         [Column(UpdateCheck = N)] public string Texto { get; set; }
         [Column(UpdateCheck = N)] public string TextoExtra { get; set; }
         [Column(UpdateCheck = N, DbType = "Xml")] public XElement Datos { get; set; }
-        [Column(UpdateCheck = N, DbType = "Time")] public TimeSpan? HoraFinEsperada { get; set; }
+        [Column(UpdateCheck = N, DbType = "VarChar(16)")] public TimeSpan? HoraFinEsperada { get; set; }
         [Column(UpdateCheck = N)] public int? Prioridad { get; set; }
         [Column(UpdateCheck = N)] public int? IDTipoMotivoAccion { get; set; }
     }

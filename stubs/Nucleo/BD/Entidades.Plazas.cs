@@ -57,7 +57,8 @@ namespace BD
         {
             recursos = dc.REC_Recursos.Where(r => r.IDZona == ID).ToList();
             if (eliminarRecursos) foreach (var r in recursos) r.EliminarDeBD(dc);
-            foreach (var hija in PLA_Zona_PLA_Zonas.ToList())
+            int id = ID;
+            foreach (var hija in dc.PLA_Zonas.Where(z => z.IDPadre == id).ToList())
             {
                 hija.EliminarDeBD(dc, eliminarRecursos, out List<REC_Recurso> rh);
                 recursos.AddRange(rh);
