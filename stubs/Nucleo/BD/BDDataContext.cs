@@ -40,7 +40,7 @@ namespace BD
                 if (rutaCreada != ruta && !File.Exists(ruta)) CrearBaseDeDatos(ruta);
                 rutaCreada = ruta;
             }
-            return new ConexionSqlite("Data Source=" + ruta + ";Version=3");
+            return new ConexionSqlite("Data Source=" + ruta + ";Version=3;Journal Mode=WAL");
         }
 
         // Crea el archivo con el esquema y las filas de partida; se escribe aparte y se mueve al final.

@@ -14,6 +14,12 @@ namespace BD
     public class ConexionSqlite : DbConnection
     {
         internal readonly SqliteConnection c;
+        static ConexionSqlite()
+        {
+            SqliteFunction.RegisterFunction(typeof(Mayusculas));
+            SqliteFunction.RegisterFunction(typeof(Minusculas));
+            SqliteFunction.RegisterFunction(typeof(SinMayusculas));
+        }
         public ConexionSqlite(string cadena) { c = new SqliteConnection(cadena); }
         public override string ConnectionString { get => c.ConnectionString; set => c.ConnectionString = value; }
         public override string Database => c.Database;
@@ -127,6 +133,14 @@ namespace BD
             throw new InvalidOperationException("Paréntesis sin cerrar en: " + s);
         }
     }
+
+    // UPPER, LOWER y la comparación NOCASE con las reglas de .NET (acentos y eñes incluidos), como en SQL Server.
+    [SqliteFunction(Name = "UPPER", Arguments = 1, FuncType = FunctionType.Scalar)]
+    public class Mayusculas : SqliteFunction { public override object Invoke(object[] a) => a[0] is string s ? s.ToUpperInvariant() : a[0]; }
+    [SqliteFunction(Name = "LOWER", Arguments = 1, FuncType = FunctionType.Scalar)]
+    public class Minusculas : SqliteFunction { public override object Invoke(object[] a) => a[0] is string s ? s.ToLowerInvariant() : a[0]; }
+    [SqliteFunction(Name = "NOCASE", FuncType = FunctionType.Collation)]
+    public class SinMayusculas : SqliteFunction { public override int Compare(string x, string y) => string.Compare(x, y, StringComparison.OrdinalIgnoreCase); }
 
     public class TransaccionSqlite : DbTransaction
     {

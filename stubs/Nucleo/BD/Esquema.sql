@@ -1,6 +1,5 @@
 -- Stand-in de la base de datos del anfitrión (BD): esquema SQLite y filas que el plug-in da por existentes.
 -- Se ejecuta una sola vez, cuando el archivo de la base de datos es nuevo.
-PRAGMA journal_mode = WAL;
 
 CREATE TABLE MIG_Migracion (ID INTEGER PRIMARY KEY AUTOINCREMENT, Objeto TEXT NOT NULL COLLATE NOCASE, Tabla TEXT NOT NULL COLLATE NOCASE,
   Migrado INTEGER NOT NULL DEFAULT 0, IDQualeto INTEGER NOT NULL);
