@@ -172,11 +172,3 @@ namespace BD.Enumerados.ModelosHelpnex.PAC
     // Valores = filas de PAC_TipoDocumento.
     public partial class PAC_TipoDocumento { public enum TipoDocumentoTabla { NIF = 1, Pasaporte = 4 } }
 }
-
-namespace BD.Interfaz
-{
-    // Valores de SBA_Aviso.IDTipoAviso, SBA_AccionRealizada.IDTipoRealizador y SBA_Aviso.IDTipoReferencia.
-    public enum AvisoTipoAviso { Tarea = 2 }
-    public enum TipoRealizador { Sistema = 7 }
-    public enum TiposReferencia { Trabajador = 2 }
-}

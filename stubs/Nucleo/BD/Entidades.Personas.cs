@@ -458,6 +458,7 @@ namespace BD
         [Column(Storage = "_IDPersona", IsPrimaryKey = true)] public int IDPersona { get => _IDPersona; set => Clave(ref _IDPersona, value, _PAC_Persona.HasLoadedOrAssignedValue); }
         [Column(UpdateCheck = N)] public int? IDPerfil { get; set; }
         [Column(UpdateCheck = N)] public DateTime FechaInicio { get; set; }
+        [Column(UpdateCheck = N)] public DateTime? FechaFin { get; set; }
         // Lo pone la base de datos al dar de alta el permiso (vigente).
         [Column(IsDbGenerated = true, AutoSync = AutoSync.OnInsert, UpdateCheck = N)] public int Vigente { get; set; }
         [Association(Name = "PAC_Persona_ACC_Persona", Storage = "_PAC_Persona", ThisKey = "IDPersona", OtherKey = "ID", IsForeignKey = true)]
