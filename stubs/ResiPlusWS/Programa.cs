@@ -20,7 +20,16 @@ namespace ResiPlusWS
                 Console.Error.WriteLine("Uso: ResiPlusWS.exe <puerto> <archivo de datos>");
                 return 2;
             }
-            Datos datos = Datos.Cargar(args[1]);
+            Datos datos;
+            try
+            {
+                datos = Datos.Cargar(args[1]);
+            }
+            catch (Exception ex)
+            {
+                Console.Error.WriteLine("No se puede cargar el archivo de datos " + args[1] + ": " + ex.Message);
+                return 1;
+            }
             Uri direccion = new Uri("https://localhost:" + puerto + "/Services/");
             ServiceHost servidor = new ServiceHost(new ServidorResiPlus(datos), direccion);
             foreach (string servicio in Servicios)
