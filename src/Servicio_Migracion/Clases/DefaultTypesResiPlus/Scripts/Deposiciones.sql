@@ -1,0 +1,18 @@
+-- Tipo predefinido de ResiPlus -5 (deposiciones): motivo de acción del anfitrión, sus parámetros y su registro
+-- de migración (Tabla 'TipoMotivoAccion', Objeto '-5'). Parámetros de tipo 1 = Check, 2 = Numérico, 3 = Lista;
+-- KeyResiplus es el campo de ResiPlus que lee la exportación. Se ejecuta en una transacción: MAX(ID) es el motivo nuevo.
+-- Los valores de la lista llegan de ResiPlus con los motivos de acción (parámetro con Objeto '-5').
+INSERT INTO SBA_TipoMotivoAccion (IDTipoAccion, Nombre, Descripcion, RealizarEnHabitacion, Activo)
+VALUES (2, 'Deposiciones', NULL, 1, 1);
+INSERT INTO MIG_Migracion (Objeto, Tabla, Migrado, IDQualeto)
+VALUES ('-5', 'TipoMotivoAccion', 1, last_insert_rowid());
+-- Compatibilidad con ResiPlus
+INSERT INTO SBA_TipoMotivoAccion_TipoTrabajador (IDTipoMotivoAccion, IDTipoTrabajador, IDTipoAccion)
+VALUES ((SELECT MAX(ID) FROM SBA_TipoMotivoAccion), -1, 2);
+INSERT INTO SBA_TipoMotivoAccionParam (IDMotivoAccion, IDTipoParametro, Nombre, Descripcion, Obligatorio, Prioridad, KeyResiplus, Activo)
+VALUES ((SELECT MAX(ID) FROM SBA_TipoMotivoAccion), 3, 'Aspecto Deposiciones', NULL, 1, 1, 'Aspecto', 1),
+       ((SELECT MAX(ID) FROM SBA_TipoMotivoAccion), 2, 'Número de deposiciones', NULL, 0, 2, 'NumeroDeposiciones', 1);
+-- El parámetro lista sustituye al de una instalación anterior.
+DELETE FROM MIG_Migracion WHERE Tabla = 'TipoMotivoAccionParam' AND Objeto = '-5';
+INSERT INTO MIG_Migracion (Objeto, Tabla, Migrado, IDQualeto)
+SELECT '-5', 'TipoMotivoAccionParam', 1, ID FROM SBA_TipoMotivoAccionParam WHERE IDMotivoAccion = (SELECT MAX(ID) FROM SBA_TipoMotivoAccion) AND KeyResiplus = 'Aspecto';

@@ -1,0 +1,14 @@
+-- Tipo predefinido de ResiPlus -21 (tensión arterial): motivo de acción del anfitrión, sus parámetros y su registro
+-- de migración (Tabla 'TipoMotivoAccion', Objeto '-21'). Parámetros de tipo 1 = Check, 2 = Numérico, 3 = Lista;
+-- KeyResiplus es el campo de ResiPlus que lee la exportación. Se ejecuta en una transacción: MAX(ID) es el motivo nuevo.
+INSERT INTO SBA_TipoMotivoAccion (IDTipoAccion, Nombre, Descripcion, RealizarEnHabitacion, Activo)
+VALUES (2, 'Tensión arterial', NULL, 1, 1);
+INSERT INTO MIG_Migracion (Objeto, Tabla, Migrado, IDQualeto)
+VALUES ('-21', 'TipoMotivoAccion', 1, last_insert_rowid());
+-- Compatibilidad con ResiPlus
+INSERT INTO SBA_TipoMotivoAccion_TipoTrabajador (IDTipoMotivoAccion, IDTipoTrabajador, IDTipoAccion)
+VALUES ((SELECT MAX(ID) FROM SBA_TipoMotivoAccion), -1, 2);
+INSERT INTO SBA_TipoMotivoAccionParam (IDMotivoAccion, IDTipoParametro, Nombre, Descripcion, Obligatorio, Prioridad, KeyResiplus, Activo)
+VALUES ((SELECT MAX(ID) FROM SBA_TipoMotivoAccion), 2, 'Sistólica', NULL, 0, 1, 'Sistolica', 1),
+       ((SELECT MAX(ID) FROM SBA_TipoMotivoAccion), 2, 'Diastólica', NULL, 0, 2, 'Diastolica', 1),
+       ((SELECT MAX(ID) FROM SBA_TipoMotivoAccion), 2, 'Presión arterial media', NULL, 0, 3, 'PAM', 1);
