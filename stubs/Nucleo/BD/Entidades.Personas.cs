@@ -24,9 +24,10 @@ namespace BD
         [Column(UpdateCheck = N)] public string Nombre { get; set; }
         [Column(UpdateCheck = N)] public string Apellido1 { get; set; }
         [Column(UpdateCheck = N)] public string Apellido2 { get; set; }
-        // Columna calculada en la base de datos ("Nombre Apellido1 Apellido2"); en memoria se calcula igual.
+        // Columna calculada en la base de datos ("Nombre Apellido1 Apellido2"): el valor leído de la BD, que no cambia
+        // hasta el siguiente SubmitChanges (así no se toma por un cambio); sin leer, se calcula igual.
         [Column(Storage = "_NombreCompleto", IsDbGenerated = true, AutoSync = AutoSync.Always, UpdateCheck = N)]
-        public string NombreCompleto => string.Join(" ", new[] { Nombre, Apellido1, Apellido2 }.Select(x => (x ?? "").Trim()).Where(x => x.Length > 0));
+        public string NombreCompleto => _NombreCompleto ?? string.Join(" ", new[] { Nombre, Apellido1, Apellido2 }.Select(x => (x ?? "").Trim()).Where(x => x.Length > 0));
         [Column(UpdateCheck = N)] public int? IDTipoDocumento { get; set; }
         [Column(UpdateCheck = N)] public string Documento { get; set; }
         [Column(UpdateCheck = N)] public string Observaciones { get; set; }
