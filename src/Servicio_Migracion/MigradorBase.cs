@@ -53,7 +53,7 @@ namespace Servicio_Migracion
 		public ConfiguracionServicioMigracionBase Configuracion { get; set; }
 
 		/// <summary>
-		/// Tablas leídas del origen en esta migración.
+		/// Tablas leídas del origen en esta migración (las crea InicializarDataset).
 		/// </summary>
 		public DataSet dataset;
 
@@ -70,7 +70,6 @@ namespace Servicio_Migracion
 		public MigradorBase(string titulo)
 		{
 			_Titulo = titulo;
-			dataset = new DataSet(titulo);
 		}
 
 		#region Conexión con el origen

@@ -15,7 +15,7 @@ namespace Servicio_Migracion.Tests
 	/// <summary>
 	/// Servicio_MigracionBase a través del ejemplo MigracionBase, detrás de la licencia: se crea el servicio con
 	/// su configuración, se inicia y se le lanza la migración, como hace el anfitrión con un servicio con licencia.
-	/// Las pruebas de esta clase van una tras otra (comparten las claves ACCESOS_* de MIG_Migracion).
+	/// Cada prueba usa un archivo de base de datos nuevo.
 	/// </summary>
 	public class MigracionBaseTests
 	{
@@ -26,16 +26,17 @@ namespace Servicio_Migracion.Tests
 			public void EnviarEvento(PGServicio origen, PGEvento evento) { Eventos.Add(evento); }
 		}
 
-		// Códigos y documentos propios de cada ejecución: la BD puede venir de ejecuciones anteriores.
-		private static readonly int Lote = new Random().Next(1000, 10000);
-
-		private static string Codigo(string tipo, int i) { return tipo + Lote + i; }
-
-		private static string Documento(int i) { return Lote.ToString() + i + "000X"; }
-
-		private static string Fila(string tipo, int i, string nombre, string documento)
+		public MigracionBaseTests()
 		{
-			return tipo + Codigo(tipo, i).PadRight(6) + nombre.PadRight(30) + documento.PadRight(10) + "19400101\r\n";
+			Environment.SetEnvironmentVariable(BDDataContext.VariableRuta, Path.Combine(Path.GetTempPath(), "migracionbase-" + Guid.NewGuid().ToString("N") + ".sqlite3"));
+		}
+
+		/// <summary>
+		/// Fila del archivo de ancho fijo: TIPO es la primera letra del código (C cliente, U usuario).
+		/// </summary>
+		private static string Fila(string codigo, string nombre, string documento)
+		{
+			return codigo.Substring(0, 1) + codigo.PadRight(6) + nombre.PadRight(30) + documento.PadRight(10) + "19400101\r\n";
 		}
 
 		private static ServicioMigracionAccesos Migra(ConfiguracionMigracionAccesos configuracion, Servidor servidor)
@@ -62,33 +63,33 @@ namespace Servicio_Migracion.Tests
 			var archivo = Path.Combine(Environment.CurrentDirectory, "ACCESOS.TXT");
 			try
 			{
-				File.WriteAllText(archivo, Fila("C", 1, "Garcia Lopez, Ana", Documento(1)) + Fila("C", 2, "Martin Ruiz, Jose", Documento(2))
-					+ Fila("U", 3, "Perez Gil, Marta", Documento(3)) + Fila("U", 4, "Sanz Moreno, Luis", Documento(4)));
+				File.WriteAllText(archivo, Fila("C1", "Garcia Lopez, Ana", "1000X") + Fila("C2", "Martin Ruiz, Jose", "2000X")
+					+ Fila("U3", "Perez Gil, Marta", "3000X") + Fila("U4", "Sanz Moreno, Luis", "4000X"));
 				var servidor = new Servidor();
 				Migra(new ConfiguracionMigracionAccesos { Origen = ConfiguracionMigracionAccesos.TipoOrigen.Prueba }, servidor);
 
 				Assert.Contains(servidor.Eventos, x => x is PAComun.GestionPlazas.PGEvento_CambioPlaza);
 				using (var dc = new BDDataContext())
 				{
-					Assert.Equal("Ana", Cliente(dc, Documento(1)).Nombre);
-					Assert.Equal(new DateTime(1940, 1, 1), Cliente(dc, Documento(1)).FechaNacimiento);
-					Assert.NotNull(Cliente(dc, Documento(2)));
-					Assert.Equal("Perez", Usuario(dc, Documento(3)).Apellido1);
-					Assert.NotNull(Usuario(dc, Documento(4)));
+					Assert.Equal("Ana", Cliente(dc, "1000X").Nombre);
+					Assert.Equal(new DateTime(1940, 1, 1), Cliente(dc, "1000X").FechaNacimiento);
+					Assert.NotNull(Cliente(dc, "2000X"));
+					Assert.Equal("Perez", Usuario(dc, "3000X").Apellido1);
+					Assert.NotNull(Usuario(dc, "4000X"));
 				}
 
 				// El cliente 1 corrige su documento y su nombre, el usuario 3 su nombre; el cliente 2 y el
 				// usuario 4 ya no están en el origen.
-				File.WriteAllText(archivo, Fila("C", 1, "Garcia Lopez, Ana Maria", Documento(5)) + Fila("U", 3, "Perez Gil, Marta Elena", Documento(3)));
+				File.WriteAllText(archivo, Fila("C1", "Garcia Lopez, Ana Maria", "5000X") + Fila("U3", "Perez Gil, Marta Elena", "3000X"));
 				Migra(new ConfiguracionMigracionAccesos { Origen = ConfiguracionMigracionAccesos.TipoOrigen.Prueba }, new Servidor());
 
 				using (var dc = new BDDataContext())
 				{
-					Assert.Null(Cliente(dc, Documento(1)));
-					Assert.Equal("Ana Maria", Cliente(dc, Documento(5)).Nombre);
-					Assert.Null(Cliente(dc, Documento(2)));
-					Assert.Equal("Marta Elena", Usuario(dc, Documento(3)).Nombre);
-					Assert.Null(Usuario(dc, Documento(4)));
+					Assert.Null(Cliente(dc, "1000X"));
+					Assert.Equal("Ana Maria", Cliente(dc, "5000X").Nombre);
+					Assert.Null(Cliente(dc, "2000X"));
+					Assert.Equal("Marta Elena", Usuario(dc, "3000X").Nombre);
+					Assert.Null(Usuario(dc, "4000X"));
 				}
 			}
 			finally
@@ -100,8 +101,8 @@ namespace Servicio_Migracion.Tests
 		[Fact]
 		public void ModoFtpLeeElArchivoDelServidor()
 		{
-			var directorio = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ftp_" + Lote)).FullName;
-			File.WriteAllText(Path.Combine(directorio, "ACCESOS.TXT"), Fila("C", 6, "Lopez Vera, Carmen", Documento(6)) + Fila("U", 7, "Ruiz Soto, Pedro", Documento(7)));
+			var directorio = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ftp_" + Guid.NewGuid().ToString("N"))).FullName;
+			File.WriteAllText(Path.Combine(directorio, "ACCESOS.TXT"), Fila("C6", "Lopez Vera, Carmen", "6000X") + Fila("U7", "Ruiz Soto, Pedro", "7000X"));
 			var escucha = new TcpListener(IPAddress.Loopback, 0);
 			escucha.Start();
 			var puerto = ((IPEndPoint)escucha.LocalEndpoint).Port;
@@ -125,8 +126,8 @@ namespace Servicio_Migracion.Tests
 				Assert.Contains(servidor.Eventos, x => x is PAComun.GestionPlazas.PGEvento_CambioPlaza);
 				using (var dc = new BDDataContext())
 				{
-					Assert.Equal("Carmen", Cliente(dc, Documento(6)).Nombre);
-					Assert.Equal("Pedro", Usuario(dc, Documento(7)).Nombre);
+					Assert.Equal("Carmen", Cliente(dc, "6000X").Nombre);
+					Assert.Equal("Pedro", Usuario(dc, "7000X").Nombre);
 				}
 			}
 			finally
@@ -167,7 +168,7 @@ namespace Servicio_Migracion.Tests
 					System.Threading.Thread.Sleep(100);
 				}
 			}
-			Assert.True(false, "El servidor FTP no escucha en el puerto " + puerto);
+			Assert.Fail("El servidor FTP no escucha en el puerto " + puerto);
 		}
 	}
 }
