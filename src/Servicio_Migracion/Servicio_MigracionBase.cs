@@ -856,7 +856,7 @@ namespace Servicio_Migracion
 			{
 				Migrador_EventoLog("El origen de datos FTP");
 				// Sin cliente FTP (ConectaTest) se lee el archivo de prueba
-				if (ftpClient == null) LeeDatosTest(); else LeeDatosFTP();
+				if (ftpClient == null || ftpClient.IsDisposed) LeeDatosTest(); else LeeDatosFTP();
 			}
 			else
 			{
