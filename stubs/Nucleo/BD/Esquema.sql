@@ -117,6 +117,6 @@ INSERT INTO PLA_Zona(ID, Nombre, Descripcion, IDTipoZona, IDPadre, IDPlaza, Posi
 INSERT INTO PAC_TipoDocumento(ID, Texto) VALUES (-1, 'Sin especificar'), (1, 'NIF'), (4, 'Pasaporte');
 INSERT INTO CLI_TipoSituacionCliente(ID, Nombre) VALUES (2, 'Existen');
 INSERT INTO SBA_TipoAccion(ID, Nombre) VALUES (2, 'Realizar'), (3, 'Aceptar'), (4, 'Atender'), (5, 'Codificar');
-INSERT INTO REC_TipoRecurso(ID, Nombre) VALUES (0, 'Dispositivo telefónico'), (-2, 'Tarjeta RFID'), (-5, 'Terminal'), (-44, 'Terminal IP'),
+INSERT INTO REC_TipoRecurso(ID, Nombre) VALUES (-45, 'Dispositivo telefónico'), (-2, 'Tarjeta RFID'), (-5, 'Terminal'), (-44, 'Terminal IP'),
   (-500, 'Terminal con pantalla'), (-101, 'Tag RoamAlert');
 INSERT INTO PGT_Servicio(ID, Nombre, Configuracion) VALUES (13, 'Servicio_Migracion', NULL);
