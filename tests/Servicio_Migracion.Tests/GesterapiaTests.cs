@@ -75,10 +75,16 @@ namespace Servicio_Migracion.Tests
 				Guardar();
 			}
 
+			public void Parar()
+			{
+				if (!_Proceso.HasExited) _Proceso.Kill();
+				_Proceso.WaitForExit();
+			}
+
 			public void Dispose()
 			{
 				Anfitrion.Dispose();
-				if (!_Proceso.HasExited) _Proceso.Kill();
+				Parar();
 				File.Delete(Archivo);
 			}
 		}
@@ -172,6 +178,12 @@ namespace Servicio_Migracion.Tests
 					Assert.True(Vinculado(dc, "Residente", "1002") && Vinculado(dc, "Contacto", "2003"));
 					Assert.Null(Cliente(dc, "Teresa"));
 				}
+
+				// Con el stand-in parado no se descarga nada: tampoco se borra nada.
+				e.Parar();
+				e.Anfitrion.Migrar();
+				using (var dc = new BDDataContext())
+					Assert.True(Vinculado(dc, "Trabajador", "503") && Vinculado(dc, "Habitacion", "2") && Vinculado(dc, "Residente", "1002"));
 			}
 		}
 	}
