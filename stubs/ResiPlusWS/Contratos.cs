@@ -91,7 +91,7 @@ namespace ResiPlusWS
         FendaVo.GroupDTO[] GetGroups();
 
         [OperationContract(Action = "http://tempuri.org/IUsersService/GetWorkgroupsAssociatedWithTheCareHome", ReplyAction = "http://tempuri.org/IUsersService/GetWorkgroupsAssociatedWithTheCareHomeResponse")]
-        FendaVo.WorkGroupDTO[] GetWorkgroupsAssociatedWithTheCareHome();
+        ResiPlusWS_PermissionsService.WorkGroupDTO[] GetWorkgroupsAssociatedWithTheCareHome();
     }
 
     /// <summary>Observaciones (ObservationsService.svc); las lecturas Get*Observations/GetLast*/GetRecordsCustomObservation devuelven lo guardado</summary>
@@ -185,7 +185,7 @@ namespace ResiPlusWS
     public interface IProgressNotesService
     {
         [OperationContract(Action = "http://tempuri.org/IProgressNotesService/CreateProgressNote", ReplyAction = "http://tempuri.org/IProgressNotesService/CreateProgressNoteResponse")]
-        ResiPlusWS_ProgressNotesService.ValidationResultDTO CreateProgressNote(ResiPlusWS_ProgressNotesService.ProgressNoteDTO newProgressNoteDTO, int extensionToLog);
+        DallaLor.ValidationResultDTO CreateProgressNote(ResiPlusWS_ProgressNotesService.ProgressNoteDTO newProgressNoteDTO, int extensionToLog);
     }
 
     /// <summary>Permisos (PermissionsService.svc)</summary>

@@ -61,7 +61,7 @@ namespace ResiPlusWS
         public List<FendaVo.UserDTO> Usuarios = new List<FendaVo.UserDTO>();
         public List<int> SuperUsuarios = new List<int>();
         public List<FendaVo.GroupDTO> Grupos = new List<FendaVo.GroupDTO>();
-        public List<FendaVo.WorkGroupDTO> GruposTrabajo = new List<FendaVo.WorkGroupDTO>();
+        public List<ResiPlusWS_PermissionsService.WorkGroupDTO> GruposTrabajo = new List<ResiPlusWS_PermissionsService.WorkGroupDTO>();
         public List<DallaLor.CustomObservationTypeDTO> TiposObservacion = new List<DallaLor.CustomObservationTypeDTO>();
         public List<Columna> Columnas = new List<Columna>();
         public List<GalneBex.CareTasksTypeOfTaskDTO> TiposTarea = new List<GalneBex.CareTasksTypeOfTaskDTO>();
@@ -116,7 +116,7 @@ namespace ResiPlusWS
                 if ((bool?)e.Attribute("SuperUsuario") == true) d.SuperUsuarios.Add(usuario.Id);
             }
             d.Grupos.AddRange(Seccion(raiz, "Grupos").Select(e => Lector.Leer<FendaVo.GroupDTO>(e)));
-            d.GruposTrabajo.AddRange(Seccion(raiz, "GruposTrabajo").Select(e => Lector.Leer<FendaVo.WorkGroupDTO>(e)));
+            d.GruposTrabajo.AddRange(Seccion(raiz, "GruposTrabajo").Select(e => Lector.Leer<ResiPlusWS_PermissionsService.WorkGroupDTO>(e)));
             foreach (XElement e in Seccion(raiz, "TiposObservacion"))
             {
                 DallaLor.CustomObservationTypeDTO tipo = Lector.Leer<DallaLor.CustomObservationTypeDTO>(e, "Columnas");
@@ -143,7 +143,7 @@ namespace ResiPlusWS
             {
                 GalneBex.CareTasksTaskDTO tarea = Lector.Leer<GalneBex.CareTasksTaskDTO>(e, "TipoTarea", "Usuario", "GruposTrabajo", "AnadidaPor");
                 d.Asignaciones(tarea, e, "UserWhoShouldPerformTask", "WorkGroupsWhoShouldPerformTask");
-                tarea.TaskType = d.TiposTarea.Single(t => t.Id == Entero(e, "TipoTarea"));
+                tarea.TaskType = d.TiposTarea.Single(t => t.Name == (string)e.Attribute("TipoTarea"));
                 if (tarea.Records == null) tarea.Records = new GalneBex.CareTasksTaskRecordDTO[0];
                 d.Tareas.Add(tarea);
             }
@@ -155,7 +155,7 @@ namespace ResiPlusWS
                 {
                     GalneBex.CareTasksScheduleDTO pauta = Lector.Leer<GalneBex.CareTasksScheduleDTO>(p, "TipoTarea", "Usuario", "GruposTrabajo", "AnadidaPor", "ValorSubCuidado");
                     d.Asignaciones(pauta, p, "UserWhoShouldPerform", "WorkGroupsWhoShouldPerform");
-                    pauta.TaskType = d.TiposTarea.Single(t => t.Id == Entero(p, "TipoTarea"));
+                    pauta.TaskType = d.TiposTarea.Single(t => t.Name == (string)p.Attribute("TipoTarea"));
                     if (Entero(p, "ValorSubCuidado") != null)
                         Lector.Asignar(pauta, "SubCareTypeValue", d.ValoresSubCuidado.Single(v => v.Datos.Id == Entero(p, "ValorSubCuidado")).Datos);
                     pautas.Add(pauta);

@@ -207,11 +207,11 @@ namespace ResiPlusWS
         public ValidationResultAndObjectDTOOfCareTasksTaskDTOr_SbfUlEi SaveTaskRecord(CareTasksTaskDTO careTasksTaskDTO, int extensionToLog)
         {
             CareTasksTaskDTO tarea = _Datos.Tareas.FirstOrDefault(t => t.Id == careTasksTaskDTO.Id);
-            List<ValidationErrorDTO> errores = new List<ValidationErrorDTO>();
+            List<DallaLor.ValidationErrorDTO> errores = new List<DallaLor.ValidationErrorDTO>();
             if (tarea == null)
-                errores.Add(new ValidationErrorDTO { Message = string.Format("La tarea {0} no existe", careTasksTaskDTO.Id) });
+                errores.Add(new DallaLor.ValidationErrorDTO { Message = string.Format("La tarea {0} no existe", careTasksTaskDTO.Id) });
             else if (tarea.Status == CareTasksTaskStatusDTO.Done || tarea.Status == CareTasksTaskStatusDTO.NotDone)
-                errores.Add(new ValidationErrorDTO { Message = string.Format("La tarea {0} ya está registrada", careTasksTaskDTO.Id) });
+                errores.Add(new DallaLor.ValidationErrorDTO { Message = string.Format("La tarea {0} ya está registrada", careTasksTaskDTO.Id) });
             else
             {
                 CareTasksTaskRecordFieldDTO[] campos = careTasksTaskDTO.Records?.FirstOrDefault()?.Fields ?? new CareTasksTaskRecordFieldDTO[0];
@@ -247,7 +247,7 @@ namespace ResiPlusWS
             return _Datos.Grupos.ToArray();
         }
 
-        public FendaVo.WorkGroupDTO[] GetWorkgroupsAssociatedWithTheCareHome()
+        public ResiPlusWS_PermissionsService.WorkGroupDTO[] GetWorkgroupsAssociatedWithTheCareHome()
         {
             Registrar("GetWorkgroupsAssociatedWithTheCareHome()");
             return _Datos.GruposTrabajo.Where(g => !g.IsInactive).ToArray();
@@ -348,7 +348,7 @@ namespace ResiPlusWS
         #endregion
 
         #region ProgressNotesService
-        public ResiPlusWS_ProgressNotesService.ValidationResultDTO CreateProgressNote(ResiPlusWS_ProgressNotesService.ProgressNoteDTO newProgressNoteDTO, int extensionToLog)
+        public DallaLor.ValidationResultDTO CreateProgressNote(ResiPlusWS_ProgressNotesService.ProgressNoteDTO newProgressNoteDTO, int extensionToLog)
         {
             ResiPlusWS_ProgressNotesService.ProgressNoteDTO nota = newProgressNoteDTO;
             string error = !ExisteResidente(nota.ResidentId) ? string.Format("El residente {0} no existe", nota.ResidentId)
@@ -356,7 +356,7 @@ namespace ResiPlusWS
             if (error == null)
                 _Datos.NotasSeguimiento.Add(nota);
             Registrar("CreateProgressNote(residente {0}, {1}, usuario {2}, extensión {3}): {4}", nota.ResidentId, nota.ProfessionalType, nota.User?.Id, extensionToLog, error ?? "guardada: " + nota.Description);
-            return new ResiPlusWS_ProgressNotesService.ValidationResultDTO { Errors = error == null ? new ResiPlusWS_ProgressNotesService.ValidationErrorDTO[0] : new[] { new ResiPlusWS_ProgressNotesService.ValidationErrorDTO { Message = error } } };
+            return new DallaLor.ValidationResultDTO { Errors = error == null ? new DallaLor.ValidationErrorDTO[0] : new[] { new DallaLor.ValidationErrorDTO { Message = error } } };
         }
         #endregion
 
