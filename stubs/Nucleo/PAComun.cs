@@ -31,27 +31,11 @@ namespace PAComun
             parametro.Configuracion = AXml(configuracion);
         }
 
-        public static void EscribirConfiguracion(this REC_Recurso recurso, object configuracion)
-        {
-            if (recurso == null) throw new ArgumentNullException(nameof(recurso));
-            recurso.Configuracion = AXml(configuracion);
-        }
-
         /// <summary>Configuración guardada del servicio, del tipo dado; null si no hay o es de otro tipo.</summary>
         public static object LeerConfiguracion(this PGT_Servicio servicio, Type tipo)
         {
             if (servicio?.Configuracion == null || servicio.Configuracion.Name.LocalName != RaizXml(tipo)) return null;
             return DeXml(servicio.Configuracion, tipo);
-        }
-
-        /// <summary>Configuración del recurso (una clase de PAComun.ConfiguracionRecursosXML, por el nombre de la raíz).</summary>
-        public static object LeerConfiguracion(this REC_Recurso recurso)
-        {
-            if (recurso?.Configuracion == null) return null;
-            Type tipo = typeof(ConfiguracionRecursosXML.Terminal).Assembly.GetTypes().FirstOrDefault(t =>
-                t.Namespace == typeof(ConfiguracionRecursosXML.Terminal).Namespace && t.Name == recurso.Configuracion.Name.LocalName);
-            if (tipo == null) throw new InvalidOperationException("Configuración de recurso desconocida: " + recurso.Configuracion.Name);
-            return DeXml(recurso.Configuracion, tipo);
         }
 
         /// <summary>Guarda la imagen (PNG) y su nombre en la entidad.</summary>
@@ -182,7 +166,7 @@ namespace PAComun.Clases.Recursos
         private static REC_Recurso Crear(string nombre, int tipo, Terminal configuracion)
         {
             var recurso = new REC_Recurso { NSerie = nombre, Nombre = nombre, IDTipoRecurso = tipo };
-            ExtensionBD.EscribirConfiguracion(recurso, configuracion);
+            recurso.EscribirConfiguracion(configuracion);
             return recurso;
         }
     }
@@ -266,7 +250,7 @@ namespace PAComun.Clases.Areas.NewSistemaCodificaciones.AgendaTelefonica.PAAgend
             if (idCliente == 0) return;
             int tipo = (int)TipoRecurso.DispositoTelefonico;
             var centro = dc.REC_Recursos.Where(r => r.IDTipoRecurso == tipo).ToList()
-                .Select(r => new { r.Nombre, Telefono = (ExtensionBD.LeerConfiguracion(r) as ConfiguracionRecursosXML.Dispositivo_Telefonico)?.Telefono })
+                .Select(r => new { r.Nombre, Telefono = (r.LeerConfiguracion() as ConfiguracionRecursosXML.Dispositivo_Telefonico)?.Telefono })
                 .Where(t => !string.IsNullOrEmpty(t.Telefono)).ToList();
             var agenda = dc.PAC_TelefonosContactosClientes.Where(t => t.IDCliente == idCliente && t.IDContacto == null).ToList();
             dc.PAC_TelefonosContactosClientes.DeleteAllOnSubmit(agenda.Where(a => !centro.Any(c => c.Telefono == a.Telefono)));
