@@ -308,8 +308,8 @@ namespace Servicio_Migracion
             foreach (OperationDescription op in endpoint.Contract.Operations)
             {
                 DataContractSerializerOperationBehavior dataContractBehavior = op.Behaviors.Find<DataContractSerializerOperationBehavior>() as DataContractSerializerOperationBehavior;
-                // This assumes every operation already has a
-                // DataContractSerializerOperationBehavior; if one is missing, this throws.
+                // Mono no añade este comportamiento a las operaciones (.NET sí): se añade aquí si falta.
+                if (dataContractBehavior == null) op.Behaviors.Add(dataContractBehavior = new DataContractSerializerOperationBehavior(op));
                 dataContractBehavior.MaxItemsInObjectGraph = int.MaxValue;
             }
         }
