@@ -363,6 +363,9 @@ namespace PGNucleo
                 set { _Password = value; if (Editor != null) ((TextBox)Editor).UseSystemPasswordChar = value; }
             }
 
+            /// Un texto vacío se carga como null, igual que cuando se borra en pantalla.
+            internal override void Cargar(object valor) { base.Cargar("".Equals(valor) ? null : valor); }
+
             protected override Control CrearEditor()
             {
                 TextBox texto = new TextBox { Width = 320, UseSystemPasswordChar = _Password };

@@ -74,12 +74,14 @@ namespace PGNucleo
         }
     }
 
-    /// Mensajes modales de Windows Forms.
+    /// Mensajes modales de Windows Forms. Mostrar (mensaje, título, icono) los enseña; una prueba puede sustituirlo
+    /// para contestarlos sin una persona.
     public static class PGMessageBox
     {
-        public static void Avisar(string mensaje) { MessageBox.Show(mensaje, "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning); }
-        public static void Informar(string mensaje) { MessageBox.Show(mensaje, "Información", MessageBoxButtons.OK, MessageBoxIcon.Information); }
-        public static void Error(string mensaje, string titulo) { MessageBox.Show(mensaje, titulo, MessageBoxButtons.OK, MessageBoxIcon.Error); }
+        public static Action<string, string, MessageBoxIcon> Mostrar = (mensaje, titulo, icono) => MessageBox.Show(mensaje, titulo, MessageBoxButtons.OK, icono);
+        public static void Avisar(string mensaje) { Mostrar(mensaje, "Aviso", MessageBoxIcon.Warning); }
+        public static void Informar(string mensaje) { Mostrar(mensaje, "Información", MessageBoxIcon.Information); }
+        public static void Error(string mensaje, string titulo) { Mostrar(mensaje, titulo, MessageBoxIcon.Error); }
     }
 
     /// Elemento de combo (miembros "Texto" y "Valor").
