@@ -32,15 +32,11 @@ namespace Servicio_Migracion.Tests
 			return puerto;
 		}
 
-		/// <summary>Abre el editor de la configuración en una ventana y anota los mensajes que enseñaría.</summary>
+		/// <summary>Crea el editor de la configuración y anota los mensajes que enseñaría.</summary>
 		private static GestorClase AbrirEditor(ConfiguracionServicioMigracion configuracion, List<string> mensajes)
 		{
 			PGMessageBox.Mostrar = (mensaje, titulo, icono) => mensajes.Add(titulo + ": " + mensaje);
-			var gc = new GestorClase(configuracion, true);
-			var ventana = new Form { ClientSize = gc.Size };
-			ventana.Controls.Add(gc);
-			ventana.Show();
-			return gc;
+			return new GestorClase(configuracion, true);
 		}
 
 		/// <summary>Pulsa el botón del campo, como lo haría el usuario (nada si está oculto o deshabilitado).</summary>
@@ -81,10 +77,9 @@ namespace Servicio_Migracion.Tests
 		{
 			var mensajes = new List<string>();
 			using (new Anfitrion())
+			using (var gc = AbrirEditor(new ConfiguracionServicioMigracion { Tipo = TipoMigracion.ResiPlusWS, URLResiPlusWebService = "localhost", PuertoResiPlusWebService = PuertoLibre(),
+					UsuarioResiPlusWebService = "usuario", PasswordResiPlusWebService = "clave" }, mensajes))
 			{
-				var gc = AbrirEditor(new ConfiguracionServicioMigracion { Tipo = TipoMigracion.ResiPlusWS, URLResiPlusWebService = "localhost", PuertoResiPlusWebService = PuertoLibre(),
-					UsuarioResiPlusWebService = "usuario", PasswordResiPlusWebService = "clave" }, mensajes);
-
 				Assert.Equal("Intervalo de migración", gc["TiempoMigracion"].Etiqueta);
 				Assert.Equal("ResiPlus (servicios web)", gc["5Seccion_ResiPlusWS"].Etiqueta);
 				Assert.Same(gc["ComprobarConexionWS"], gc.Configuracion[gc.Configuracion.IndexOf(gc["PasswordResiPlusWebService"]) + 1]);
@@ -117,9 +112,8 @@ namespace Servicio_Migracion.Tests
 		{
 			var mensajes = new List<string>();
 			using (new Anfitrion())
+			using (var gc = AbrirEditor(new ConfiguracionServicioMigracion { Tipo = TipoMigracion.ResiPlusBD, MigrarZonas = true }, mensajes))
 			{
-				var gc = AbrirEditor(new ConfiguracionServicioMigracion { Tipo = TipoMigracion.ResiPlusBD, MigrarZonas = true }, mensajes);
-
 				// J7a: primero el campo vacío; después, sin SQL Server, el error de conexión.
 				Pulsar(gc, "ComprobarConexion");
 				gc["ServidorBD"].Valor = "localhost";

@@ -327,6 +327,9 @@ namespace Servicio_Migracion.Clases
 			static void ModifyDataContractSerializerBehavior(ServiceEndpoint endpoint){
 				foreach (OperationDescription op in endpoint.Contract.Operations){
 					DataContractSerializerOperationBehavior dataContractBehavior = op.Behaviors.Find<DataContractSerializerOperationBehavior>() as DataContractSerializerOperationBehavior;
+					// Mono no pone este comportamiento en las operaciones del cliente: se añade aquí.
+					if (dataContractBehavior == null)
+						op.Behaviors.Add(dataContractBehavior = new DataContractSerializerOperationBehavior(op));
 
 					dataContractBehavior.MaxItemsInObjectGraph = Int32.MaxValue;
 				}
