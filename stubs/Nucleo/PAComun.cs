@@ -110,7 +110,7 @@ namespace PAComun.Properties
         public static string ServicioMigracion_ElNombreDeLaBaseDeDatosNoPuedeEstarVacio => "El nombre de la base de datos no puede estar vacío";
         public static string ServicioMigracion_ElNombreDeUsuarioDeLaBaseDeDatosNoPuedeEstarVa_Etc => "El nombre de usuario de la base de datos no puede estar vacío";
         public static string ServicioMigracion_ElNombreDelServidorDeBaseDeDatosNoPuedeEstarVa_Etc => "El nombre del servidor de base de datos no puede estar vacío";
-        public static string ServicioMigracion_ElTiempoMinimoEntreDosMigracionesConsecutivasE_Etc => "El tiempo mínimo entre dos migraciones consecutivas es de {0} minutos";
+        public static string ServicioMigracion_ElTiempoMinimoEntreDosMigracionesConsecutivasE_Etc => "El tiempo mínimo entre dos migraciones consecutivas es de 5 minutos";
         public static string ServicioMigracion_ErrorConectandoALaBaseDeDatosReviseLosParametr_Etc => "Error conectando a la base de datos. Revise los parámetros de conexión";
         public static string ServicioMigracion_ErrorCreandoLaCadenaDeConexionALaBaseDeDatosDe_Etc => "Error creando la cadena de conexión a la base de datos de origen";
         public static string ServicioMigracion_HayQueSeleccionarUnaZonaCama => "Hay que seleccionar una zona cama";
