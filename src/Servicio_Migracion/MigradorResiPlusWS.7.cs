@@ -153,10 +153,10 @@ namespace Servicio_Migracion
                                         try
                                         {
                                             // A manual task is only emitted when the care system
-                                            // already lists a manual task with the same fired
-                                            // alert ID. Actions without such a match are skipped
-                                            // silently, with nothing logged.
-                                            var tgResiplus = _ListaTareasManualesResiPlus.FirstOrDefault(x => x.Id == tareaGuardada.IDDisparoAviso);
+                                            // still lists the manual task the notice came from
+                                            // (Objeto of its migration record). Actions without
+                                            // such a match are skipped silently, with nothing logged.
+                                            var tgResiplus = _ListaTareasManualesResiPlus.FirstOrDefault(x => x.Id.ToString() == tareaGuardada.Objeto);
                                             if (tgResiplus != null)
                                             {
                                                 // Manual tasks mark the performer as a care-system

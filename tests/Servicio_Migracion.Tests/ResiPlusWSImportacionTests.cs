@@ -24,7 +24,7 @@ namespace Servicio_Migracion.Tests
 		private const string Extension = "<Extension Id='201' Name='2101' />";
 		private const string Trabajador = "<Trabajador Id='1' UserId='2' ShortName='Laura' Surname='Gómez' MiddleName='Pérez' DocumentId='44556677E' IsInactive='false' />";
 
-		private const string Datos = @"<DatosResiPlus>
+		internal const string Datos = @"<DatosResiPlus>
   <Acceso Usuario='integracion' Clave='secreto' UserId='1' />
   <BasesDatos><BaseDatos Id='1' Name='Residencia' DatabaseToConnect='Residencia01' /></BasesDatos>
   <Habitaciones>
@@ -66,7 +66,7 @@ namespace Servicio_Migracion.Tests
   <GruposTrabajo><GrupoTrabajo Id='1' Name='Enfermería planta 1' GroupId='1' IsInactive='false' /></GruposTrabajo>
 </DatosResiPlus>";
 
-		private static ConfiguracionServicioMigracion Configuracion(string clave = "secreto")
+		internal static ConfiguracionServicioMigracion Configuracion(string clave = "secreto")
 		{
 			return new ConfiguracionServicioMigracion
 			{
@@ -81,7 +81,7 @@ namespace Servicio_Migracion.Tests
 		}
 
 		/// <summary>Arranca el sustituto con los datos dados y espera a que escuche; Dispose lo termina.</summary>
-		private sealed class SustitutoResiPlus : IDisposable
+		internal sealed class SustitutoResiPlus : IDisposable
 		{
 			private readonly Process _Proceso;
 			private readonly string _Archivo = Path.GetTempFileName();
@@ -122,7 +122,7 @@ namespace Servicio_Migracion.Tests
 		}
 
 		/// <summary>Una migración contra el sustituto arrancado con esos datos; devuelve las llamadas que recibió.</summary>
-		private static string Migrar(Anfitrion a, string datos)
+		internal static string Migrar(Anfitrion a, string datos)
 		{
 			var sustituto = new SustitutoResiPlus(datos);
 			using (sustituto)
@@ -226,7 +226,7 @@ namespace Servicio_Migracion.Tests
 			}
 		}
 
-		private static DateTime SiguienteMigracion(Anfitrion a)
+		internal static DateTime SiguienteMigracion(Anfitrion a)
 		{
 			return (DateTime)typeof(Servicio_Migracion).GetField("_FechaSiguienteMigracion", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(a.Servicio);
 		}

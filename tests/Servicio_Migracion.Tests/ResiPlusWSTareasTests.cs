@@ -1,0 +1,127 @@
+using BD;
+using System;
+using System.Linq;
+using Xunit;
+using static Servicio_Migracion.Clases.ServicioMigracion;
+using static Servicio_Migracion.Tests.ResiPlusWSImportacionTests;
+
+namespace Servicio_Migracion.Tests
+{
+	/// <summary>
+	/// Paso 4 de la migración ResiPlusWS (detrás de la licencia, con ImportarTareas puesto en la configuración):
+	/// motivos de acción de los tipos de observación propios, tareas y planes importados como avisos del anfitrión
+	/// (con el eco SAEvento_NuevoAvisoCreado, J4) y tareas realizadas en el anfitrión guardadas en ResiPlus.
+	/// </summary>
+	public class ResiPlusWSTareasTests
+	{
+		private static readonly string[] ColumnasAlarmas = { "Observaciones", "TextoAlarma", "Disparo", "Aceptacion", "Atencion", "Codificacion", "TiempoEnHabitacion", "Accion" };
+
+		private static readonly string DatosTareas = Datos.Replace("</DatosResiPlus>", @"
+  <TiposObservacion>
+    <TipoObservacion Id='1' Name='Control de alarmas' UnifiedCode='ALARM_HN' IsInactive='false'><Columnas>"
+			+ string.Concat(ColumnasAlarmas.Select((c, i) => "<Columna Id='" + (101 + i) + "' Name='" + c + "' Key='" + c + "' Order='" + i + "' Type='Text' />")) + @"</Columnas></TipoObservacion>
+    <TipoObservacion Id='2' Name='Hidratación' UnifiedCode='HIDRATACION' IsInactive='false'><Columnas>
+      <Columna Id='201' Name='Cantidad' Key='Cantidad' Order='1' Type='Numeric' />
+      <Columna Id='202' Name='Bebida' Key='Bebida' Order='2' Type='List'><Valores><Valor Id='1' Value='Agua' /><Valor Id='2' Value='Zumo' /></Valores></Columna>
+      <Columna Id='203' Name='Observaciones' Key='Observaciones' Order='3' Type='Text' />
+    </Columnas></TipoObservacion>
+  </TiposObservacion>
+  <TiposTarea><TipoTarea Name='Hidratación'><RegistryTypes><TipoRegistro Id='2' Name='Hidratación' Type='Observation' ObservationType='CustomObservation' /></RegistryTypes></TipoTarea></TiposTarea>
+  <Tareas><Tarea Id='1001' ResidentId='1' Type='Manual' Status='Pending' DateTimeEntered='hoy 09:00' Description='Ofrecer agua' Comments='Tras la comida' TipoTarea='Hidratación' Usuario='2' AnadidaPor='2' /></Tareas>
+  <Planes><Plan ResidentId='1'><Pautas>
+    <Pauta Id='501' StartDateTime='hoy-7' StartTime='hoy 08:00' Comments='Cada mañana' TipoTarea='Hidratación' Usuario='2'><Recurrence Frequency='Daily' Interval='1' /></Pauta>
+  </Pautas></Plan></Planes>
+</DatosResiPlus>");
+
+		private static ConfiguracionServicioMigracion ConfiguracionTareas()
+		{
+			var configuracion = Configuracion();
+			configuracion.ImportarTareas = true;
+			return configuracion;
+		}
+
+		[Fact]
+		public void MotivosDeAccionDeLosTiposPropiosYControlPropioDeAlarmas()
+		{
+			using (var a = new Anfitrion())
+			{
+				a.Iniciar(ConfiguracionTareas());
+				Migrar(a, DatosTareas);
+				using (var dc = new BDDataContext())
+				{
+					var hidratacion = dc.SBA_TipoMotivoAccions.Single(m => m.Nombre == "Hidratación");
+					// Observaciones no se hace parámetro; la lista lleva sus valores.
+					var parametros = dc.SBA_TipoMotivoAccionParams.Where(p => p.IDMotivoAccion == hidratacion.ID).OrderBy(p => p.Prioridad).ToList();
+					Assert.Equal(new[] { "Cantidad", "Bebida" }, parametros.Select(p => p.KeyResiplus));
+					Assert.Equal(new[] { "Agua", "Zumo" }, dc.SBA_TipoMotivoAccionParam_ListaValores.Where(v => v.IDParametro == parametros[1].ID).OrderBy(v => v.Prioridad).Select(v => v.Texto));
+					// El tipo ALARM_HN no es un motivo: da el control propio de las alarmas.
+					Assert.False(dc.SBA_TipoMotivoAccions.Any(m => m.Nombre == "Control de alarmas"));
+					Assert.Equal(1, MigradorResiPlusWS.MigradorAlarmasResiPlusWS.IDControlPropioAlarmas);
+				}
+				// Sin la columna Accion el control propio no vale y deja de haberlo.
+				Migrar(a, DatosTareas.Replace("Name='Accion'", "Name='Otra'"));
+				Assert.Null(MigradorResiPlusWS.MigradorAlarmasResiPlusWS.IDControlPropioAlarmas);
+			}
+		}
+
+		[Fact]
+		public void TareasYPlanesSeImportanComoAvisosYElEcoDaSuIdentificador()
+		{
+			using (var a = new Anfitrion())
+			{
+				a.Iniciar(ConfiguracionTareas());
+				Migrar(a, DatosTareas);
+				Assert.Empty(Migrador.TareasCuidadosMigradas);
+				using (var dc = new BDDataContext())
+				{
+					var registros = dc.MIG_Migracions.Where(m => m.Tabla == "TareaQualeto" || m.Tabla == "Plan").ToList();
+					Assert.Equal(new[] { "Plan 501", "TareaQualeto 1001" }, registros.Select(m => m.Tabla + " " + m.Objeto).OrderBy(x => x));
+					int ana = dc.PAC_Personas.Single(p => p.Documento == "12345678Z").ID;
+					int motivo = dc.SBA_TipoMotivoAccions.Single(m => m.Nombre == "Hidratación").ID;
+					var tarea = dc.SBA_Avisos.Single(x => x.ID == registros.Single(m => m.Tabla == "TareaQualeto").IDQualeto);
+					Assert.Equal(("Ofrecer agua", "Tras la comida", ana, motivo), (tarea.Texto, tarea.TextoExtra, tarea.IDReferencia, tarea.IDTipoMotivoAccion));
+					var plan = PAComun.SistemaAvisos.SAAviso.DeBD(dc.SBA_Avisos.Single(x => x.ID == registros.Single(m => m.Tabla == "Plan").IDQualeto));
+					Assert.Equal(("Hidratación", "Cada mañana", ana), (plan.Texto, plan.TextoExtra, plan.Referencia.ID));
+					var periodico = Assert.IsType<PAComun.Clases.Areas.SistemaAvisos.Clases.SAProgramacionAviso.SAProgramacionAviso_Periodico>(plan.Programacion);
+					Assert.Equal(DateTime.Today.AddHours(8), periodico.RangoFechas.Inicio);
+				}
+				// Con la cola vacía, la siguiente migración programada se hace y no duplica los avisos.
+				typeof(Servicio_Migracion).GetField("_FechaSiguienteMigracion", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(a.Servicio, DateTime.Now);
+				using (var sustituto = new SustitutoResiPlus(DatosTareas))
+				{
+					a.Enviar(new Eventos.PGEvento_Timer10s());
+					Assert.Contains("GetLastPlanOfCareDTOForResident(1)", sustituto.Registro.ToString());
+				}
+				using (var dc = new BDDataContext())
+					Assert.Equal(2, dc.SBA_Avisos.Count());
+			}
+		}
+
+		[Fact]
+		public void LaTareaRealizadaEnElAnfitrionSeGuardaEnResiPlus()
+		{
+			using (var a = new Anfitrion())
+			using (var sustituto = new SustitutoResiPlus(DatosTareas))
+			{
+				a.Iniciar(ConfiguracionTareas());
+				a.Migrar();
+				using (var dc = new BDDataContext())
+				{
+					int aviso = dc.MIG_Migracions.Single(m => m.Tabla == "TareaQualeto").IDQualeto;
+					var disparo = new SBA_DisparoAviso { IDAviso = aviso, Fecha = DateTime.Now.AddMinutes(-5) };
+					dc.SBA_AccionRealizadas.InsertOnSubmit(new SBA_AccionRealizada
+					{
+						SBA_DisparoAviso = disparo, IDTipoAccion = 5, Fecha = DateTime.Now, IDTipoRealizador = 2,
+						IDRealizador = dc.TRA_Trabajadors.Single().IDPersona, IDReferencia = dc.SBA_Avisos.Single(x => x.ID == aviso).IDReferencia,
+						IDMotivoAccion = dc.SBA_TipoMotivoAccions.Single(m => m.Nombre == "Hidratación").ID, Observaciones = "Bebe bien",
+					});
+					dc.SubmitChanges();
+				}
+				a.Migrar();
+				// Guardada una sola vez: la siguiente migración la lee realizada y no la vuelve a guardar.
+				a.Migrar();
+				Assert.EndsWith("guardada como Done", Assert.Single(sustituto.Registro.ToString().Split('\n'), l => l.Contains("SaveTaskRecord(1001")).TrimEnd());
+			}
+		}
+	}
+}
