@@ -226,7 +226,7 @@ namespace Servicio_Migracion.Tests
 			}
 		}
 
-		internal static DateTime SiguienteMigracion(Anfitrion a)
+		private static DateTime SiguienteMigracion(Anfitrion a)
 		{
 			return (DateTime)typeof(Servicio_Migracion).GetField("_FechaSiguienteMigracion", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(a.Servicio);
 		}

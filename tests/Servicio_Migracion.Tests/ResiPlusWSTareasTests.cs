@@ -16,6 +16,8 @@ namespace Servicio_Migracion.Tests
 	{
 		private static readonly string[] ColumnasAlarmas = { "Observaciones", "TextoAlarma", "Disparo", "Aceptacion", "Atencion", "Codificacion", "TiempoEnHabitacion", "Accion" };
 
+		private const string Pauta = "<Pauta Id='501' StartDateTime='hoy-7' StartTime='hoy 08:00' Comments='Cada mañana' TipoTarea='Hidratación' Usuario='2'><Recurrence Frequency='Daily' Interval='1' /></Pauta>";
+
 		private static readonly string DatosTareas = Datos.Replace("</DatosResiPlus>", @"
   <TiposObservacion>
     <TipoObservacion Id='1' Name='Control de alarmas' UnifiedCode='ALARM_HN' IsInactive='false'><Columnas>"
@@ -28,9 +30,7 @@ namespace Servicio_Migracion.Tests
   </TiposObservacion>
   <TiposTarea><TipoTarea Name='Hidratación'><RegistryTypes><TipoRegistro Id='2' Name='Hidratación' Type='Observation' ObservationType='CustomObservation' /></RegistryTypes></TipoTarea></TiposTarea>
   <Tareas><Tarea Id='1001' ResidentId='1' Type='Manual' Status='Pending' DateTimeEntered='hoy 09:00' Description='Ofrecer agua' Comments='Tras la comida' TipoTarea='Hidratación' Usuario='2' AnadidaPor='2' /></Tareas>
-  <Planes><Plan ResidentId='1'><Pautas>
-    <Pauta Id='501' StartDateTime='hoy-7' StartTime='hoy 08:00' Comments='Cada mañana' TipoTarea='Hidratación' Usuario='2'><Recurrence Frequency='Daily' Interval='1' /></Pauta>
-  </Pautas></Plan></Planes>
+  <Planes><Plan ResidentId='1'><Pautas>" + Pauta + @"</Pautas></Plan></Planes>
 </DatosResiPlus>");
 
 		private static ConfiguracionServicioMigracion ConfiguracionTareas()
@@ -94,6 +94,35 @@ namespace Servicio_Migracion.Tests
 				}
 				using (var dc = new BDDataContext())
 					Assert.Equal(2, dc.SBA_Avisos.Count());
+			}
+		}
+
+		[Fact]
+		public void LaTareaSinEcoSeVuelveAImportarYElPlanQueDesapareceSeFinaliza()
+		{
+			using (var a = new Anfitrion())
+			{
+				a.Iniciar(ConfiguracionTareas());
+				Migrar(a, DatosTareas);
+				int avisoTarea, avisoPlan;
+				using (var dc = new BDDataContext())
+				{
+					var tarea = dc.MIG_Migracions.Single(m => m.Tabla == "TareaQualeto");
+					avisoTarea = tarea.IDQualeto;
+					avisoPlan = dc.MIG_Migracions.Single(m => m.Tabla == "Plan").IDQualeto;
+					// Como si el eco del aviso de la tarea no hubiera llegado.
+					tarea.IDQualeto = -1;
+					dc.SubmitChanges();
+				}
+				Migrar(a, DatosTareas.Replace(Pauta, ""));
+				using (var dc = new BDDataContext())
+				{
+					int nuevo = dc.MIG_Migracions.Single(m => m.Tabla == "TareaQualeto").IDQualeto;
+					Assert.NotEqual(avisoTarea, nuevo);
+					Assert.Equal("Ofrecer agua", dc.SBA_Avisos.Single(x => x.ID == nuevo).Texto);
+					Assert.False(dc.SBA_Avisos.Single(x => x.ID == avisoPlan).Vivo);
+					Assert.DoesNotContain(dc.MIG_Migracions, m => m.Tabla == "Plan");
+				}
 			}
 		}
 
