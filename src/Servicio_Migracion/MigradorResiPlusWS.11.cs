@@ -148,10 +148,9 @@ namespace Servicio_Migracion
                                     int? idReferencia = 0;
                                     int? idRealizador = 0;
                                     string observacion = accionRealizada.Observaciones ?? "";
-                                    // Only alerts whose reference type is
-                                    // TiposReferencia.Trabajador go on; any other reference type
+                                    // Only alerts that refer to a resident go on; any other reference type
                                     // is treated as "not done on a resident" in the else branch.
-                                    if (accionRealizada.SBA_DisparoAviso.SBA_Aviso.IDTipoReferencia != null && accionRealizada.SBA_DisparoAviso.SBA_Aviso.IDTipoReferencia == (int)PAComun.SistemaAvisos.SATipoActor.Trabajador)
+                                    if (accionRealizada.SBA_DisparoAviso.SBA_Aviso.IDTipoReferencia != null && accionRealizada.SBA_DisparoAviso.SBA_Aviso.IDTipoReferencia == (int)PAComun.SistemaAvisos.SATipoActor.Cliente)
                                     {
                                         // Si la tarea referencia a un residente/cliente se obtiene el IDReferencia
                                         // desde SBA_Aviso (que es el que guarda la referencia al residente/cliente).

@@ -421,7 +421,7 @@ namespace Servicio_Migracion
                                     }
 
                                     //Se registra una nueva migración de este resident
-                                    Migrador.NuevoRegistroMigracion(rec.Id, rec.Id, ObjetoMigrableTarea.NombreTablaMigracion);
+                                    Migrador.NuevoRegistroMigracion(accionRealizada.ID, accionRealizada.ID, ObjetoMigrableTarea.NombreTablaMigracion);
 
                                     string strResidente = Migrador._DC.PAC_Personas.FirstOrDefault(p => p.ID == aviso.Referencia.ID)?.NombreCompleto ?? "(Residente desconocido)";
                                     string mensaje = "Tarea con motivo: " + aviso.Motivo?.Nombre + " para usuario: " + strResidente + " exportada a R+";

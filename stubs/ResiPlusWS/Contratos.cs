@@ -180,12 +180,15 @@ namespace ResiPlusWS
         DallaLor.TemperatureDTO[] GetLastTemperatures(int residentId, int numberOfRecords);
     }
 
-    /// <summary>Notas de seguimiento (ProgressNotesService.svc)</summary>
+    /// <summary>Notas de seguimiento (ProgressNotesService.svc); GetProgressNotes devuelve las guardadas</summary>
     [ServiceContract(Name = "IProgressNotesService", Namespace = "http://tempuri.org/")]
     public interface IProgressNotesService
     {
         [OperationContract(Action = "http://tempuri.org/IProgressNotesService/CreateProgressNote", ReplyAction = "http://tempuri.org/IProgressNotesService/CreateProgressNoteResponse")]
         DallaLor.ValidationResultDTO CreateProgressNote(ResiPlusWS_ProgressNotesService.ProgressNoteDTO newProgressNoteDTO, int extensionToLog);
+
+        [OperationContract(Action = "http://tempuri.org/IProgressNotesService/GetProgressNotes", ReplyAction = "http://tempuri.org/IProgressNotesService/GetProgressNotesResponse")]
+        ResiPlusWS_ProgressNotesService.ProgressNoteDTO[] GetProgressNotes(ResiPlusWS_ProgressNotesService.GetProgressNotesFilterDTO filter);
     }
 
     /// <summary>Permisos (PermissionsService.svc)</summary>

@@ -358,6 +358,13 @@ namespace ResiPlusWS
             Registrar("CreateProgressNote(residente {0}, {1}, usuario {2}, extensión {3}): {4}", nota.ResidentId, nota.ProfessionalType, nota.User?.Id, extensionToLog, error ?? "guardada: " + nota.Description);
             return new DallaLor.ValidationResultDTO { Errors = error == null ? new DallaLor.ValidationErrorDTO[0] : new[] { new DallaLor.ValidationErrorDTO { Message = error } } };
         }
+
+        /// <summary>Todas las notas guardadas (el filtro del proxy no tiene miembros).</summary>
+        public ResiPlusWS_ProgressNotesService.ProgressNoteDTO[] GetProgressNotes(ResiPlusWS_ProgressNotesService.GetProgressNotesFilterDTO filter)
+        {
+            Registrar("GetProgressNotes()");
+            return _Datos.NotasSeguimiento.ToArray();
+        }
         #endregion
 
         #region PermissionsService

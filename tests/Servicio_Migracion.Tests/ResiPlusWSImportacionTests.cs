@@ -81,7 +81,7 @@ namespace Servicio_Migracion.Tests
 		}
 
 		/// <summary>Arranca el sustituto con los datos dados y espera a que escuche; Dispose lo termina.</summary>
-		private sealed class SustitutoResiPlus : IDisposable
+		internal sealed class SustitutoResiPlus : IDisposable
 		{
 			private readonly Process _Proceso;
 			private readonly string _Archivo = Path.GetTempFileName();
