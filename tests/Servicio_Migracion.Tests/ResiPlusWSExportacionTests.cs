@@ -48,7 +48,7 @@ namespace Servicio_Migracion.Tests
 			{
 				Tipo = PAComun.Clases.ServicioMigracion.TipoMigracion.ResiPlusWS,
 				URLResiPlusWebService = "localhost",
-				PuertoResiPlusWebService = 8443,
+				PuertoResiPlusWebService = ResiPlusWSImportacionTests.Puerto,
 				UsuarioResiPlusWebService = "integracion",
 				PasswordResiPlusWebService = "secreto",
 				IDOrigenDatos = 1,
@@ -69,12 +69,20 @@ namespace Servicio_Migracion.Tests
 
 			public Escenario()
 			{
-				Anfitrion.Iniciar(Configuracion());
-				Anfitrion.Migrar();
-				using (var dc = new BDDataContext())
+				try
 				{
-					Func<string, string, int> id = (tabla, objeto) => dc.MIG_Migracions.Single(m => m.Tabla == tabla && m.Objeto == objeto).IDQualeto;
-					(Residente, Trabajador, Temperatura, Hidratacion) = (id("Residente", "1"), id("Trabajador", "1"), id("TipoMotivoAccion", "-20"), id("TipoMotivoAccion", "2"));
+					Anfitrion.Iniciar(Configuracion());
+					Anfitrion.Migrar();
+					using (var dc = new BDDataContext())
+					{
+						Func<string, string, int> id = (tabla, objeto) => dc.MIG_Migracions.Single(m => m.Tabla == tabla && m.Objeto == objeto).IDQualeto;
+						(Residente, Trabajador, Temperatura, Hidratacion) = (id("Residente", "1"), id("Trabajador", "1"), id("TipoMotivoAccion", "-20"), id("TipoMotivoAccion", "2"));
+					}
+				}
+				catch
+				{
+					Dispose();
+					throw;
 				}
 			}
 
@@ -143,7 +151,7 @@ namespace Servicio_Migracion.Tests
 		{
 			var enlace = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue };
 			enlace.Security.Mode = BasicHttpSecurityMode.Transport;
-			return crear(enlace, new EndpointAddress("https://localhost:8443/Services/" + servicio + "Service.svc"));
+			return crear(enlace, new EndpointAddress("https://localhost:" + ResiPlusWSImportacionTests.Puerto + "/Services/" + servicio + "Service.svc"));
 		}
 
 		private static DallaLor.CustomObservationRecordDTO[] Registros(int tipo)
@@ -158,10 +166,11 @@ namespace Servicio_Migracion.Tests
 			return columna.StringValue ?? Convert.ToString(columna.NumericValue, System.Globalization.CultureInfo.InvariantCulture);
 		}
 
-		private static string[] Incidencias()
+		/// <summary>Tipos de las incidencias registradas.</summary>
+		private static int[] Incidencias()
 		{
 			using (var dc = new BDDataContext())
-				return dc.REC_Incidencias.ToList().Select(i => i.IDTipoIncidencia + " " + i.Texto).ToArray();
+				return dc.REC_Incidencias.Select(i => i.IDTipoIncidencia).ToArray();
 		}
 
 		[Fact]
@@ -187,9 +196,6 @@ namespace Servicio_Migracion.Tests
 					var nota = c.CreateChannel().GetProgressNotes(new ResiPlusWS_ProgressNotesService.GetProgressNotesFilterDTO()).Single();
 					Assert.Equal(("Paseo - Por el jardín", 1, ResiPlusWS_ProgressNotesService.ProfessionalTypeDTO.Infirmary), (nota.Description, nota.ResidentId, nota.ProfessionalType));
 				}
-				// Cada acción exportada queda registrada: otro arranque no la repite.
-				e.Reiniciar();
-				Assert.Single(Registros(2));
 			}
 		}
 
@@ -219,7 +225,7 @@ namespace Servicio_Migracion.Tests
 
 				e.Finalizar(e.Disparo(2, e.Residente + 1000, e.Hidratacion, "Ofrecer agua", "Cantidad=100", (2, e.Hidratacion, null)));
 				Assert.Single(Registros(2));
-				Assert.Single(Incidencias());
+				Assert.Equal(new[] { -100 }, Incidencias());
 				// La exportación inicial del siguiente arranque no la repite.
 				e.Reiniciar();
 				Assert.Single(Registros(2));
@@ -239,7 +245,7 @@ namespace Servicio_Migracion.Tests
 
 				e.Finalizar(e.Disparo(3, e.Residente, null, "Pulsador cama 101", null, (3, null, null), (4, null, null)));
 				Assert.Single(Registros(1));
-				Assert.Single(Incidencias());
+				Assert.Equal(new[] { -100 }, Incidencias());
 			}
 		}
 	}

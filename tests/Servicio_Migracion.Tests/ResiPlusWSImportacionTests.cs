@@ -17,7 +17,7 @@ namespace Servicio_Migracion.Tests
 	/// </summary>
 	public class ResiPlusWSImportacionTests
 	{
-		private const int Puerto = 8443;
+		internal const int Puerto = 8443;
 
 		private const string Foto = "iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNkYPhfDwAChwGA60e6kgAAAABJRU5ErkJggg==";
 		private const string Habitacion102 = "<Habitacion Id='2' Code='102' NumberOfBeds='1' Discharge='false'><Beds /><Extensions /></Habitacion>";
