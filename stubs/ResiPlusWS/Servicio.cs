@@ -172,6 +172,13 @@ namespace ResiPlusWS
             return new[] { tareas.ToArray(), detalle.ToArray(), new CareTasksTaskDTO[0] };
         }
 
+        /// <summary>Clave del campo de lista de las observaciones predefinidas que la tienen.</summary>
+        private static readonly Dictionary<CareTasksRegistryTypeObservationTypeDTO, string> ClavesLista = new Dictionary<CareTasksRegistryTypeObservationTypeDTO, string>
+        {
+            { CareTasksRegistryTypeObservationTypeDTO.PosturalChanges, "TipoCambioPostural" },
+            { CareTasksRegistryTypeObservationTypeDTO.BowelMovements, "Aspecto" },
+        };
+
         /// <summary>Campos del registro de un tipo de registro: las columnas del tipo de observación propio,
         /// o una lista con los valores de subcuidado de una observación predefinida.</summary>
         private IEnumerable<CareTasksTaskRecordFieldDTO> Campos(CareTasksRegistryTypeDTO tipoRegistro)
@@ -185,7 +192,7 @@ namespace ResiPlusWS
             List<CareTasksTaskRecordItemListDTO> valores = _Datos.ValoresSubCuidado.Where(v => v.TipoObservacion == tipoRegistro.ObservationType).Select(v => v.Datos).ToList();
             if (!valores.Any())
                 return new CareTasksTaskRecordFieldDTO[0];
-            return new[] { Campo(tipoRegistro.ObservationType.ToString(), tipoRegistro.Name, CareTasksTaskRecordFieldTypeDTO.List, valores) };
+            return new[] { Campo(ClavesLista[tipoRegistro.ObservationType], tipoRegistro.Name, CareTasksTaskRecordFieldTypeDTO.List, valores) };
         }
 
         private static CareTasksTaskRecordFieldDTO Campo(string clave, string titulo, CareTasksTaskRecordFieldTypeDTO tipo, IEnumerable<CareTasksTaskRecordItemListDTO> lista)

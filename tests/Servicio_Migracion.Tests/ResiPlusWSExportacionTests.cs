@@ -147,7 +147,7 @@ namespace Servicio_Migracion.Tests
 		}
 
 		/// <summary>Cliente de un servicio del sustituto, para leer lo que guardó.</summary>
-		private static T Cliente<T>(Func<BasicHttpBinding, EndpointAddress, T> crear, string servicio)
+		internal static T Cliente<T>(Func<BasicHttpBinding, EndpointAddress, T> crear, string servicio)
 		{
 			var enlace = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue };
 			enlace.Security.Mode = BasicHttpSecurityMode.Transport;

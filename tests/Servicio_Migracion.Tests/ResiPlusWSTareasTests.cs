@@ -1,6 +1,7 @@
 using BD;
 using System;
 using System.Linq;
+using System.Xml.Linq;
 using Xunit;
 using static Servicio_Migracion.Clases.ServicioMigracion;
 using static Servicio_Migracion.Tests.ResiPlusWSImportacionTests;
@@ -126,30 +127,56 @@ namespace Servicio_Migracion.Tests
 			}
 		}
 
-		[Fact]
-		public void LaTareaRealizadaEnElAnfitrionSeGuardaEnResiPlus()
+		/// <summary>Acción hecha por el trabajador sobre un disparo del aviso, codificada con el motivo del aviso.</summary>
+		private static void Realizar(BDDataContext dc, int aviso, DateTime disparo)
 		{
+			var tarea = dc.SBA_Avisos.Single(x => x.ID == aviso);
+			dc.SBA_AccionRealizadas.InsertOnSubmit(new SBA_AccionRealizada
+			{
+				SBA_DisparoAviso = new SBA_DisparoAviso { IDAviso = aviso, Fecha = disparo }, IDTipoAccion = 5, Fecha = DateTime.Now, IDTipoRealizador = 2,
+				IDRealizador = dc.TRA_Trabajadors.Single().IDPersona, IDReferencia = tarea.IDReferencia, IDMotivoAccion = tarea.IDTipoMotivoAccion, Observaciones = "Hecho",
+			});
+		}
+
+		[Fact]
+		public void LasTareasManualPredefinidaYDelPlanRealizadasEnElAnfitrionSeGuardanEnResiPlus()
+		{
+			string datos = DatosTareas
+				.Replace("</TiposTarea>", "<TipoTarea Name='Cambio postural'><RegistryTypes><TipoRegistro Id='3' Name='Cambios posturales' Type='Observation' ObservationType='PosturalChanges' /></RegistryTypes></TipoTarea></TiposTarea>")
+				.Replace("</Tareas>", "<Tarea Id='1002' ResidentId='1' Type='Manual' Status='Pending' DateTimeEntered='hoy 09:30' Description='Cambiar de postura' TipoTarea='Cambio postural' Usuario='2' AnadidaPor='2' />"
+					+ "<Tarea Id='1003' ResidentId='1' Type='Planned' Status='Pending' DateTimeEntered='hoy 08:00' GeneratedByScheduleId='501' DateTimeGeneratedBySchedule='hoy 08:00' TipoTarea='Hidratación' Usuario='2' /></Tareas>")
+				.Replace("</DatosResiPlus>", "<ValoresSubCuidado><Valor TipoObservacion='PosturalChanges' Id='1' Value='Decúbito supino' /><Valor TipoObservacion='PosturalChanges' Id='2' Value='Sedestación' /></ValoresSubCuidado></DatosResiPlus>");
 			using (var a = new Anfitrion())
-			using (var sustituto = new SustitutoResiPlus(DatosTareas))
+			using (var sustituto = new SustitutoResiPlus(datos))
 			{
 				a.Iniciar(ConfiguracionTareas());
 				a.Migrar();
 				using (var dc = new BDDataContext())
 				{
-					int aviso = dc.MIG_Migracions.Single(m => m.Tabla == "TareaQualeto").IDQualeto;
-					var disparo = new SBA_DisparoAviso { IDAviso = aviso, Fecha = DateTime.Now.AddMinutes(-5) };
-					dc.SBA_AccionRealizadas.InsertOnSubmit(new SBA_AccionRealizada
-					{
-						SBA_DisparoAviso = disparo, IDTipoAccion = 5, Fecha = DateTime.Now, IDTipoRealizador = 2,
-						IDRealizador = dc.TRA_Trabajadors.Single().IDPersona, IDReferencia = dc.SBA_Avisos.Single(x => x.ID == aviso).IDReferencia,
-						IDMotivoAccion = dc.SBA_TipoMotivoAccions.Single(m => m.Nombre == "Hidratación").ID, Observaciones = "Bebe bien",
-					});
+					Func<string, string, int> aviso = (tabla, objeto) => dc.MIG_Migracions.Single(m => m.Tabla == tabla && m.Objeto == objeto).IDQualeto;
+					// La postura elegida en el anfitrión, en los datos del aviso como los guarda su codificación.
+					var parametro = dc.SBA_TipoMotivoAccionParams.Single(p => p.KeyResiplus == "TipoCambioPostural");
+					var postural = dc.SBA_Avisos.Single(x => x.ID == aviso("TareaQualeto", "1002"));
+					postural.Datos = new XElement("Motivo", new XElement("Parametro", new XAttribute("ID", parametro.ID),
+						dc.SBA_TipoMotivoAccionParam_ListaValores.Single(v => v.IDParametro == parametro.ID && v.Texto == "Sedestación").ID));
+					Realizar(dc, aviso("TareaQualeto", "1001"), DateTime.Now.AddMinutes(-5));
+					Realizar(dc, postural.ID, DateTime.Now.AddMinutes(-5));
+					// El disparo del plan a la hora de su pauta.
+					Realizar(dc, aviso("Plan", "501"), DateTime.Today.AddHours(8));
 					dc.SubmitChanges();
 				}
 				a.Migrar();
-				// Guardada una sola vez: la siguiente migración la lee realizada y no la vuelve a guardar.
+				// Guardadas una sola vez: la siguiente migración las lee realizadas y no las vuelve a guardar.
 				a.Migrar();
-				Assert.EndsWith("guardada como Done", Assert.Single(sustituto.Registro.ToString().Split('\n'), l => l.Contains("SaveTaskRecord(1001")).TrimEnd());
+				var guardadas = sustituto.Registro.ToString().Split('\n').Where(l => l.Contains("SaveTaskRecord(")).ToList();
+				Assert.Equal(3, guardadas.Count);
+				Assert.All(guardadas, l => Assert.EndsWith("guardada como Done", l.TrimEnd()));
+				using (var c = ResiPlusWSExportacionTests.Cliente((b, e) => new GalneBex.CareTasksServiceClient(b, e), "CareTasks"))
+				{
+					var realizadas = c.GetTasks(2, DateTime.Today.AddDays(-1), DateTime.Today.AddDays(2), null, GalneBex.CareTasksTaskStatusDTO.Done);
+					Assert.Equal(new[] { 1001, 1002, 1003 }, realizadas.Select(x => x.Id).OrderBy(x => x));
+					Assert.Equal(2, realizadas.Single(x => x.Id == 1002).Records.Single().Fields.Single(f => f.Key == "TipoCambioPostural").IntegerValue);
+				}
 			}
 		}
 	}
