@@ -151,5 +151,61 @@ namespace Servicio_Migracion.Tests
                 Assert.False(PGFContenedorServidor.IContenedorServidor.Licencia.TareasResiPlus);
             }
         }
+
+        [Fact]
+        public void ElArranqueConfigurarEditaYGuardaLaConfiguracionQueLeeElArranqueSiguiente()
+        {
+            var mensajes = new System.Collections.Generic.List<string>();
+            PGMessageBox.Mostrar = (mensaje, titulo, icono) => mensajes.Add(mensaje);
+            MethodInfo arranque = Assembly.Load("Anfitrion").GetType("Anfitrion.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
+            // Lo que haría el usuario en el diálogo del editor: los datos de ResiPlus (el origen por defecto), un intervalo
+            // de 4 minutos, que no vale, y luego 30.
+            // Lo que falle dentro del bucle del diálogo lo cierra y se relanza después.
+            string etiqueta = null;
+            bool abiertoTrasElError = false;
+            Exception error = null;
+            EventHandler editar = null;
+            editar = (s, e) =>
+            {
+                var dialogo = Application.OpenForms.OfType<PGDialogoModal>().SingleOrDefault();
+                // Idle llega también al hilo de las ventanas de los servicios: el diálogo se maneja en el suyo.
+                if (dialogo == null || dialogo.InvokeRequired) return;
+                Application.Idle -= editar;
+                try
+                {
+                    var gc = (GestorClase)dialogo.Control;
+                    etiqueta = gc["TiempoMigracion"].Etiqueta;
+                    Button aceptar = dialogo.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single(b => b.Text == "Aceptar");
+                    gc["ServidorBD"].Valor = "localhost";
+                    gc["BaseDatos"].Valor = "ResiPlus";
+                    gc["UsuarioBD"].Valor = "usuario";
+                    gc["UnidadesMigracion"].Valor = TipoUnidadTiempoMigracion.Minutos;
+                    gc["TiempoMigracion"].Valor = 4;
+                    aceptar.PerformClick();
+                    abiertoTrasElError = dialogo.DialogResult == DialogResult.None;
+                    gc["TiempoMigracion"].Valor = 30;
+                    aceptar.PerformClick();
+                    if (dialogo.DialogResult == DialogResult.None) dialogo.Close();
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                    dialogo.Close();
+                }
+            };
+            using (new Anfitrion())
+            {
+                Application.Idle += editar;
+                Assert.Equal(0, arranque.Invoke(null, new object[] { new[] { "/configurar" } }));
+                Assert.Null(error);
+                Assert.Equal("Intervalo de migración", etiqueta);
+                Assert.True(abiertoTrasElError);
+                Assert.Equal(PAComun.Properties.Resources.ServicioMigracion_ElTiempoMinimoEntreDosMigracionesConsecutivasE_Etc, mensajes.Single());
+                Assert.Equal(0, arranque.Invoke(null, new object[] { new string[0] }));
+                var leida = (ConfiguracionServicioMigracion)Anfitrion.Servidor.Servicios.Last().Configuracion;
+                Assert.Equal((TipoUnidadTiempoMigracion.Minutos, 30, "localhost"), (leida.UnidadesMigracion, leida.TiempoMigracion, leida.ServidorBD));
+                Assert.False(Anfitrion.Servidor.Servicios.Last().Iniciado);
+            }
+        }
     }
 }
