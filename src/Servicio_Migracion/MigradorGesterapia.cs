@@ -93,9 +93,8 @@ namespace Servicio_Migracion
             };
             migradorExtensiones.MensajeLog += EnviarEventoLog;
 
-            // An exception in any import stops the remaining imports. Because correcto keeps its
-            // last value, removals can still run if every import that finished before the
-            // exception reported true.
+            // An exception in any import stops the remaining imports and clears correcto, so no
+            // removal runs after it.
             try
             {
                 if (Configuracion.MigrarZonas)
@@ -116,6 +115,7 @@ namespace Servicio_Migracion
             }
             catch (Exception ex)
             {
+                correcto = false;
                 EnviarEventoLog(ex.Message);
             }
 
@@ -909,8 +909,8 @@ namespace Servicio_Migracion
                 }
                 else
                 {
-                    // The resident is matched through IdResidente, which at this point holds the
-                    // source ID given by ObtenerDatosPersonaXML.
+                    // The resident is matched through IdResidente, which Validar has already
+                    // turned from the source ID into the local client ID.
                     CLI_Cliente_Contacto cc = _DC.CLI_Cliente_Contactos.FirstOrDefault(x => x.IDPersona == id && x.IDCliente == IdResidente);
                     if (cc == null)
                     {
