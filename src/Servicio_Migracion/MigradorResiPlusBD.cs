@@ -194,14 +194,13 @@ namespace Servicio_Migracion
                         if (habMig != null)
                         {
                             //buscar el id de la cama que es -999
-                            elemento = listaActualizacionIdCama.FirstOrDefault(x => x.IdHabitacion == habMig.ID && x.IdCama == -999);
+                            elemento = listaActualizacionIdCama.FirstOrDefault(x => x.IdHabitacion.ToString() == habMig.Objeto && x.IdCama == -999);
 
                             if (elemento != null)
                             {
-                                // The Objeto takes the IdCama of the matched entry, which by the
-                                // filter above is always "-999". The entry is removed, so only one
-                                // bed row per room can take it.
-                                itemMigrado.Objeto = elemento.IdCama.ToString();
+                                // The Objeto takes the IdHabitacion of the matched entry. The
+                                // entry is removed, so only one bed row per room can take it.
+                                itemMigrado.Objeto = elemento.IdHabitacion.ToString();
                                 listaActualizacionIdCama.Remove(elemento);
                             }
                         }
@@ -888,7 +887,7 @@ namespace Servicio_Migracion
                                         Fecha = (DateTime)reader[2],
                                         Observaciones = reader[3].ToString(),
                                         IDTipoSituacionCliente = (Int32)(Int16)reader[4],
-                                        IDTipoMotivoSituacionCliente = (Int32?)reader[5]
+                                        IDTipoMotivoSituacionCliente = reader[5] == DBNull.Value ? (Int32?)null : (Int32)reader[5]
                                     };
 
                                     ObjetoMigrableSituacionClienteResiPlus objetoMigrable = new ObjetoMigrableSituacionClienteResiPlus() { ObjetoAMigrar = elemento };
