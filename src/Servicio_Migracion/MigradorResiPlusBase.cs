@@ -91,9 +91,12 @@ namespace Servicio_Migracion
             }
 
             migradorHabitaciones.Configuracion = Configuracion;
-            // The casts throw if the configuration has no zone IDs.
-            migradorHabitaciones.IDZonaHabitacion = (int)Configuracion.IDZonaHabitacion;
-            migradorHabitaciones.IDZonaCama = (int)Configuracion.IDZonaCama;
+            // The casts throw if zones are migrated and the configuration has no zone IDs.
+            if (Configuracion.MigrarZonas)
+            {
+                migradorHabitaciones.IDZonaHabitacion = (int)Configuracion.IDZonaHabitacion;
+                migradorHabitaciones.IDZonaCama = (int)Configuracion.IDZonaCama;
+            }
             migradorHabitaciones.MensajeLog += EnviarEventoLog;
 
             migradorExtensiones.Configuracion = Configuracion;
