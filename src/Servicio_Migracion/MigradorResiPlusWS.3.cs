@@ -207,9 +207,9 @@ namespace Servicio_Migracion
                                         if (mensajeLog)
                                             EnviarMensajeLog(string.Format("Se han leido {0} contactos ", lista2 == null ? 0 : lista2.Length));
 
-                                        // A null result from GetContacts reaches Any() here and
-                                        // throws, which aborts the whole read.
-                                        if (lista2.Any())
+                                        // A null result from GetContacts means the resident has
+                                        // no contacts and is skipped.
+                                        if (lista2 != null && lista2.Any())
                                         {
                                             numeroError = 3;
                                             foreach (ResidentContactDTO cliRes in lista2)
