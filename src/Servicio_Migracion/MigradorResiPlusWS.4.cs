@@ -223,12 +223,13 @@ namespace Servicio_Migracion
                                                 try
                                                 {
                                                     // A generated bed ID is 100000 + i * 10000 + the
-                                                    // room ID. Room 25 with i = 1 gives 110025. i
-                                                    // restarts at 0, so the first made-up bed gets the
-                                                    // same ID as a null bed in the first slot of this
-                                                    // room would have received.
+                                                    // room ID. Room 25 with i = 1 gives 110025. An ID
+                                                    // already taken by a null bed of this room moves on
+                                                    // to the next free slot.
                                                     camaResiPlus.ID = 100000 + (i * 10000) +
                                                                       (int)objMigrable.IDObjetoAMigrar;
+                                                    for (int hueco = i + 1; lObjTmp.Any(x => ((PLA_Zona)x.ObjetoAMigrar).ID == camaResiPlus.ID); hueco++)
+                                                        camaResiPlus.ID = 100000 + (hueco * 10000) + (int)objMigrable.IDObjetoAMigrar;
                                                 }
                                                 catch (Exception e)
                                                 {
