@@ -59,10 +59,11 @@ namespace Servicio_Migracion
                                     // filter does not change _ListaIdClientes.
                                     List<int> listaIdentificadoresClientes = new List<int>(_ListaIdClientes);
                                     List<int> listaIdentificadoresPorZonaResidentes = ObtenerResidentesZonasSeleccionadas();
-                                    // A null or empty zone result means no filtering, and every
-                                    // configured resident is read. This includes zones being
-                                    // selected while none of their clients has a migration record.
-                                    if (listaIdentificadoresPorZonaResidentes != null && listaIdentificadoresPorZonaResidentes.Any())
+                                    // A null zone result means no filtering, and every configured
+                                    // resident is read. An empty result means zones are selected
+                                    // while none of their clients has a migration record, so no
+                                    // resident is read.
+                                    if (listaIdentificadoresPorZonaResidentes != null)
                                     {
                                         listaIdentificadoresClientes = listaIdentificadoresClientes.Where(idc => listaIdentificadoresPorZonaResidentes.Contains(idc)).ToList();
                                     }
@@ -192,7 +193,7 @@ namespace Servicio_Migracion
                                                 {
                                                     // This logs and continues with the next schedule, so
                                                     // one bad task does not stop the rest of the plan.
-                                                    EnviarMensajeLog(String.Format("Error leyendo los datos del plan de cuidados 'Nombre: {0}' 'Fecha: {1}' 'ID Residente: {2}' 'Comentarios: {3}' en el Web Service de Resiplus. {4}", calendario.TaskType.Name, calendario.StartDateTime, idCliente, calendario.Comments, convertErrorTareasPeriodicas.Message));
+                                                    EnviarMensajeLog(String.Format("Error leyendo los datos del plan de cuidados 'Nombre: {0}' 'Fecha: {1}' 'ID Residente: {2}' 'Comentarios: {3}' en el Web Service de Resiplus. {4}", calendario.TaskType?.Name, calendario.StartDateTime, idCliente, calendario.Comments, convertErrorTareasPeriodicas.Message));
                                                 }
                                             }
                                         }
