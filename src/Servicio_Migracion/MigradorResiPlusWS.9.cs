@@ -223,7 +223,7 @@ namespace Servicio_Migracion
                             }
                         }
 
-						if (!correctIDTagAttachedToTask)
+						if (!correctIDTagAttachedToTask && tarea.Records.Any())
 						{
 							//si el motivo de acción es diferente del esperado => cambiar las observaciones de la tarea para indicarlo
 							var campoObservaciones = tarea.Records.First().Fields.FirstOrDefault(f => f.Key == "Observaciones");
