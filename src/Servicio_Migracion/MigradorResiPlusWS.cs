@@ -488,12 +488,12 @@ namespace Servicio_Migracion
             // Distinct avoids querying the same zone twice when it is selected more than once.
             List<int> zonasSeleccionadas = Configuracion.SeleccionZona.Select(pc => pc.IDZona).Distinct().ToList();
             int i = 0;
-            // Stops at the first zone that contains the referenced actor; aviso.Referencia must
-            // not be null here or the comparison throws.
+            // Stops at the first zone that contains the referenced actor; a notice with no
+            // referenced actor is in no zone.
             while (i < zonasSeleccionadas.Count && !zonaEnSeleccion)
             {
                 int idZona = zonasSeleccionadas[i];
-                zonaEnSeleccion = Migrador._DC.PLA_LeerClientesEnZona(idZona).Any(cliente => aviso.Referencia.ID == cliente.IDCliente);
+                zonaEnSeleccion = aviso.Referencia != null && Migrador._DC.PLA_LeerClientesEnZona(idZona).Any(cliente => aviso.Referencia.ID == cliente.IDCliente);
                 i++;
             }
 
