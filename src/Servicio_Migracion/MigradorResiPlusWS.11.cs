@@ -112,9 +112,8 @@ namespace Servicio_Migracion
                         // Si se han seleccionado residentes por zona, se exportarán solo sus tareas.
                         List<int> ListaIdentificadoresClientes = ObtenerResidentesZonasSeleccionadas();
                         PGLog.LogInfo("MigradorTareasResiplus: listaIdentificadoresClientes leidos");
-                        // A null or empty list means no zone filter, and every task in the window
-                        // is kept.
-                        if (ListaIdentificadoresClientes != null && ListaIdentificadoresClientes.Any<int>())
+                        // A null list means no zone filter, and every task in the window is kept.
+                        if (ListaIdentificadoresClientes != null)
                         {
                             // Filters on the task's own IDReferencia, not the alert's, so tasks
                             // with a null IDReferencia are dropped whenever zones are selected.

@@ -364,10 +364,10 @@ namespace Servicio_Migracion
                                                         tareasCuidadosResiPlus.Where(ct => ct.Type == GalneBex.CareTasksTaskTypeDTO.Manual).ToList());
                                                     List<GalneBex.CareTasksTaskDTO> listaTareasManualesFiltradasPorZonaResiplus = new List<GalneBex.CareTasksTaskDTO>(MigradorResiPlusWS._ListaTareasManualesResiPlus);
                                                     List<int> ListaIdentificadoresClientes = ObtenerResidentesZonasSeleccionadas();
-                                                    // A null or empty list means no zone filter, and
-                                                    // every manual task is kept. Otherwise only tasks
-                                                    // whose ResidentId is in the list are kept.
-                                                    if (ListaIdentificadoresClientes != null && ListaIdentificadoresClientes.Any())
+                                                    // A null list means no zone filter, and every
+                                                    // manual task is kept. Otherwise only tasks whose
+                                                    // ResidentId is in the list are kept.
+                                                    if (ListaIdentificadoresClientes != null)
                                                     {
                                                         listaTareasManualesFiltradasPorZonaResiplus = listaTareasManualesFiltradasPorZonaResiplus.Where(tc => ListaIdentificadoresClientes.Contains(tc.ResidentId)).ToList();
                                                     }
