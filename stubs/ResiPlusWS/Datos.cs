@@ -155,7 +155,7 @@ namespace ResiPlusWS
                 {
                     GalneBex.CareTasksScheduleDTO pauta = Lector.Leer<GalneBex.CareTasksScheduleDTO>(p, "TipoTarea", "Usuario", "GruposTrabajo", "AnadidaPor", "ValorSubCuidado");
                     d.Asignaciones(pauta, p, "UserWhoShouldPerform", "WorkGroupsWhoShouldPerform");
-                    pauta.TaskType = d.TiposTarea.Single(t => t.Name == (string)p.Attribute("TipoTarea"));
+                    pauta.TaskType = d.TiposTarea.SingleOrDefault(t => t.Name == (string)p.Attribute("TipoTarea"));
                     if (Entero(p, "ValorSubCuidado") != null)
                         Lector.Asignar(pauta, "SubCareTypeValue", d.ValoresSubCuidado.Single(v => v.Datos.Id == Entero(p, "ValorSubCuidado")).Datos);
                     pautas.Add(pauta);

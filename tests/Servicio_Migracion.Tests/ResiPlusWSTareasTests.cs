@@ -71,7 +71,8 @@ namespace Servicio_Migracion.Tests
 			using (var a = new Anfitrion())
 			{
 				a.Iniciar(ConfiguracionTareas());
-				Migrar(a, DatosTareas);
+				// Una pauta sin tipo de tarea no se importa, y las demás sí.
+				Migrar(a, DatosTareas.Replace(Pauta, Pauta + "<Pauta Id='502' StartDateTime='hoy-7' StartTime='hoy 09:00' Usuario='2'><Recurrence Frequency='Daily' Interval='1' /></Pauta>"));
 				Assert.Empty(Migrador.TareasCuidadosMigradas);
 				using (var dc = new BDDataContext())
 				{
@@ -95,6 +96,23 @@ namespace Servicio_Migracion.Tests
 				}
 				using (var dc = new BDDataContext())
 					Assert.Equal(2, dc.SBA_Avisos.Count());
+			}
+		}
+
+		[Fact]
+		public void ConZonasSeleccionadasSinResidentesNoSeImportanTareasNiPlanes()
+		{
+			using (var a = new Anfitrion())
+			{
+				var configuracion = Configuracion();
+				a.Iniciar(configuracion);
+				Migrar(a, DatosTareas);
+				// La habitación 102 no tiene residentes.
+				configuracion.ImportarTareas = true;
+				configuracion.SeleccionZona.Add(new ConfiguracionServicioMigracion.Zonas { Zona = "102", IDZona = 0 });
+				Migrar(a, DatosTareas);
+				using (var dc = new BDDataContext())
+					Assert.DoesNotContain(dc.MIG_Migracions, m => m.Tabla == "TareaQualeto" || m.Tabla == "Plan");
 			}
 		}
 
