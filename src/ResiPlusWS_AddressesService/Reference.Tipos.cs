@@ -2,7 +2,7 @@
 // Solo las operaciones y los miembros que usa el plug-in; el contrato IAddressesService está en Reference.cs.
 namespace ResiPlusWS_AddressesService {
     using System.Runtime.Serialization;
-    using DallaLor;
+    using ResiPlusWS_ObservationsService;
 
     [DataContract(Name = "AddressDTO", Namespace = EspaciosDC.General)]
     public partial class AddressDTO : DTO {

@@ -1,4 +1,4 @@
-using DallaLor;
+using ResiPlusWS_ObservationsService;
 namespace ResiPlusWS_AddressesService {
     /// <summary>
     /// NOTA: requiere al menos la versión 4.0 del marco para este código generado automáticamente

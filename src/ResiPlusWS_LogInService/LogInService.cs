@@ -1,9 +1,9 @@
 // Cliente y tipos de datos de la referencia de servicio LogInService que faltaban en el código generado.
 // Solo las operaciones y los miembros que usa el plug-in; el contrato ILogInService está en
-// GalneBex/Reference.2.cs (segundo bloque de espacio de nombres).
+// ResiPlusWS_CareTasksService/Reference.EnumeradosYLogIn.cs (segundo bloque de espacio de nombres).
 namespace ResiPlusWS_LogInService {
     using System.Runtime.Serialization;
-    using DallaLor;
+    using ResiPlusWS_ObservationsService;
 
     [DataContract(Name = "LogInInfoDTO", Namespace = EspaciosDC.LogIn)]
     public partial class LogInInfoDTO : object, IExtensibleDataObject {

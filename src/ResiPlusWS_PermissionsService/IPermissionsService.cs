@@ -39,6 +39,6 @@ namespace ResiPlusWS_PermissionsService {
     }
 
     // Tipo que solo nombra el contrato (GetUserById no se llama): sin miembros.
-    [DataContract(Name = "UserDTO", Namespace = DallaLor.EspaciosDC.General)]
-    public partial class UserDTO : DallaLor.DTO { }
+    [DataContract(Name = "UserDTO", Namespace = ResiPlusWS_ObservationsService.EspaciosDC.General)]
+    public partial class UserDTO : ResiPlusWS_ObservationsService.DTO { }
 }

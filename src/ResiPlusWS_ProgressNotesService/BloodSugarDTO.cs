@@ -1,4 +1,4 @@
-namespace DallaLor {
+namespace ResiPlusWS_ObservationsService {
     using System.Runtime.Serialization;
     
 

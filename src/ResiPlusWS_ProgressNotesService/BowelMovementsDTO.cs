@@ -1,4 +1,4 @@
-namespace DallaLor {
+namespace ResiPlusWS_ObservationsService {
     using System.Runtime.Serialization;
     using System;
     
@@ -8,19 +8,19 @@ namespace DallaLor {
     [System.Runtime.Serialization.DataContractAttribute(Name="BowelMovementsDTO", Namespace="http://schemas.datacontract.org/2004/07/LorreDex.ResiPlus.Services.Servic" +
         "esDTOs.Observations")]
     [System.SerializableAttribute()]
-    public partial class BowelMovementsDTO : DallaLor.ObservationBaseDTO {
+    public partial class BowelMovementsDTO : ResiPlusWS_ObservationsService.ObservationBaseDTO {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private DallaLor.BowelMovementsAspectDTO BowelMovementsAspectField;
+        private ResiPlusWS_ObservationsService.BowelMovementsAspectDTO BowelMovementsAspectField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private short NumberOfBowelMovementsField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private DallaLor.ResidentDTO ResidentField;
+        private ResiPlusWS_ObservationsService.ResidentDTO ResidentField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public DallaLor.BowelMovementsAspectDTO BowelMovementsAspect {
+        public ResiPlusWS_ObservationsService.BowelMovementsAspectDTO BowelMovementsAspect {
             get {
                 return this.BowelMovementsAspectField;
             }
@@ -46,7 +46,7 @@ namespace DallaLor {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public DallaLor.ResidentDTO Resident {
+        public ResiPlusWS_ObservationsService.ResidentDTO Resident {
             get {
                 return this.ResidentField;
             }

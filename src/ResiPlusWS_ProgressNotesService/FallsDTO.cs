@@ -1,4 +1,4 @@
-namespace DallaLor {
+namespace ResiPlusWS_ObservationsService {
     using System.Runtime.Serialization;
     using System;
     
@@ -8,7 +8,7 @@ namespace DallaLor {
     [System.Runtime.Serialization.DataContractAttribute(Name="FallsDTO", Namespace="http://schemas.datacontract.org/2004/07/LorreDex.ResiPlus.Services.Servic" +
         "esDTOs.Observations")]
     [System.SerializableAttribute()]
-    public partial class FallsDTO : DallaLor.ObservationBaseDTO {
+    public partial class FallsDTO : ResiPlusWS_ObservationsService.ObservationBaseDTO {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private int AboveBelowHeadField;
@@ -62,7 +62,7 @@ namespace DallaLor {
         private int FallWitnessedField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private DallaLor.FallsPlaceDTO FallsPlaceField;
+        private ResiPlusWS_ObservationsService.FallsPlaceDTO FallsPlaceField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private bool FamilyNotifiedField;
@@ -101,10 +101,10 @@ namespace DallaLor {
         private int ReflectiveFloorField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private DallaLor.ResidentDTO ResidentField;
+        private ResiPlusWS_ObservationsService.ResidentDTO ResidentField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private DallaLor.RiskFactorsDTO RiskFactorsField;
+        private ResiPlusWS_ObservationsService.RiskFactorsDTO RiskFactorsField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string RiskFactorsStingField;
@@ -367,7 +367,7 @@ namespace DallaLor {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public DallaLor.FallsPlaceDTO FallsPlace {
+        public ResiPlusWS_ObservationsService.FallsPlaceDTO FallsPlace {
             get {
                 return this.FallsPlaceField;
             }
@@ -536,7 +536,7 @@ namespace DallaLor {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public DallaLor.ResidentDTO Resident {
+        public ResiPlusWS_ObservationsService.ResidentDTO Resident {
             get {
                 return this.ResidentField;
             }
@@ -549,7 +549,7 @@ namespace DallaLor {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public DallaLor.RiskFactorsDTO RiskFactors {
+        public ResiPlusWS_ObservationsService.RiskFactorsDTO RiskFactors {
             get {
                 return this.RiskFactorsField;
             }

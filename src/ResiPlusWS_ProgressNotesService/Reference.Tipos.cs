@@ -1,9 +1,9 @@
 // Cliente y tipos de datos de la referencia de servicio ProgressNotesService que faltaban en el código generado.
-// Solo la operación y los miembros que usa el plug-in; el contrato IProgressNotesService está en Reference.2.cs.
-// Los tipos que solo nombra el contrato vienen de DallaLor (única copia).
+// Solo la operación y los miembros que usa el plug-in; el contrato IProgressNotesService está en Reference.ContratoYEnumerados.cs.
+// Los tipos que solo nombra el contrato vienen de ResiPlusWS_ObservationsService (única copia).
 namespace ResiPlusWS_ProgressNotesService {
     using System.Runtime.Serialization;
-    using DallaLor;
+    using ResiPlusWS_ObservationsService;
 
     [DataContract(Name = "ProgressNoteDTO", Namespace = EspaciosDC.ProgressNotes)]
     public partial class ProgressNoteDTO : DTO {

@@ -1,4 +1,4 @@
-namespace DallaLor {
+namespace ResiPlusWS_ObservationsService {
     
     
     [System.SerializableAttribute()]

@@ -1,4 +1,4 @@
-namespace DallaLor {
+namespace ResiPlusWS_ObservationsService {
     using ResiPlusWS_ProgressNotesService;
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.SerializableAttribute()]

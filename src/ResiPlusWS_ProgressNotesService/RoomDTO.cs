@@ -1,4 +1,4 @@
-namespace ZenriZa {
+namespace ResiPlusWS_ResidentsService {
     using System.Runtime.Serialization;
     using System;
     
@@ -14,7 +14,7 @@ namespace ZenriZa {
         private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private ZenriZa.BedDTO[] BedsField;
+        private ResiPlusWS_ResidentsService.BedDTO[] BedsField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string CodeField;
@@ -23,25 +23,25 @@ namespace ZenriZa {
         private bool DischargeField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private ZenriZa.TelephoneExtensionDTO[] ExtensionsField;
+        private ResiPlusWS_ResidentsService.TelephoneExtensionDTO[] ExtensionsField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private int IdField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private ZenriZa.LocationDTO LocationField;
+        private ResiPlusWS_ResidentsService.LocationDTO LocationField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private short NumberOfBedsField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private ZenriZa.ReservationDTO[] ReservationsField;
+        private ResiPlusWS_ResidentsService.ReservationDTO[] ReservationsField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private ZenriZa.ResidentDTO[] ResidentsField;
+        private ResiPlusWS_ResidentsService.ResidentDTO[] ResidentsField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private ZenriZa.RoomTypeDTO RoomTypeField;
+        private ResiPlusWS_ResidentsService.RoomTypeDTO RoomTypeField;
         
         [global::System.ComponentModel.BrowsableAttribute(false)]
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
@@ -54,7 +54,7 @@ namespace ZenriZa {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public ZenriZa.BedDTO[] Beds {
+        public ResiPlusWS_ResidentsService.BedDTO[] Beds {
             get {
                 return this.BedsField;
             }
@@ -93,7 +93,7 @@ namespace ZenriZa {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public ZenriZa.TelephoneExtensionDTO[] Extensions {
+        public ResiPlusWS_ResidentsService.TelephoneExtensionDTO[] Extensions {
             get {
                 return this.ExtensionsField;
             }
@@ -119,7 +119,7 @@ namespace ZenriZa {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public ZenriZa.LocationDTO Location {
+        public ResiPlusWS_ResidentsService.LocationDTO Location {
             get {
                 return this.LocationField;
             }
@@ -145,7 +145,7 @@ namespace ZenriZa {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public ZenriZa.ReservationDTO[] Reservations {
+        public ResiPlusWS_ResidentsService.ReservationDTO[] Reservations {
             get {
                 return this.ReservationsField;
             }
@@ -158,7 +158,7 @@ namespace ZenriZa {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public ZenriZa.ResidentDTO[] Residents {
+        public ResiPlusWS_ResidentsService.ResidentDTO[] Residents {
             get {
                 return this.ResidentsField;
             }
@@ -171,7 +171,7 @@ namespace ZenriZa {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public ZenriZa.RoomTypeDTO RoomType {
+        public ResiPlusWS_ResidentsService.RoomTypeDTO RoomType {
             get {
                 return this.RoomTypeField;
             }

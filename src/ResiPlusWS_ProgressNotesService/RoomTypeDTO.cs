@@ -1,4 +1,4 @@
-namespace ZenriZa {
+namespace ResiPlusWS_ResidentsService {
     using System.Runtime.Serialization;
     using System;
     

@@ -4106,7 +4106,7 @@ namespace Servicio_Migracion
             {
                 get
                 {
-                    return ((DallaLor.CustomObservationRecordDTO)ObjetoAMigrar).Id;
+                    return ((ResiPlusWS_ObservationsService.CustomObservationRecordDTO)ObjetoAMigrar).Id;
                 }
             }
 
@@ -4150,8 +4150,8 @@ namespace Servicio_Migracion
                 if (this.ObjetoDestino == null)
                     this.GuardarComoObjetoDestino();
 
-                DallaLor.CustomObservationRecordDTO objetoMigrado = (DallaLor.CustomObservationRecordDTO)this.ObjetoDestino;
-                DallaLor.CustomObservationRecordDTO objetoOriginal = new DallaLor.CustomObservationRecordDTO
+                ResiPlusWS_ObservationsService.CustomObservationRecordDTO objetoMigrado = (ResiPlusWS_ObservationsService.CustomObservationRecordDTO)this.ObjetoDestino;
+                ResiPlusWS_ObservationsService.CustomObservationRecordDTO objetoOriginal = new ResiPlusWS_ObservationsService.CustomObservationRecordDTO
                 {
                     Id = 0,
                     ValidationErrors = objetoMigrado.ValidationErrors,
@@ -4184,9 +4184,9 @@ namespace Servicio_Migracion
             /// </summary>
             protected override void GuardarComoObjetoDestino()
             {
-                this.ObjetoDestino = new DallaLor.CustomObservationRecordDTO();
-                DallaLor.CustomObservationRecordDTO destino = (DallaLor.CustomObservationRecordDTO)ObjetoDestino;
-                DallaLor.CustomObservationRecordDTO origen = (DallaLor.CustomObservationRecordDTO)ObjetoAMigrar;
+                this.ObjetoDestino = new ResiPlusWS_ObservationsService.CustomObservationRecordDTO();
+                ResiPlusWS_ObservationsService.CustomObservationRecordDTO destino = (ResiPlusWS_ObservationsService.CustomObservationRecordDTO)ObjetoDestino;
+                ResiPlusWS_ObservationsService.CustomObservationRecordDTO origen = (ResiPlusWS_ObservationsService.CustomObservationRecordDTO)ObjetoAMigrar;
 
                 destino.Id = origen.Id;
                 destino.ValidationErrors = origen.ValidationErrors;
@@ -4277,7 +4277,7 @@ namespace Servicio_Migracion
                 if(this.ObjetoDestino == null)
                     this.GuardarComoObjetoDestino();
 
-                GalneBex.CareTasksTaskDTO objetoMigrado = (GalneBex.CareTasksTaskDTO)this.ObjetoDestino;
+                ResiPlusWS_CareTasksService.CareTasksTaskDTO objetoMigrado = (ResiPlusWS_CareTasksService.CareTasksTaskDTO)this.ObjetoDestino;
 
                 // verificamos si el usuario que realiza la tarea es de GestarApi (cuidador sólo en este caso)
                 if (this.IDTipoRealizador != (int)Migrador.enumTipoRealizador.CuidadoresTODOS)
@@ -4334,9 +4334,9 @@ namespace Servicio_Migracion
 
             protected override void GuardarComoObjetoDestino()
             {
-                this.ObjetoDestino = new GalneBex.CareTasksTaskDTO();
-                GalneBex.CareTasksTaskDTO destino = (GalneBex.CareTasksTaskDTO)ObjetoDestino;
-                GalneBex.CareTasksTaskDTO origen = (GalneBex.CareTasksTaskDTO)ObjetoAMigrar;
+                this.ObjetoDestino = new ResiPlusWS_CareTasksService.CareTasksTaskDTO();
+                ResiPlusWS_CareTasksService.CareTasksTaskDTO destino = (ResiPlusWS_CareTasksService.CareTasksTaskDTO)ObjetoDestino;
+                ResiPlusWS_CareTasksService.CareTasksTaskDTO origen = (ResiPlusWS_CareTasksService.CareTasksTaskDTO)ObjetoAMigrar;
 
                 // sólo guardamos los datos de la tarea realizada en el objeto destino
                 destino.AddedOrModifiedBy = origen.AddedOrModifiedBy;                

@@ -1,10 +1,10 @@
 using System;
 using System.Data.SqlClient;
 
-using GalneBex;
+using ResiPlusWS_CareTasksService;
 using ResiPlusWS_LogInService;
-using ZenriZa;
-using WelneRex;
+using ResiPlusWS_ResidentsService;
+using ResiPlusWS_StaffService;
 using ResiPlusWS_AddressesService;
 using System.Collections.Generic;
 using System.Linq;
@@ -55,7 +55,7 @@ namespace Servicio_Migracion
                                     System.ServiceModel.Web.WebOperationContext.Current.OutgoingRequest.Headers.Add("SessionGuid", _SessionGuid.ToString());
                                     // Each call to the getter queries the service again and builds
                                     // a new list.
-                                    ZenriZa.ResidentDTO[] residentes;
+                                    ResiPlusWS_ResidentsService.ResidentDTO[] residentes;
 
                                     LogLlamadaWS("GetResidents");
                                     try
@@ -101,7 +101,7 @@ namespace Servicio_Migracion
                                             // The type is DNI only when the service reports DNI
                                             // and the check letter validates. Every other case
                                             // tries passport first.
-                                            if (residente.DocumentIdType == ZenriZa.DocumentIdTypeDTO.TaxNumber && ValidarNumeroNIFNIE(cliente.Documento))
+                                            if (residente.DocumentIdType == ResiPlusWS_ResidentsService.DocumentIdTypeDTO.TaxNumber && ValidarNumeroNIFNIE(cliente.Documento))
                                             {
                                                 cliente.IDTipoDocumento = 1;  // DNI
                                             }

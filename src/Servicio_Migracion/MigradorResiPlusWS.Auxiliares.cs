@@ -2,10 +2,10 @@ using System;
 using System.Text;
 using System.Data.SqlClient;
 
-using GalneBex;
+using ResiPlusWS_CareTasksService;
 using ResiPlusWS_LogInService;
-using ZenriZa;
-using WelneRex;
+using ResiPlusWS_ResidentsService;
+using ResiPlusWS_StaffService;
 using ResiPlusWS_AddressesService;
 using System.Collections.Generic;
 using System.Linq;
@@ -24,8 +24,8 @@ namespace Servicio_Migracion
     {
         private static List<TrabajadorUsuarioResiplus> _ListaTrabajadores = new List<TrabajadorUsuarioResiplus>();
         private static List<TrabajadorUsuarioResiplus> _ListaTrabajadoresActivos = new List<TrabajadorUsuarioResiplus>();
-        private static List<GalneBex.CareTasksTaskDTO> _ListaTareasPlanificadasResiPlus = new List<GalneBex.CareTasksTaskDTO>();
-        private static List<GalneBex.CareTasksTaskDTO> _ListaTareasManualesResiPlus = new List<GalneBex.CareTasksTaskDTO>();
+        private static List<ResiPlusWS_CareTasksService.CareTasksTaskDTO> _ListaTareasPlanificadasResiPlus = new List<ResiPlusWS_CareTasksService.CareTasksTaskDTO>();
+        private static List<ResiPlusWS_CareTasksService.CareTasksTaskDTO> _ListaTareasManualesResiPlus = new List<ResiPlusWS_CareTasksService.CareTasksTaskDTO>();
         private static Dictionary<int, int> _ListaGruposDeTrabajo = new Dictionary<int, int>();
 
         /// <summary>

@@ -2,7 +2,7 @@ using BD;
 using PAComun.Clases.Recursos;
 using ResiPlusWS_AddressesService;
 using ResiPlusWS_LogInService;
-using ZenriZa;
+using ResiPlusWS_ResidentsService;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -243,7 +243,7 @@ namespace Servicio_Migracion
                                                         // The type is NIF only for a NIF that validates;
                                                         // otherwise passport (4) if that type exists, else
                                                         // NIF (1) as the fallback.
-                                                        if (cliRes.DocumentIdType == ZenriZa.DocumentIdTypeDTO.TaxNumber && ValidarNumeroNIFNIE(pcons.Documento))
+                                                        if (cliRes.DocumentIdType == ResiPlusWS_ResidentsService.DocumentIdTypeDTO.TaxNumber && ValidarNumeroNIFNIE(pcons.Documento))
                                                             pcons.IDTipoDocumento = 1;
                                                         else if (BuscarTipoDocumentoPasaporte() != null)
                                                             pcons.IDTipoDocumento = 4;

@@ -1,7 +1,7 @@
 using BD;
 using PAComun;
-using DallaLor;
-using FendaVo;
+using ResiPlusWS_ObservationsService;
+using ResiPlusWS_UsersService;
 using static Servicio_Migracion.Clases.ServicioMigracion;
 using System;
 using System.Collections.Generic;
@@ -45,7 +45,7 @@ namespace Servicio_Migracion
                         // throws if any of them is null, and the outer catch reports it as an
                         // export error for this alarm.
                         customObservationRecordDTO.ResidentId = alarmaQualeTo.IdCliente.Value;
-                        customObservationRecordDTO.User = new DallaLor.UserDTO() { Id = alarmaQualeTo.IdUsuario.Value }; //Id de usuario obligatorio tanto en el constructor como para obtener los datos más adelante con GetUserById
+                        customObservationRecordDTO.User = new ResiPlusWS_ObservationsService.UserDTO() { Id = alarmaQualeTo.IdUsuario.Value }; //Id de usuario obligatorio tanto en el constructor como para obtener los datos más adelante con GetUserById
                         customObservationRecordDTO.TypeId = IDControlPropioAlarmas.Value;
 
                         // The same binding is reused for both the users and observations clients.
@@ -97,7 +97,7 @@ namespace Servicio_Migracion
                                 // after the standard header set is added.
                                 WebOperationContext.Current.OutgoingRequest.Headers.Set("Database", "DatosUsuarios"); 
                                 MigradorResiPlusWS.LogLlamadaWS("GetUserById", new System.Collections.Generic.Dictionary<string, object>() { { "idUser", customObservationRecordDTO.User.Id } });
-                                FendaVo.UserDTO userDTO;
+                                ResiPlusWS_UsersService.UserDTO userDTO;
                                 try
                                 {
                                     userDTO = usersServiceClient.GetUserById(alarmaQualeTo.IdUsuario.Value);
@@ -132,7 +132,7 @@ namespace Servicio_Migracion
                                         WebOperationContext.Current.OutgoingRequest.Headers.Add("SessionGuid", MigradorResiPlusWS._SessionGuid.ToString());
 
 
-                                        DallaLor.ValidationResultDTO result = new DallaLor.ValidationResultDTO();
+                                        ResiPlusWS_ObservationsService.ValidationResultDTO result = new ResiPlusWS_ObservationsService.ValidationResultDTO();
 
                                         // The record is saved under the alarm's user rather than
                                         // the session user. This uses the Id returned by
@@ -213,7 +213,7 @@ namespace Servicio_Migracion
                                         // with the alarm text and trigger date.
                                         if (result.Errors != null && result.Errors.Length > 0)
                                         {
-                                            foreach (DallaLor.ValidationErrorDTO validationErrorDTO in result.Errors)
+                                            foreach (ResiPlusWS_ObservationsService.ValidationErrorDTO validationErrorDTO in result.Errors)
                                             {
                                                 throw new Exception(validationErrorDTO.Message);
                                             }
@@ -305,7 +305,7 @@ namespace Servicio_Migracion
                                     // Database header is overwritten before GetGroups.
                                     WebOperationContext.Current.OutgoingRequest.Headers.Set("Database", "DatosUsuarios");
                                     MigradorResiPlusWS.LogLlamadaWS("GetGroups", null);
-                                    FendaVo.GroupDTO[] groupsDTO;
+                                    ResiPlusWS_UsersService.GroupDTO[] groupsDTO;
                                     try
                                     {
                                         //Lectura de los Grupos de Trabajadores
@@ -316,7 +316,7 @@ namespace Servicio_Migracion
                                         MigradorResiPlusWS.LogErrorLlamadaWS("GetGroups", exWS, null);
                                         throw;
                                     }
-                                    foreach (FendaVo.GroupDTO group in groupsDTO)
+                                    foreach (ResiPlusWS_UsersService.GroupDTO group in groupsDTO)
                                     {
                                         try
                                         {

@@ -13,7 +13,7 @@ namespace Servicio_Migracion
     {
         public partial class MigradorTareasResiPlusWS : MigradorTareasResiPlus
         {
-            public static void ExportarTarea(DallaLor.CustomObservationRecordDTO tareaHelpNex, PAComun.Clases.NewSistemaCodificaciones.MotivosCodificacion.SAMotivoCodificacion motivoCodificacion)
+            public static void ExportarTarea(ResiPlusWS_ObservationsService.CustomObservationRecordDTO tareaHelpNex, PAComun.Clases.NewSistemaCodificaciones.MotivosCodificacion.SAMotivoCodificacion motivoCodificacion)
             {
                 // Nothing is sent unless the session has authenticated first. Otherwise the caller
                 // gets a plain exception.
@@ -39,7 +39,7 @@ namespace Servicio_Migracion
                         // separator, because the service file name is joined straight onto it.
                         addressObservations1 = new EndpointAddress(Migrador.MigradorObjetosMigrables.CadenaConexionWS + @"UsersService.svc");
 
-                        using (FendaVo.UsersServiceClient service1 = new FendaVo.UsersServiceClient(binding1, addressObservations1))
+                        using (ResiPlusWS_UsersService.UsersServiceClient service1 = new ResiPlusWS_UsersService.UsersServiceClient(binding1, addressObservations1))
                         {
                             service1.Endpoint.Behaviors.Add(new ReaderQuotaExtension());
 
@@ -61,7 +61,7 @@ namespace Servicio_Migracion
                                     {
                                         { "idUser", tareaHelpNex.User.Id }
                                     });
-                                FendaVo.UserDTO usuario = null;
+                                ResiPlusWS_UsersService.UserDTO usuario = null;
                                 try
                                 {
                                 // If the lookup fails, it is logged with the id that was asked for
@@ -94,7 +94,7 @@ namespace Servicio_Migracion
 
                                 // This client reuses binding1, so it gets the same Transport
                                 // security and maximum quotas as the users client.
-                                using (DallaLor.ObservationsServiceClient service = new DallaLor.ObservationsServiceClient(binding1, addressObservations))
+                                using (ResiPlusWS_ObservationsService.ObservationsServiceClient service = new ResiPlusWS_ObservationsService.ObservationsServiceClient(binding1, addressObservations))
                                 {
                                     service.Endpoint.Behaviors.Add(new ReaderQuotaExtension());
 
@@ -109,7 +109,7 @@ namespace Servicio_Migracion
                                         WebOperationContext.Current.OutgoingRequest.Headers.Add("UserId", _UserId.ToString(System.Globalization.CultureInfo.CurrentCulture));
                                         WebOperationContext.Current.OutgoingRequest.Headers.Add("SessionGuid", _SessionGuid.ToString());
 
-                                        DallaLor.ValidationResultDTO validation = new DallaLor.ValidationResultDTO();
+                                        ResiPlusWS_ObservationsService.ValidationResultDTO validation = new ResiPlusWS_ObservationsService.ValidationResultDTO();
 
                                         // The columns lookup and the save run under the
                                         // responsible worker's id, not the session user's id. Line
@@ -122,7 +122,7 @@ namespace Servicio_Migracion
                                             {
                                                 { "customObservationTypeId", tareaHelpNex.TypeId },
                                             });
-                                        DallaLor.CustomObservationRecordColumnDTO[] columnasRecord = null;
+                                        ResiPlusWS_ObservationsService.CustomObservationRecordColumnDTO[] columnasRecord = null;
                                         try
                                         {
                                         columnasRecord = service.GetCustomObservationRecordColumnsByCustomObservationType(tareaHelpNex.TypeId);
@@ -176,7 +176,7 @@ namespace Servicio_Migracion
                                         // more.
                                         if (validation.Errors != null && validation.Errors.Length > 0)
                                         {
-                                            foreach (DallaLor.ValidationErrorDTO item in validation.Errors)
+                                            foreach (ResiPlusWS_ObservationsService.ValidationErrorDTO item in validation.Errors)
                                             {
                                                 // The throw leaves the loop on the first error, so
                                                 // only the first validation message goes into the

@@ -13,10 +13,10 @@ using System.Runtime.CompilerServices;
 using System.ServiceModel;
 using System.ServiceModel.Description;
 using System.ServiceModel.Web;
-using DallaLor;
-using FendaVo;
-using ObservationsService = DallaLor;
-using UsersService = FendaVo;
+using ResiPlusWS_ObservationsService;
+using ResiPlusWS_UsersService;
+using ObservationsService = ResiPlusWS_ObservationsService;
+using UsersService = ResiPlusWS_UsersService;
 #endregion
 
 namespace Servicio_Migracion

@@ -1,7 +1,7 @@
 using BD;
 using PAComun;
 using PAComun.Clases.NewSistemaCodificaciones.MotivosCodificacion;
-using GalneBex;
+using ResiPlusWS_CareTasksService;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -31,8 +31,8 @@ namespace Servicio_Migracion
             /// Codificar tareas en Resiplus a partir de la codificación de unidades en Helpnex
             /// </summary>
             public static void GuardarArrayDeTareas(
-                GalneBex.CareTasksServiceClient careTasksClient,
-                ICollection<GalneBex.CareTasksTaskDTO> arrayDeTareas,
+                ResiPlusWS_CareTasksService.CareTasksServiceClient careTasksClient,
+                ICollection<ResiPlusWS_CareTasksService.CareTasksTaskDTO> arrayDeTareas,
                 string Observaciones,
                 int IDTipoRealizador,
                 int idRealizador,
@@ -252,7 +252,7 @@ namespace Servicio_Migracion
 					// The plain remarks go into DescriptionOfRealization even when the remarks
 					// field was changed above. The two can therefore differ.
 					tarea.DescriptionOfRealization = Observaciones;
-					List<DallaLor.ValidationErrorDTO> listaErroresGuardarTarea = new List<DallaLor.ValidationErrorDTO>();
+					List<ResiPlusWS_ObservationsService.ValidationErrorDTO> listaErroresGuardarTarea = new List<ResiPlusWS_ObservationsService.ValidationErrorDTO>();
 
 					if (IDTipoRealizador == (int)Migrador.enumTipoRealizador.CuidadoresTODOS)
 					{

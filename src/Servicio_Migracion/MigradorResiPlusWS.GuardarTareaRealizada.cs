@@ -30,7 +30,7 @@ namespace Servicio_Migracion
             /// <param name="FechaRealizacion">Fecha de cambio de estado de la tarea</param>
             /// <param name="motivoCodificacion">Motivo del cambio de estado a realizada</param>                        
             public static void GuardarTareaRealizada(
-                GalneBex.CareTasksTaskDTO tareaResiPlus, string Observaciones, int IDTipoRealizador, int? idRealizadorHN,
+                ResiPlusWS_CareTasksService.CareTasksTaskDTO tareaResiPlus, string Observaciones, int IDTipoRealizador, int? idRealizadorHN,
                 int idRealizador, string NombreRealizador, bool esUsuarioResiPlus, DateTime FechaRealizacion, TipoMotivo tipoMotivoAccion, string nombreMotivoAccion,
                 PAComun.Clases.NewSistemaCodificaciones.MotivosCodificacion.SAMotivoCodificacion motivoCodificacion)
             {
@@ -69,8 +69,8 @@ namespace Servicio_Migracion
                         // Transport security means the endpoint must be HTTPS.
                         binding.Security.Mode = BasicHttpSecurityMode.Transport;
 
-                        using (GalneBex.CareTasksServiceClient careTasksClient =
-                            new GalneBex.CareTasksServiceClient(binding, endpoint))
+                        using (ResiPlusWS_CareTasksService.CareTasksServiceClient careTasksClient =
+                            new ResiPlusWS_CareTasksService.CareTasksServiceClient(binding, endpoint))
                         {
                             careTasksClient.Endpoint.Behaviors.Add(new ReaderQuotaExtension());
                             // The custom headers only go out on calls made inside this
@@ -85,10 +85,10 @@ namespace Servicio_Migracion
                                 System.ServiceModel.Web.WebOperationContext.Current.OutgoingRequest.Headers.Add("UserId", idRealizador.ToString(CultureInfo.CurrentCulture));
                                 System.ServiceModel.Web.WebOperationContext.Current.OutgoingRequest.Headers.Add("SessionGuid", _SessionGuid.ToString());
 
-                                GalneBex.CareTasksTaskDTO[][] virtualChildTasks;
+                                ResiPlusWS_CareTasksService.CareTasksTaskDTO[][] virtualChildTasks;
                                 if (esUsuarioResiPlus)
                                 {
-                                    var condition1 = new GalneBex.CareTasksTaskDTO[] { tareaResiPlus };
+                                    var condition1 = new ResiPlusWS_CareTasksService.CareTasksTaskDTO[] { tareaResiPlus };
                                     LogLlamadaWS(nameof(careTasksClient.GetVirtualTaskRecords2), new Dictionary<string, object>() 
                                         {
                                             {"careTasksTaskDTOs", condition1 },
@@ -122,7 +122,7 @@ namespace Servicio_Migracion
                                     // that user, so the UserId header is switched from
                                     // idRealizador to the assignee before the call.
                                     System.ServiceModel.Web.WebOperationContext.Current.OutgoingRequest.Headers.Set("UserId", idUsuario.ToString(CultureInfo.CurrentCulture));
-                                    virtualChildTasks = careTasksClient.GetVirtualTaskRecords2(new GalneBex.CareTasksTaskDTO[] { tareaResiPlus }, idUsuario, true);
+                                    virtualChildTasks = careTasksClient.GetVirtualTaskRecords2(new ResiPlusWS_CareTasksService.CareTasksTaskDTO[] { tareaResiPlus }, idUsuario, true);
 
                                     //guardarTareas
                                     GuardarArrays(careTasksClient, virtualChildTasks, Observaciones, IDTipoRealizador, idRealizador, NombreRealizador, esUsuarioResiPlus, FechaRealizacion, tipoMotivoAccion, nombreMotivoAccion, motivoCodificacion);
@@ -166,7 +166,7 @@ namespace Servicio_Migracion
                                             // and GuardarArrays is told esUsuarioResiPlus is false
                                             // so the save falls back to the anonymous user; the
                                             // UserId header still carries idRealizador.
-                                            virtualChildTasks = careTasksClient.GetVirtualTaskRecords2(new GalneBex.CareTasksTaskDTO[] { tareaResiPlus }, -999, false);
+                                            virtualChildTasks = careTasksClient.GetVirtualTaskRecords2(new ResiPlusWS_CareTasksService.CareTasksTaskDTO[] { tareaResiPlus }, -999, false);
                                             GuardarArrays(careTasksClient, virtualChildTasks, Observaciones, IDTipoRealizador, idRealizador, NombreRealizador, false, FechaRealizacion, tipoMotivoAccion, nombreMotivoAccion, motivoCodificacion);
                                         }
                                         #endregion
@@ -188,7 +188,7 @@ namespace Servicio_Migracion
                                                 // The worker is mapped but has no user in the care
                                                 // system, so this takes the same anonymous fallback
                                                 // (-999, isUser false) as the unmapped case.
-                                                virtualChildTasks = careTasksClient.GetVirtualTaskRecords2(new GalneBex.CareTasksTaskDTO[] { tareaResiPlus }, -999, false);
+                                                virtualChildTasks = careTasksClient.GetVirtualTaskRecords2(new ResiPlusWS_CareTasksService.CareTasksTaskDTO[] { tareaResiPlus }, -999, false);
                                                 GuardarArrays(careTasksClient, virtualChildTasks, Observaciones, IDTipoRealizador, idRealizador, NombreRealizador, false, FechaRealizacion, tipoMotivoAccion, nombreMotivoAccion, motivoCodificacion);
                                             }
                                             else
@@ -199,7 +199,7 @@ namespace Servicio_Migracion
                                                 // Set; calling Add again would leave two UserId
                                                 // headers on the request.
                                                 System.ServiceModel.Web.WebOperationContext.Current.OutgoingRequest.Headers.Set("UserId", idUsuario.ToString(CultureInfo.CurrentCulture));
-                                                virtualChildTasks = careTasksClient.GetVirtualTaskRecords2(new GalneBex.CareTasksTaskDTO[] { tareaResiPlus }, idUsuario, true);
+                                                virtualChildTasks = careTasksClient.GetVirtualTaskRecords2(new ResiPlusWS_CareTasksService.CareTasksTaskDTO[] { tareaResiPlus }, idUsuario, true);
 
                                                 //guardarTareas
                                                 GuardarArrays(careTasksClient, virtualChildTasks, Observaciones, IDTipoRealizador, idUsuario, NombreRealizador, true, FechaRealizacion, tipoMotivoAccion, nombreMotivoAccion, motivoCodificacion);
@@ -249,7 +249,7 @@ namespace Servicio_Migracion
             /// returned array must have at least three elements, or IndexOutOfRangeException is
             /// thrown.
             /// </summary>
-            public static void GuardarArrays(GalneBex.CareTasksServiceClient careTasksClient, GalneBex.CareTasksTaskDTO[][] tasks, string Observaciones, int IDTipoRealizador, int idRealizador, string NombreRealizador, bool esUsuarioResiPlus, DateTime FechaRealizacion, TipoMotivo tipoMotivoAccion, string nombreMotivoAccion, PAComun.Clases.NewSistemaCodificaciones.MotivosCodificacion.SAMotivoCodificacion motivoCodificacion)
+            public static void GuardarArrays(ResiPlusWS_CareTasksService.CareTasksServiceClient careTasksClient, ResiPlusWS_CareTasksService.CareTasksTaskDTO[][] tasks, string Observaciones, int IDTipoRealizador, int idRealizador, string NombreRealizador, bool esUsuarioResiPlus, DateTime FechaRealizacion, TipoMotivo tipoMotivoAccion, string nombreMotivoAccion, PAComun.Clases.NewSistemaCodificaciones.MotivosCodificacion.SAMotivoCodificacion motivoCodificacion)
             {
                 //Tareas con tipo detalle
                 GuardarArrayDeTareas(careTasksClient, tasks[1], Observaciones, IDTipoRealizador, idRealizador, NombreRealizador, esUsuarioResiPlus, FechaRealizacion, tipoMotivoAccion, nombreMotivoAccion, motivoCodificacion);

@@ -1,7 +1,7 @@
 using BD;
 using PAComun;
 using PGNucleo;
-using ZenriZa;
+using ResiPlusWS_ResidentsService;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.Design;

@@ -1,8 +1,8 @@
 using PAComun;
 using PAComun.Clases.NewSistemaCodificaciones.MotivosCodificacion;
 using PGNucleo;
-using GalneBex;
-using DallaLor;
+using ResiPlusWS_CareTasksService;
+using ResiPlusWS_ObservationsService;
 using System;
 using System.Collections.Generic;
 using System.Data.Linq;

@@ -1,10 +1,10 @@
 using BD;
 using PAComun.Clases.NewSistemaCodificaciones.MotivosCodificacion;
 using PGNucleo;
-using GalneBex;
-using DallaLor;
+using ResiPlusWS_CareTasksService;
+using ResiPlusWS_ObservationsService;
 using ResiPlusWS_ProgressNotesService;
-using FendaVo;
+using ResiPlusWS_UsersService;
 using global::Servicio_Migracion.Properties;
 using System;
 using System.Collections.Generic;
@@ -38,7 +38,7 @@ namespace Servicio_Migracion
             /// the auxiliary element get an auxiliary note. A user with neither gets no note and no
             /// error. Requires an authenticated session, else it throws before any call is made.
             /// </summary>
-            public static void RegistrarNotaSeguimiento(DallaLor.CustomObservationRecordDTO tareaHelpNex,
+            public static void RegistrarNotaSeguimiento(ResiPlusWS_ObservationsService.CustomObservationRecordDTO tareaHelpNex,
                                                           string nombreTrabajadorHelpnex, string nombreMotivoAccion)
             {
                 // _Autenticated is checked first so no client or channel is built without a
@@ -87,7 +87,7 @@ namespace Servicio_Migracion
                                     {"idUser", tareaHelpNex.User.Id}
                                 };
                                 LogLlamadaWS("GetUserById", LogParametros);
-                                FendaVo.UserDTO usuario;
+                                ResiPlusWS_UsersService.UserDTO usuario;
                                 try
                                 {
                                     // Failures are logged with the requested id and rethrown. The
@@ -251,9 +251,9 @@ namespace Servicio_Migracion
             /// Field-by-field copy between two service contracts that share the same shape.
             /// AttributesAccess must not be null, because the foreach over it would throw.
             /// </summary>
-            public static DallaLor.UserDTO CopiarUserDTOEnObservationUserDTO(FendaVo.UserDTO usuarioACopiar)
+            public static ResiPlusWS_ObservationsService.UserDTO CopiarUserDTOEnObservationUserDTO(ResiPlusWS_UsersService.UserDTO usuarioACopiar)
             {
-                DallaLor.UserDTO usuarioCopiado = new DallaLor.UserDTO();
+                ResiPlusWS_ObservationsService.UserDTO usuarioCopiado = new ResiPlusWS_ObservationsService.UserDTO();
                 usuarioCopiado.Id = usuarioACopiar.Id;
                 usuarioCopiado.NameAndSurnames = usuarioACopiar.NameAndSurnames;
                 usuarioCopiado.IdentificationNumber = usuarioACopiar.IdentificationNumber;
@@ -271,10 +271,10 @@ namespace Servicio_Migracion
                 usuarioCopiado.SecondPhone = usuarioACopiar.SecondPhone;
                 usuarioCopiado.Email = usuarioACopiar.Email;
 
-                List<DallaLor.AttributeAccessDTO> atributosAccesoCopiados = new List<DallaLor.AttributeAccessDTO>();
+                List<ResiPlusWS_ObservationsService.AttributeAccessDTO> atributosAccesoCopiados = new List<ResiPlusWS_ObservationsService.AttributeAccessDTO>();
                 // Each access attribute becomes a new object of the observations contract type.
                 // The order is kept.
-                foreach (FendaVo.AttributeAccessDTO atributoAccesoACopiar in usuarioACopiar.AttributesAccess)
+                foreach (ResiPlusWS_UsersService.AttributeAccessDTO atributoAccesoACopiar in usuarioACopiar.AttributesAccess)
                 {
                     atributosAccesoCopiados.Add(CopiarAttributeAccessDTOEnObservationAttributeAccessDTO(atributoAccesoACopiar));
                 }
@@ -283,9 +283,9 @@ namespace Servicio_Migracion
                 return usuarioCopiado;
             }
 
-            public static DallaLor.AttributeAccessDTO CopiarAttributeAccessDTOEnObservationAttributeAccessDTO(FendaVo.AttributeAccessDTO attributeAccessACopiar)
+            public static ResiPlusWS_ObservationsService.AttributeAccessDTO CopiarAttributeAccessDTOEnObservationAttributeAccessDTO(ResiPlusWS_UsersService.AttributeAccessDTO attributeAccessACopiar)
             {
-                DallaLor.AttributeAccessDTO atributoAccesoCopiado = new DallaLor.AttributeAccessDTO()
+                ResiPlusWS_ObservationsService.AttributeAccessDTO atributoAccesoCopiado = new ResiPlusWS_ObservationsService.AttributeAccessDTO()
                 {
                     Id = attributeAccessACopiar.Id,
                     Description = attributeAccessACopiar.Description,
@@ -301,7 +301,7 @@ namespace Servicio_Migracion
             /// Same copy as for observations, but into the progress-notes contract.
             /// AttributesAccess must not be null.
             /// </summary>
-            public static ResiPlusWS_ProgressNotesService.UserDTO CopiarUserDTOEnProgressNoteUserDTO(FendaVo.UserDTO usuarioACopiar)
+            public static ResiPlusWS_ProgressNotesService.UserDTO CopiarUserDTOEnProgressNoteUserDTO(ResiPlusWS_UsersService.UserDTO usuarioACopiar)
             {
                 ResiPlusWS_ProgressNotesService.UserDTO usuarioCopiado = new ResiPlusWS_ProgressNotesService.UserDTO();
                 usuarioCopiado.Id = usuarioACopiar.Id;
@@ -322,7 +322,7 @@ namespace Servicio_Migracion
                 usuarioCopiado.Email = usuarioACopiar.Email;
 
                 List<ResiPlusWS_ProgressNotesService.AttributeAccessDTO> atributosAccesoCopiados = new List<ResiPlusWS_ProgressNotesService.AttributeAccessDTO>();
-                foreach (FendaVo.AttributeAccessDTO atributoAccesoACopiar in usuarioACopiar.AttributesAccess)
+                foreach (ResiPlusWS_UsersService.AttributeAccessDTO atributoAccesoACopiar in usuarioACopiar.AttributesAccess)
                 {
                     atributosAccesoCopiados.Add(CopiarAttributeAccessDTOEnProgressNoteAttributeAccessDTO(atributoAccesoACopiar));
                 }
@@ -331,7 +331,7 @@ namespace Servicio_Migracion
                 return usuarioCopiado;
             }
 
-            public static ResiPlusWS_ProgressNotesService.AttributeAccessDTO CopiarAttributeAccessDTOEnProgressNoteAttributeAccessDTO(FendaVo.AttributeAccessDTO attributeAccessACopiar)
+            public static ResiPlusWS_ProgressNotesService.AttributeAccessDTO CopiarAttributeAccessDTOEnProgressNoteAttributeAccessDTO(ResiPlusWS_UsersService.AttributeAccessDTO attributeAccessACopiar)
             {
                 ResiPlusWS_ProgressNotesService.AttributeAccessDTO atributoAccesoCopiado = new ResiPlusWS_ProgressNotesService.AttributeAccessDTO()
                 {
@@ -348,9 +348,9 @@ namespace Servicio_Migracion
             /// <summary>
             /// Same copy into the care-tasks contract. AttributesAccess must not be null.
             /// </summary>
-            public static DallaLor.UserDTO CopiarUserDTOEnCareTasksUserDTO(FendaVo.UserDTO usuarioACopiar)
+            public static ResiPlusWS_ObservationsService.UserDTO CopiarUserDTOEnCareTasksUserDTO(ResiPlusWS_UsersService.UserDTO usuarioACopiar)
             {
-                DallaLor.UserDTO usuarioCopiado = new DallaLor.UserDTO();
+                ResiPlusWS_ObservationsService.UserDTO usuarioCopiado = new ResiPlusWS_ObservationsService.UserDTO();
                 usuarioCopiado.Id = usuarioACopiar.Id;
                 usuarioCopiado.NameAndSurnames = usuarioACopiar.NameAndSurnames;
                 usuarioCopiado.IdentificationNumber = usuarioACopiar.IdentificationNumber;
@@ -368,8 +368,8 @@ namespace Servicio_Migracion
                 usuarioCopiado.SecondPhone = usuarioACopiar.SecondPhone;
                 usuarioCopiado.Email = usuarioACopiar.Email;
 
-                List<DallaLor.AttributeAccessDTO> atributosAccesoCopiados = new List<DallaLor.AttributeAccessDTO>();
-                foreach (FendaVo.AttributeAccessDTO atributoAccesoACopiar in usuarioACopiar.AttributesAccess)
+                List<ResiPlusWS_ObservationsService.AttributeAccessDTO> atributosAccesoCopiados = new List<ResiPlusWS_ObservationsService.AttributeAccessDTO>();
+                foreach (ResiPlusWS_UsersService.AttributeAccessDTO atributoAccesoACopiar in usuarioACopiar.AttributesAccess)
                 {
                     atributosAccesoCopiados.Add(CopiarAttributeAccessDTOEnCareTasksAttributeAccessDTO(atributoAccesoACopiar));
                 }
@@ -378,9 +378,9 @@ namespace Servicio_Migracion
                 return usuarioCopiado;
             }
 
-            public static DallaLor.AttributeAccessDTO CopiarAttributeAccessDTOEnCareTasksAttributeAccessDTO(FendaVo.AttributeAccessDTO attributeAccessACopiar)
+            public static ResiPlusWS_ObservationsService.AttributeAccessDTO CopiarAttributeAccessDTOEnCareTasksAttributeAccessDTO(ResiPlusWS_UsersService.AttributeAccessDTO attributeAccessACopiar)
             {
-                DallaLor.AttributeAccessDTO atributoAccesoCopiado = new DallaLor.AttributeAccessDTO()
+                ResiPlusWS_ObservationsService.AttributeAccessDTO atributoAccesoCopiado = new ResiPlusWS_ObservationsService.AttributeAccessDTO()
                 {
                     Id = attributeAccessACopiar.Id,
                     Description = attributeAccessACopiar.Description,
@@ -397,7 +397,7 @@ namespace Servicio_Migracion
             /// for the given security element. A null result or no add right gives false. Any call
             /// error is wrapped and thrown. The call is made with checkSuperUser set to true.
             /// </summary>
-            public static bool ComprobarUsuarioCategoria(FendaVo.UserDTO usuario, string cadenaSeguridadCategoria)
+            public static bool ComprobarUsuarioCategoria(ResiPlusWS_UsersService.UserDTO usuario, string cadenaSeguridadCategoria)
             {
                 if (_Autenticated)
                 {

@@ -1,6 +1,6 @@
 using PAComun.Clases.Areas.SistemaAvisos.Clases.SAProgramacionAviso;
 using PGNucleo;
-using GalneBex;
+using ResiPlusWS_CareTasksService;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlTypes;

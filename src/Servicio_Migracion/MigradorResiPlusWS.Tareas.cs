@@ -223,7 +223,7 @@ namespace Servicio_Migracion
                                     {
                                         // 3.- Creación del Temporal a migrar ------------------------------------------------------
                                         SAMotivoCodificacion salvaje = null;
-                                        DallaLor.CustomObservationRecordDTO observacionRDTO = new DallaLor.CustomObservationRecordDTO();
+                                        ResiPlusWS_ObservationsService.CustomObservationRecordDTO observacionRDTO = new ResiPlusWS_ObservationsService.CustomObservationRecordDTO();
                                         observacionRDTO.ValidationErrors = null;
                                         observacionRDTO.Columns = null;
                                         observacionRDTO.Completed = true;
@@ -272,12 +272,12 @@ namespace Servicio_Migracion
                                             if (idRealizador < 0)
                                             {
                                                 // 3.3.1.a.- El realizador es un ID negativo -> NO EXISTE EN R+ -> Por lo tanto le ponemos -999 como Id de usuario
-                                                observacionRDTO.User = new DallaLor.UserDTO { Id = -999 };
+                                                observacionRDTO.User = new ResiPlusWS_ObservationsService.UserDTO { Id = -999 };
                                             }
                                             else
                                             {
                                                 // 3.3.1.b.- EL realizador está migrado desde R+ -> Obtengo el 'Objeto de Migración' (almacenado por la Aplicación) que es el Id de Usuario en R+ y se lo asigno también en la tarea a migrar
-                                                observacionRDTO.User = new DallaLor.UserDTO { Id = (int)ObtenerIDUsuarioResiplus(Int32.Parse((trabjajadoresMigrados.First((MIG_Migracion mig) => mig.IDQualeto == idRealizador)).Objeto)) };
+                                                observacionRDTO.User = new ResiPlusWS_ObservationsService.UserDTO { Id = (int)ObtenerIDUsuarioResiplus(Int32.Parse((trabjajadoresMigrados.First((MIG_Migracion mig) => mig.IDQualeto == idRealizador)).Objeto)) };
                                             }
                                         }
                                         catch (Exception e)

@@ -1,5 +1,5 @@
 using PAComun.Clases.NewSistemaCodificaciones.MotivosCodificacion;
-using GalneBex;
+using ResiPlusWS_CareTasksService;
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -49,7 +49,7 @@ namespace Servicio_Migracion
                             };
                             // Transport mode requires an HTTPS address.
                             binding.Security.Mode = BasicHttpSecurityMode.Transport;
-                            using (WelneRex.StaffServiceClient wsClient = new WelneRex.StaffServiceClient(binding, baseAddress))
+                            using (ResiPlusWS_StaffService.StaffServiceClient wsClient = new ResiPlusWS_StaffService.StaffServiceClient(binding, baseAddress))
                             {
 
                                 // This behaviour is added to every client before any call is made.
@@ -65,10 +65,10 @@ namespace Servicio_Migracion
                                     WebOperationContext.Current.OutgoingRequest.Headers.Add("UserId", MigradorResiPlusWS._UserId.ToString(CultureInfo.CurrentCulture));
                                     WebOperationContext.Current.OutgoingRequest.Headers.Add("SessionGuid", MigradorResiPlusWS._SessionGuid.ToString());
                                     //Leer los Trabajadores ACTIVOS
-                                    WelneRex.GetStaffMembersFilterDTO filtroTrabajadores = new WelneRex.GetStaffMembersFilterDTO();
+                                    ResiPlusWS_StaffService.GetStaffMembersFilterDTO filtroTrabajadores = new ResiPlusWS_StaffService.GetStaffMembersFilterDTO();
                                     filtroTrabajadores.IsInactive = false;
                                     filtroTrabajadores.LoadCategories = true;
-                                    List<WelneRex.StaffMemberDTO> trabajadoresResiplus = new List<WelneRex.StaffMemberDTO>();
+                                    List<ResiPlusWS_StaffService.StaffMemberDTO> trabajadoresResiplus = new List<ResiPlusWS_StaffService.StaffMemberDTO>();
                                     LogLlamadaWS("GetStaffMembers",
                                        parametros: new Dictionary<string, object>
                                        {
@@ -98,7 +98,7 @@ namespace Servicio_Migracion
                                     {
                                         //Leer los Trabajadores INACTIVOS, los recuperamos como INACTIVOS en HELPNEX
                                         filtroTrabajadores.IsInactive = true;
-                                        List<WelneRex.StaffMemberDTO> trabajadoresInactivosResiplus =
+                                        List<ResiPlusWS_StaffService.StaffMemberDTO> trabajadoresInactivosResiplus =
                                             wsClient.GetStaffMembers(filtroTrabajadores).ToList();
                                         // Every record from the inactive query is marked inactive
                                         // explicitly, so that Activo comes out false whatever the
@@ -112,7 +112,7 @@ namespace Servicio_Migracion
                                     string nombreTrabajador = "";
                                     try
                                     {
-                                        foreach (WelneRex.StaffMemberDTO trabajador in trabajadoresResiplus)
+                                        foreach (ResiPlusWS_StaffService.StaffMemberDTO trabajador in trabajadoresResiplus)
                                         {
                                             nombreTrabajador = trabajador.ShortName + " " + trabajador.MiddleName + " " + trabajador.Surname;
                                             // Null name parts are replaced with a single space
@@ -157,14 +157,14 @@ namespace Servicio_Migracion
                                             // reported in the log together with its document.
                                             if(string.IsNullOrEmpty(personaTrabajadora.DarNombreCompleto()))
 												EnviarMensajeLog("Se ha leido un trabajador sin nombre. Su documento es: " + personaTrabajadora.Documento);
-                                            FendaVo.UserDTO userTrabajador = null;
+                                            ResiPlusWS_UsersService.UserDTO userTrabajador = null;
                                             // ----------------------------------
                                             // Llamadas Worker Service Usuarios
                                             // ---------------------------------- 
                                             EndpointAddress baseAddressUsuarios = new EndpointAddress(MigradorObjetosMigrables.CadenaConexionWS + "UsersService.svc");
                                             // The users client reuses the staff binding, so it
                                             // gets the same Transport security and size limits.
-                                            using (FendaVo.UsersServiceClient wsClientUsuarios = new FendaVo.UsersServiceClient(binding, baseAddressUsuarios))
+                                            using (ResiPlusWS_UsersService.UsersServiceClient wsClientUsuarios = new ResiPlusWS_UsersService.UsersServiceClient(binding, baseAddressUsuarios))
                                             {
                                                 wsClientUsuarios.Endpoint.Behaviors.Add(new ReaderQuotaExtension());
                                                 using (new OperationContextScope(wsClientUsuarios.InnerChannel))
@@ -269,7 +269,7 @@ namespace Servicio_Migracion
                             // Llamadas Worker Service CareTasks
                             // ----------------------------------
                             EndpointAddress baseAddress = new EndpointAddress(MigradorObjetosMigrables.CadenaConexionWS + "CareTasksService.svc");
-                            using (GalneBex.CareTasksServiceClient wsClient = new GalneBex.CareTasksServiceClient(
+                            using (ResiPlusWS_CareTasksService.CareTasksServiceClient wsClient = new ResiPlusWS_CareTasksService.CareTasksServiceClient(
                                 new System.ServiceModel.BasicHttpBinding()
                                 {
                                     MaxBufferSize = Int32.MaxValue,
@@ -322,7 +322,7 @@ namespace Servicio_Migracion
                                                 DateTime fechaHasta = DateTime.Today.AddDays(+2).AddTicks(-1);
                                                 // Only tasks whose registry type is Observation are
                                                 // requested.
-                                                GalneBex.CareTasksTypeOfRegistryTypeDTO? tipoOIdentificadorRegistro = GalneBex.CareTasksTypeOfRegistryTypeDTO.Observation;
+                                                ResiPlusWS_CareTasksService.CareTasksTypeOfRegistryTypeDTO? tipoOIdentificadorRegistro = ResiPlusWS_CareTasksService.CareTasksTypeOfRegistryTypeDTO.Observation;
                                                 LogLlamadaWS("GetTasks",
                                                     parametros: new Dictionary<string, object>
                                                     {
@@ -331,14 +331,14 @@ namespace Servicio_Migracion
                                                         { "dateTimeEnd", fechaHasta},
                                                         { "typeOfRegistryType", tipoOIdentificadorRegistro}
                                                     });
-                                                List<GalneBex.CareTasksTaskDTO> tareasCuidadosResiPlus = new List<GalneBex.CareTasksTaskDTO>();
+                                                List<ResiPlusWS_CareTasksService.CareTasksTaskDTO> tareasCuidadosResiPlus = new List<ResiPlusWS_CareTasksService.CareTasksTaskDTO>();
                                                 try
                                                 {
                                                     // Done and Pending tasks need two separate calls,
                                                     // one per status. Their results are concatenated,
                                                     // Done first.
-                                                    tareasCuidadosResiPlus = wsClient.GetTasks(idUsuario, fechaDesde, fechaHasta, tipoOIdentificadorRegistro, GalneBex.CareTasksTaskStatusDTO.Done).ToList();
-                                                    tareasCuidadosResiPlus.AddRange(wsClient.GetTasks(idUsuario, fechaDesde, fechaHasta, tipoOIdentificadorRegistro, GalneBex.CareTasksTaskStatusDTO.Pending).ToList());
+                                                    tareasCuidadosResiPlus = wsClient.GetTasks(idUsuario, fechaDesde, fechaHasta, tipoOIdentificadorRegistro, ResiPlusWS_CareTasksService.CareTasksTaskStatusDTO.Done).ToList();
+                                                    tareasCuidadosResiPlus.AddRange(wsClient.GetTasks(idUsuario, fechaDesde, fechaHasta, tipoOIdentificadorRegistro, ResiPlusWS_CareTasksService.CareTasksTaskStatusDTO.Pending).ToList());
                                                 }
                                                 catch (Exception exceptionLlamadaWs)
                                                 {
@@ -359,10 +359,10 @@ namespace Servicio_Migracion
                                                 if (tareasCuidadosResiPlus.Any())
                                                 {
                                                     MigradorResiPlusWS._ListaTareasPlanificadasResiPlus.AddRange(
-                                                        tareasCuidadosResiPlus.Where(ct => ct.Type == GalneBex.CareTasksTaskTypeDTO.Planned).ToList());
+                                                        tareasCuidadosResiPlus.Where(ct => ct.Type == ResiPlusWS_CareTasksService.CareTasksTaskTypeDTO.Planned).ToList());
                                                     MigradorResiPlusWS._ListaTareasManualesResiPlus.AddRange(
-                                                        tareasCuidadosResiPlus.Where(ct => ct.Type == GalneBex.CareTasksTaskTypeDTO.Manual).ToList());
-                                                    List<GalneBex.CareTasksTaskDTO> listaTareasManualesFiltradasPorZonaResiplus = new List<GalneBex.CareTasksTaskDTO>(MigradorResiPlusWS._ListaTareasManualesResiPlus);
+                                                        tareasCuidadosResiPlus.Where(ct => ct.Type == ResiPlusWS_CareTasksService.CareTasksTaskTypeDTO.Manual).ToList());
+                                                    List<ResiPlusWS_CareTasksService.CareTasksTaskDTO> listaTareasManualesFiltradasPorZonaResiplus = new List<ResiPlusWS_CareTasksService.CareTasksTaskDTO>(MigradorResiPlusWS._ListaTareasManualesResiPlus);
                                                     List<int> ListaIdentificadoresClientes = ObtenerResidentesZonasSeleccionadas();
                                                     // A null list means no zone filter, and every
                                                     // manual task is kept. Otherwise only tasks whose
@@ -371,7 +371,7 @@ namespace Servicio_Migracion
                                                     {
                                                         listaTareasManualesFiltradasPorZonaResiplus = listaTareasManualesFiltradasPorZonaResiplus.Where(tc => ListaIdentificadoresClientes.Contains(tc.ResidentId)).ToList();
                                                     }
-                                                    foreach (GalneBex.CareTasksTaskDTO tareaCuidadosManual in listaTareasManualesFiltradasPorZonaResiplus)
+                                                    foreach (ResiPlusWS_CareTasksService.CareTasksTaskDTO tareaCuidadosManual in listaTareasManualesFiltradasPorZonaResiplus)
                                                     {
                                                         try
                                                         {
@@ -385,7 +385,7 @@ namespace Servicio_Migracion
                                                             //Usuario origen de la tarea
                                                             omTareaAHelpnex.IDUsuarioOrigen = tareaCuidadosManual.AddedOrModifiedBy?.Id;
                                                             //Observaciones por defecto
-                                                            if (tareaCuidadosManual.TaskType.RegistryTypes.First().ObservationType == GalneBex.CareTasksRegistryTypeObservationTypeDTO.CustomObservation)
+                                                            if (tareaCuidadosManual.TaskType.RegistryTypes.First().ObservationType == ResiPlusWS_CareTasksService.CareTasksRegistryTypeObservationTypeDTO.CustomObservation)
                                                             {
                                                                 omTareaAHelpnex.IDMotivoAccionResiplus = tareaCuidadosManual.TaskType.RegistryTypes.First().Id;
                                                             }

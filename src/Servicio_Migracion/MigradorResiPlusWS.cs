@@ -4,7 +4,7 @@ using PAComun.Clases.ServicioMigracion;
 using PAComun.SistemaAvisos;
 using PGNucleo;
 using ResiPlusWS_LogInService;
-using DallaLor;
+using ResiPlusWS_ObservationsService;
 using global::Servicio_Migracion.Properties;
 using System;
 using System.Collections.Generic;

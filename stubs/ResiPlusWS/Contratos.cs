@@ -1,7 +1,7 @@
 // Sustituto de los servicios web de ResiPlus: contratos del lado servidor.
 // Solo las operaciones a las que llama el plug-in (y las lecturas de lo que guarda), con el mismo nombre de contrato,
 // espacio de nombres (http://tempuri.org/), Action/ReplyAction y nombres de parámetro que sus contratos de cliente;
-// los DTO son las mismas clases de los proxies del plug-in (DallaLor, FendaVo, GalneBex, WelneRex, ZenriZa, ResiPlusWS_*).
+// los DTO son las mismas clases de los proxies del plug-in (ResiPlusWS_ObservationsService, ResiPlusWS_UsersService, ResiPlusWS_CareTasksService, ResiPlusWS_StaffService, ResiPlusWS_ResidentsService, ResiPlusWS_*).
 using System;
 using System.ServiceModel;
 
@@ -23,7 +23,7 @@ namespace ResiPlusWS
     public interface IStaffService
     {
         [OperationContract(Action = "http://tempuri.org/IStaffService/GetStaffMembers", ReplyAction = "http://tempuri.org/IStaffService/GetStaffMembersResponse")]
-        WelneRex.StaffMemberDTO[] GetStaffMembers(WelneRex.GetStaffMembersFilterDTO filter);
+        ResiPlusWS_StaffService.StaffMemberDTO[] GetStaffMembers(ResiPlusWS_StaffService.GetStaffMembersFilterDTO filter);
     }
 
     /// <summary>Residentes, estancias, contactos y habitaciones (ResidentsService.svc)</summary>
@@ -31,19 +31,19 @@ namespace ResiPlusWS
     public interface IResidentsService
     {
         [OperationContract(Action = "http://tempuri.org/IResidentsService/GetResidents", ReplyAction = "http://tempuri.org/IResidentsService/GetResidentsResponse")]
-        ZenriZa.ResidentDTO[] GetResidents();
+        ResiPlusWS_ResidentsService.ResidentDTO[] GetResidents();
 
         [OperationContract(Action = "http://tempuri.org/IResidentsService/GetStayHistory", ReplyAction = "http://tempuri.org/IResidentsService/GetStayHistoryResponse")]
-        ZenriZa.StayHistoryDTO[] GetStayHistory(ZenriZa.GetStayHistoryArgsDTO args);
+        ResiPlusWS_ResidentsService.StayHistoryDTO[] GetStayHistory(ResiPlusWS_ResidentsService.GetStayHistoryArgsDTO args);
 
         [OperationContract(Action = "http://tempuri.org/IResidentsService/GetStayHistoryComments", ReplyAction = "http://tempuri.org/IResidentsService/GetStayHistoryCommentsResponse")]
-        ZenriZa.StayHistoryCommentDTO[] GetStayHistoryComments(ZenriZa.GetStayHistoryArgsDTO args);
+        ResiPlusWS_ResidentsService.StayHistoryCommentDTO[] GetStayHistoryComments(ResiPlusWS_ResidentsService.GetStayHistoryArgsDTO args);
 
         [OperationContract(Action = "http://tempuri.org/IResidentsService/GetContacts", ReplyAction = "http://tempuri.org/IResidentsService/GetContactsResponse")]
-        ZenriZa.ResidentContactDTO[] GetContacts(int residentId);
+        ResiPlusWS_ResidentsService.ResidentContactDTO[] GetContacts(int residentId);
 
         [OperationContract(Action = "http://tempuri.org/IResidentsService/GetAllRooms", ReplyAction = "http://tempuri.org/IResidentsService/GetAllRoomsResponse")]
-        ZenriZa.RoomDTO[] GetAllRooms(bool onlyActive, bool withFreeBeds);
+        ResiPlusWS_ResidentsService.RoomDTO[] GetAllRooms(bool onlyActive, bool withFreeBeds);
     }
 
     /// <summary>Direcciones (AddressesService.svc)</summary>
@@ -62,22 +62,22 @@ namespace ResiPlusWS
     public interface ICareTasksService
     {
         [OperationContract(Action = "http://tempuri.org/ICareTasksService/GetTasks", ReplyAction = "http://tempuri.org/ICareTasksService/GetTasksResponse")]
-        GalneBex.CareTasksTaskDTO[] GetTasks(int userId, DateTime dateTimeStart, DateTime dateTimeEnd, GalneBex.CareTasksTypeOfRegistryTypeDTO? typeOfRegistryType, GalneBex.CareTasksTaskStatusDTO? status);
+        ResiPlusWS_CareTasksService.CareTasksTaskDTO[] GetTasks(int userId, DateTime dateTimeStart, DateTime dateTimeEnd, ResiPlusWS_CareTasksService.CareTasksTypeOfRegistryTypeDTO? typeOfRegistryType, ResiPlusWS_CareTasksService.CareTasksTaskStatusDTO? status);
 
         [OperationContract(Action = "http://tempuri.org/ICareTasksService/GetLastPlanOfCareDTOForResident", ReplyAction = "http://tempuri.org/ICareTasksService/GetLastPlanOfCareDTOForResidentResponse")]
-        GalneBex.CareTasksPlanDTO GetLastPlanOfCareDTOForResident(int residentId, GalneBex.ProfessionalTypeDTO1[] activityProfessionalsDTO, GalneBex.ProfessionalTypeDTO1[] observationProfessionalsDTO);
+        ResiPlusWS_CareTasksService.CareTasksPlanDTO GetLastPlanOfCareDTOForResident(int residentId, ResiPlusWS_CareTasksService.ProfessionalTypeDTO1[] activityProfessionalsDTO, ResiPlusWS_CareTasksService.ProfessionalTypeDTO1[] observationProfessionalsDTO);
 
         [OperationContract(Action = "http://tempuri.org/ICareTasksService/GetVirtualTaskRecords2", ReplyAction = "http://tempuri.org/ICareTasksService/GetVirtualTaskRecords2Response")]
-        GalneBex.CareTasksTaskDTO[][] GetVirtualTaskRecords2(GalneBex.CareTasksTaskDTO[] careTasksTaskDTOs, int userId, bool isUser);
+        ResiPlusWS_CareTasksService.CareTasksTaskDTO[][] GetVirtualTaskRecords2(ResiPlusWS_CareTasksService.CareTasksTaskDTO[] careTasksTaskDTOs, int userId, bool isUser);
 
         [OperationContract(Action = "http://tempuri.org/ICareTasksService/GetTaskTypes", ReplyAction = "http://tempuri.org/ICareTasksService/GetTaskTypesResponse")]
-        GalneBex.CareTasksTypeOfTaskDTO[] GetTaskTypes();
+        ResiPlusWS_CareTasksService.CareTasksTypeOfTaskDTO[] GetTaskTypes();
 
         [OperationContract(Action = "http://tempuri.org/ICareTasksService/SaveTaskRecord", ReplyAction = "http://tempuri.org/ICareTasksService/SaveTaskRecordResponse")]
-        GalneBex.ValidationResultAndObjectDTOOfCareTasksTaskDTOr_SbfUlEi SaveTaskRecord(GalneBex.CareTasksTaskDTO careTasksTaskDTO, int extensionToLog);
+        ResiPlusWS_CareTasksService.ValidationResultAndObjectDTOOfCareTasksTaskDTOr_SbfUlEi SaveTaskRecord(ResiPlusWS_CareTasksService.CareTasksTaskDTO careTasksTaskDTO, int extensionToLog);
 
         [OperationContract(Action = "http://tempuri.org/ICareTasksService/GetSubCareTypeValueListByObservationType", ReplyAction = "http://tempuri.org/ICareTasksService/GetSubCareTypeValueListByObservationTypeResponse")]
-        GalneBex.CareTasksTaskRecordItemListDTO[] GetSubCareTypeValueListByObservationType(GalneBex.CareTasksRegistryTypeObservationTypeDTO observationType, int? subCareTypeId);
+        ResiPlusWS_CareTasksService.CareTasksTaskRecordItemListDTO[] GetSubCareTypeValueListByObservationType(ResiPlusWS_CareTasksService.CareTasksRegistryTypeObservationTypeDTO observationType, int? subCareTypeId);
     }
 
     /// <summary>Usuarios y grupos (UsersService.svc)</summary>
@@ -85,10 +85,10 @@ namespace ResiPlusWS
     public interface IUsersService
     {
         [OperationContract(Action = "http://tempuri.org/IUsersService/GetUserById", ReplyAction = "http://tempuri.org/IUsersService/GetUserByIdResponse")]
-        FendaVo.UserDTO GetUserById(int idUser);
+        ResiPlusWS_UsersService.UserDTO GetUserById(int idUser);
 
         [OperationContract(Action = "http://tempuri.org/IUsersService/GetGroups", ReplyAction = "http://tempuri.org/IUsersService/GetGroupsResponse")]
-        FendaVo.GroupDTO[] GetGroups();
+        ResiPlusWS_UsersService.GroupDTO[] GetGroups();
 
         [OperationContract(Action = "http://tempuri.org/IUsersService/GetWorkgroupsAssociatedWithTheCareHome", ReplyAction = "http://tempuri.org/IUsersService/GetWorkgroupsAssociatedWithTheCareHomeResponse")]
         ResiPlusWS_PermissionsService.WorkGroupDTO[] GetWorkgroupsAssociatedWithTheCareHome();
@@ -99,85 +99,85 @@ namespace ResiPlusWS
     public interface IObservationsService
     {
         [OperationContract(Action = "http://tempuri.org/IObservationsService/GetCustomObservationTypes", ReplyAction = "http://tempuri.org/IObservationsService/GetCustomObservationTypesResponse")]
-        DallaLor.CustomObservationTypeDTO[] GetCustomObservationTypes();
+        ResiPlusWS_ObservationsService.CustomObservationTypeDTO[] GetCustomObservationTypes();
 
         [OperationContract(Action = "http://tempuri.org/IObservationsService/GetCustomObservationRecordColumnsByCustomObservationType", ReplyAction = "http://tempuri.org/IObservationsService/GetCustomObservationRecordColumnsByCustomObservationTypeResponse")]
-        DallaLor.CustomObservationRecordColumnDTO[] GetCustomObservationRecordColumnsByCustomObservationType(int customObservationTypeId);
+        ResiPlusWS_ObservationsService.CustomObservationRecordColumnDTO[] GetCustomObservationRecordColumnsByCustomObservationType(int customObservationTypeId);
 
         [OperationContract(Action = "http://tempuri.org/IObservationsService/GetCustomObservationTypeColumnValueByCustomObservationRecordColumn", ReplyAction = "http://tempuri.org/IObservationsService/GetCustomObservationTypeColumnValueByCustomObservationRecordColumnResponse")]
-        DallaLor.CustomObservationTypeColumnValueDTO[] GetCustomObservationTypeColumnValueByCustomObservationRecordColumn(int customObservationTypeColumnValueId);
+        ResiPlusWS_ObservationsService.CustomObservationTypeColumnValueDTO[] GetCustomObservationTypeColumnValueByCustomObservationRecordColumn(int customObservationTypeColumnValueId);
 
         [OperationContract(Action = "http://tempuri.org/IObservationsService/SaveCustomObservationRecord", ReplyAction = "http://tempuri.org/IObservationsService/SaveCustomObservationRecordResponse")]
-        DallaLor.ValidationResultDTO SaveCustomObservationRecord(DallaLor.CustomObservationRecordDTO customObservationRecordDTO, int extensionToLog);
+        ResiPlusWS_ObservationsService.ValidationResultDTO SaveCustomObservationRecord(ResiPlusWS_ObservationsService.CustomObservationRecordDTO customObservationRecordDTO, int extensionToLog);
 
         [OperationContract(Action = "http://tempuri.org/IObservationsService/GetRecordsCustomObservation", ReplyAction = "http://tempuri.org/IObservationsService/GetRecordsCustomObservationResponse")]
-        DallaLor.CustomObservationRecordDTO[] GetRecordsCustomObservation(int observationTypeId, int residentId, DateTime datetimeFrom, DateTime datetimeTo);
+        ResiPlusWS_ObservationsService.CustomObservationRecordDTO[] GetRecordsCustomObservation(int observationTypeId, int residentId, DateTime datetimeFrom, DateTime datetimeTo);
 
         [OperationContract(Action = "http://tempuri.org/IObservationsService/SavePosturalChanges", ReplyAction = "http://tempuri.org/IObservationsService/SavePosturalChangesResponse")]
-        DallaLor.ValidationResultDTO SavePosturalChanges(DallaLor.PosturalChangesDTO posturalChangesDTO, int extensionToLog);
+        ResiPlusWS_ObservationsService.ValidationResultDTO SavePosturalChanges(ResiPlusWS_ObservationsService.PosturalChangesDTO posturalChangesDTO, int extensionToLog);
 
         [OperationContract(Action = "http://tempuri.org/IObservationsService/SaveBowelMovements", ReplyAction = "http://tempuri.org/IObservationsService/SaveBowelMovementsResponse")]
-        DallaLor.ValidationResultDTO SaveBowelMovements(DallaLor.BowelMovementsDTO bowelMovementsDTO, int extensionToLog);
+        ResiPlusWS_ObservationsService.ValidationResultDTO SaveBowelMovements(ResiPlusWS_ObservationsService.BowelMovementsDTO bowelMovementsDTO, int extensionToLog);
 
         [OperationContract(Action = "http://tempuri.org/IObservationsService/SaveFluidOutput", ReplyAction = "http://tempuri.org/IObservationsService/SaveFluidOutputResponse")]
-        DallaLor.ValidationResultDTO SaveFluidOutput(DallaLor.FluidOutputDTO fluidOutputDTO, int extensionToLog);
+        ResiPlusWS_ObservationsService.ValidationResultDTO SaveFluidOutput(ResiPlusWS_ObservationsService.FluidOutputDTO fluidOutputDTO, int extensionToLog);
 
         [OperationContract(Action = "http://tempuri.org/IObservationsService/SaveBloodSugar", ReplyAction = "http://tempuri.org/IObservationsService/SaveBloodSugarResponse")]
-        DallaLor.ValidationResultDTO SaveBloodSugar(DallaLor.BloodSugarDTO bloodSugarDTO, int extensionToLog);
+        ResiPlusWS_ObservationsService.ValidationResultDTO SaveBloodSugar(ResiPlusWS_ObservationsService.BloodSugarDTO bloodSugarDTO, int extensionToLog);
 
         [OperationContract(Action = "http://tempuri.org/IObservationsService/SaveFoodIntake", ReplyAction = "http://tempuri.org/IObservationsService/SaveFoodIntakeResponse")]
-        DallaLor.ValidationResultDTO SaveFoodIntake(DallaLor.FoodIntakeDTO foodIntakeDTO, int extensionToLog);
+        ResiPlusWS_ObservationsService.ValidationResultDTO SaveFoodIntake(ResiPlusWS_ObservationsService.FoodIntakeDTO foodIntakeDTO, int extensionToLog);
 
         [OperationContract(Action = "http://tempuri.org/IObservationsService/SaveWeight", ReplyAction = "http://tempuri.org/IObservationsService/SaveWeightResponse")]
-        DallaLor.ValidationResultDTO SaveWeight(DallaLor.WeightDTO weightDTO, int extensionToLog);
+        ResiPlusWS_ObservationsService.ValidationResultDTO SaveWeight(ResiPlusWS_ObservationsService.WeightDTO weightDTO, int extensionToLog);
 
         [OperationContract(Action = "http://tempuri.org/IObservationsService/SavePulseRate", ReplyAction = "http://tempuri.org/IObservationsService/SavePulseRateResponse")]
-        DallaLor.ValidationResultDTO SavePulseRate(DallaLor.PulseRateDTO pulseRateDTO, int extensionToLog);
+        ResiPlusWS_ObservationsService.ValidationResultDTO SavePulseRate(ResiPlusWS_ObservationsService.PulseRateDTO pulseRateDTO, int extensionToLog);
 
         [OperationContract(Action = "http://tempuri.org/IObservationsService/SaveHeight", ReplyAction = "http://tempuri.org/IObservationsService/SaveHeightResponse")]
-        DallaLor.ValidationResultDTO SaveHeight(DallaLor.HeightDTO heightDTO, int extensionToLog);
+        ResiPlusWS_ObservationsService.ValidationResultDTO SaveHeight(ResiPlusWS_ObservationsService.HeightDTO heightDTO, int extensionToLog);
 
         [OperationContract(Action = "http://tempuri.org/IObservationsService/SaveTemperature", ReplyAction = "http://tempuri.org/IObservationsService/SaveTemperatureResponse")]
-        DallaLor.ValidationResultDTO SaveTemperature(DallaLor.TemperatureDTO temperatureDTO, int extensionToLog);
+        ResiPlusWS_ObservationsService.ValidationResultDTO SaveTemperature(ResiPlusWS_ObservationsService.TemperatureDTO temperatureDTO, int extensionToLog);
 
         [OperationContract(Action = "http://tempuri.org/IObservationsService/SaveBloodPressure", ReplyAction = "http://tempuri.org/IObservationsService/SaveBloodPressureResponse")]
-        DallaLor.ValidationResultDTO SaveBloodPressure(DallaLor.BloodPressureDTO bloodPressureDTO, int extensionToLog);
+        ResiPlusWS_ObservationsService.ValidationResultDTO SaveBloodPressure(ResiPlusWS_ObservationsService.BloodPressureDTO bloodPressureDTO, int extensionToLog);
 
         [OperationContract(Action = "http://tempuri.org/IObservationsService/SaveOxygenAdministration", ReplyAction = "http://tempuri.org/IObservationsService/SaveOxygenAdministrationResponse")]
-        DallaLor.ValidationResultDTO SaveOxygenAdministration(DallaLor.OxygenAdministrationDTO oxygenAdministrationDTO, int extensionToLog);
+        ResiPlusWS_ObservationsService.ValidationResultDTO SaveOxygenAdministration(ResiPlusWS_ObservationsService.OxygenAdministrationDTO oxygenAdministrationDTO, int extensionToLog);
 
         [OperationContract(Action = "http://tempuri.org/IObservationsService/GetPosturalChangesObservations", ReplyAction = "http://tempuri.org/IObservationsService/GetPosturalChangesObservationsResponse")]
-        DallaLor.PosturalChangesDTO[] GetPosturalChangesObservations(int residentId, DateTime datetimeFrom, DateTime datetimeTo);
+        ResiPlusWS_ObservationsService.PosturalChangesDTO[] GetPosturalChangesObservations(int residentId, DateTime datetimeFrom, DateTime datetimeTo);
 
         [OperationContract(Action = "http://tempuri.org/IObservationsService/GetBowelMovementsObservations", ReplyAction = "http://tempuri.org/IObservationsService/GetBowelMovementsObservationsResponse")]
-        DallaLor.BowelMovementsDTO[] GetBowelMovementsObservations(int residentId, DateTime datetimeFrom, DateTime datetimeTo);
+        ResiPlusWS_ObservationsService.BowelMovementsDTO[] GetBowelMovementsObservations(int residentId, DateTime datetimeFrom, DateTime datetimeTo);
 
         [OperationContract(Action = "http://tempuri.org/IObservationsService/GetFluidOutputObservations", ReplyAction = "http://tempuri.org/IObservationsService/GetFluidOutputObservationsResponse")]
-        DallaLor.FluidOutputDTO[] GetFluidOutputObservations(int residentId, DateTime datetimeFrom, DateTime datetimeTo);
+        ResiPlusWS_ObservationsService.FluidOutputDTO[] GetFluidOutputObservations(int residentId, DateTime datetimeFrom, DateTime datetimeTo);
 
         [OperationContract(Action = "http://tempuri.org/IObservationsService/GetFoodIntakeObservations", ReplyAction = "http://tempuri.org/IObservationsService/GetFoodIntakeObservationsResponse")]
-        DallaLor.FoodIntakeDTO[] GetFoodIntakeObservations(int residentId, DateTime datetimeFrom, DateTime datetimeTo);
+        ResiPlusWS_ObservationsService.FoodIntakeDTO[] GetFoodIntakeObservations(int residentId, DateTime datetimeFrom, DateTime datetimeTo);
 
         [OperationContract(Action = "http://tempuri.org/IObservationsService/GetWeightObservations", ReplyAction = "http://tempuri.org/IObservationsService/GetWeightObservationsResponse")]
-        DallaLor.WeightDTO[] GetWeightObservations(int residentId, DateTime datetimeFrom, DateTime datetimeTo);
+        ResiPlusWS_ObservationsService.WeightDTO[] GetWeightObservations(int residentId, DateTime datetimeFrom, DateTime datetimeTo);
 
         [OperationContract(Action = "http://tempuri.org/IObservationsService/GetPulseRateObservations", ReplyAction = "http://tempuri.org/IObservationsService/GetPulseRateObservationsResponse")]
-        DallaLor.PulseRateDTO[] GetPulseRateObservations(int residentId, DateTime datetimeFrom, DateTime datetimeTo);
+        ResiPlusWS_ObservationsService.PulseRateDTO[] GetPulseRateObservations(int residentId, DateTime datetimeFrom, DateTime datetimeTo);
 
         [OperationContract(Action = "http://tempuri.org/IObservationsService/GetHeightObservations", ReplyAction = "http://tempuri.org/IObservationsService/GetHeightObservationsResponse")]
-        DallaLor.HeightDTO[] GetHeightObservations(int residentId, DateTime datetimeFrom, DateTime datetimeTo);
+        ResiPlusWS_ObservationsService.HeightDTO[] GetHeightObservations(int residentId, DateTime datetimeFrom, DateTime datetimeTo);
 
         [OperationContract(Action = "http://tempuri.org/IObservationsService/GetBloodPressureObservations", ReplyAction = "http://tempuri.org/IObservationsService/GetBloodPressureObservationsResponse")]
-        DallaLor.BloodPressureDTO[] GetBloodPressureObservations(int residentId, DateTime datetimeFrom, DateTime datetimeTo);
+        ResiPlusWS_ObservationsService.BloodPressureDTO[] GetBloodPressureObservations(int residentId, DateTime datetimeFrom, DateTime datetimeTo);
 
         [OperationContract(Action = "http://tempuri.org/IObservationsService/GetOxygenAdministrationObservations", ReplyAction = "http://tempuri.org/IObservationsService/GetOxygenAdministrationObservationsResponse")]
-        DallaLor.OxygenAdministrationDTO[] GetOxygenAdministrationObservations(int residentId, DateTime datetimeFrom, DateTime datetimeTo);
+        ResiPlusWS_ObservationsService.OxygenAdministrationDTO[] GetOxygenAdministrationObservations(int residentId, DateTime datetimeFrom, DateTime datetimeTo);
 
         [OperationContract(Action = "http://tempuri.org/IObservationsService/GetLastBloodSugars", ReplyAction = "http://tempuri.org/IObservationsService/GetLastBloodSugarsResponse")]
-        DallaLor.BloodSugarDTO[] GetLastBloodSugars(int residentId, int numberOfRecords);
+        ResiPlusWS_ObservationsService.BloodSugarDTO[] GetLastBloodSugars(int residentId, int numberOfRecords);
 
         [OperationContract(Action = "http://tempuri.org/IObservationsService/GetLastTemperatures", ReplyAction = "http://tempuri.org/IObservationsService/GetLastTemperaturesResponse")]
-        DallaLor.TemperatureDTO[] GetLastTemperatures(int residentId, int numberOfRecords);
+        ResiPlusWS_ObservationsService.TemperatureDTO[] GetLastTemperatures(int residentId, int numberOfRecords);
     }
 
     /// <summary>Notas de seguimiento (ProgressNotesService.svc); GetProgressNotes devuelve las guardadas</summary>
@@ -185,7 +185,7 @@ namespace ResiPlusWS
     public interface IProgressNotesService
     {
         [OperationContract(Action = "http://tempuri.org/IProgressNotesService/CreateProgressNote", ReplyAction = "http://tempuri.org/IProgressNotesService/CreateProgressNoteResponse")]
-        DallaLor.ValidationResultDTO CreateProgressNote(ResiPlusWS_ProgressNotesService.ProgressNoteDTO newProgressNoteDTO, int extensionToLog);
+        ResiPlusWS_ObservationsService.ValidationResultDTO CreateProgressNote(ResiPlusWS_ProgressNotesService.ProgressNoteDTO newProgressNoteDTO, int extensionToLog);
 
         [OperationContract(Action = "http://tempuri.org/IProgressNotesService/GetProgressNotes", ReplyAction = "http://tempuri.org/IProgressNotesService/GetProgressNotesResponse")]
         ResiPlusWS_ProgressNotesService.ProgressNoteDTO[] GetProgressNotes(ResiPlusWS_ProgressNotesService.GetProgressNotesFilterDTO filter);

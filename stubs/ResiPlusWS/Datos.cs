@@ -28,16 +28,16 @@ namespace ResiPlusWS
     public class Columna
     {
         public int IDTipo;
-        public DallaLor.CustomObservationRecordColumnDTO Datos;
-        public List<DallaLor.CustomObservationTypeColumnValueDTO> Valores;
+        public ResiPlusWS_ObservationsService.CustomObservationRecordColumnDTO Datos;
+        public List<ResiPlusWS_ObservationsService.CustomObservationTypeColumnValueDTO> Valores;
     }
 
     /// <summary>Valor de la lista de un subcuidado de un tipo de observación predefinido.</summary>
     public class ValorSubCuidado
     {
-        public GalneBex.CareTasksRegistryTypeObservationTypeDTO TipoObservacion;
+        public ResiPlusWS_CareTasksService.CareTasksRegistryTypeObservationTypeDTO TipoObservacion;
         public int? IDSubCuidado;
-        public GalneBex.CareTasksTaskRecordItemListDTO Datos;
+        public ResiPlusWS_CareTasksService.CareTasksTaskRecordItemListDTO Datos;
     }
 
     /// <summary>Permiso de un usuario sobre un elemento de seguridad.</summary>
@@ -51,29 +51,29 @@ namespace ResiPlusWS
     {
         public List<Acceso> Accesos = new List<Acceso>();
         public List<ResiPlusWS_LogInService.DatabaseDTO> BasesDatos = new List<ResiPlusWS_LogInService.DatabaseDTO>();
-        public List<ZenriZa.RoomDTO> Habitaciones = new List<ZenriZa.RoomDTO>();
-        public List<ZenriZa.ResidentDTO> Residentes = new List<ZenriZa.ResidentDTO>();
-        public List<ZenriZa.ResidentContactDTO> Contactos = new List<ZenriZa.ResidentContactDTO>();
+        public List<ResiPlusWS_ResidentsService.RoomDTO> Habitaciones = new List<ResiPlusWS_ResidentsService.RoomDTO>();
+        public List<ResiPlusWS_ResidentsService.ResidentDTO> Residentes = new List<ResiPlusWS_ResidentsService.ResidentDTO>();
+        public List<ResiPlusWS_ResidentsService.ResidentContactDTO> Contactos = new List<ResiPlusWS_ResidentsService.ResidentContactDTO>();
         public List<Direccion> Direcciones = new List<Direccion>();
-        public List<ZenriZa.StayHistoryDTO> Estancias = new List<ZenriZa.StayHistoryDTO>();
-        public List<ZenriZa.StayHistoryCommentDTO> ComentariosEstancia = new List<ZenriZa.StayHistoryCommentDTO>();
-        public List<WelneRex.StaffMemberDTO> Trabajadores = new List<WelneRex.StaffMemberDTO>();
-        public List<FendaVo.UserDTO> Usuarios = new List<FendaVo.UserDTO>();
+        public List<ResiPlusWS_ResidentsService.StayHistoryDTO> Estancias = new List<ResiPlusWS_ResidentsService.StayHistoryDTO>();
+        public List<ResiPlusWS_ResidentsService.StayHistoryCommentDTO> ComentariosEstancia = new List<ResiPlusWS_ResidentsService.StayHistoryCommentDTO>();
+        public List<ResiPlusWS_StaffService.StaffMemberDTO> Trabajadores = new List<ResiPlusWS_StaffService.StaffMemberDTO>();
+        public List<ResiPlusWS_UsersService.UserDTO> Usuarios = new List<ResiPlusWS_UsersService.UserDTO>();
         public List<int> SuperUsuarios = new List<int>();
-        public List<FendaVo.GroupDTO> Grupos = new List<FendaVo.GroupDTO>();
+        public List<ResiPlusWS_UsersService.GroupDTO> Grupos = new List<ResiPlusWS_UsersService.GroupDTO>();
         public List<ResiPlusWS_PermissionsService.WorkGroupDTO> GruposTrabajo = new List<ResiPlusWS_PermissionsService.WorkGroupDTO>();
-        public List<DallaLor.CustomObservationTypeDTO> TiposObservacion = new List<DallaLor.CustomObservationTypeDTO>();
+        public List<ResiPlusWS_ObservationsService.CustomObservationTypeDTO> TiposObservacion = new List<ResiPlusWS_ObservationsService.CustomObservationTypeDTO>();
         public List<Columna> Columnas = new List<Columna>();
-        public List<GalneBex.CareTasksTypeOfTaskDTO> TiposTarea = new List<GalneBex.CareTasksTypeOfTaskDTO>();
+        public List<ResiPlusWS_CareTasksService.CareTasksTypeOfTaskDTO> TiposTarea = new List<ResiPlusWS_CareTasksService.CareTasksTypeOfTaskDTO>();
         public List<ValorSubCuidado> ValoresSubCuidado = new List<ValorSubCuidado>();
-        public List<GalneBex.CareTasksTaskDTO> Tareas = new List<GalneBex.CareTasksTaskDTO>();
-        public List<GalneBex.CareTasksPlanDTO> Planes = new List<GalneBex.CareTasksPlanDTO>();
+        public List<ResiPlusWS_CareTasksService.CareTasksTaskDTO> Tareas = new List<ResiPlusWS_CareTasksService.CareTasksTaskDTO>();
+        public List<ResiPlusWS_CareTasksService.CareTasksPlanDTO> Planes = new List<ResiPlusWS_CareTasksService.CareTasksPlanDTO>();
         public List<Permiso> Permisos = new List<Permiso>();
 
         // Lo que guarda el plug-in
         public HashSet<Guid> Sesiones = new HashSet<Guid>();
-        public List<DallaLor.CustomObservationRecordDTO> RegistrosObservacion = new List<DallaLor.CustomObservationRecordDTO>();
-        public List<DallaLor.ObservationBaseDTO> ObservacionesPredefinidas = new List<DallaLor.ObservationBaseDTO>();
+        public List<ResiPlusWS_ObservationsService.CustomObservationRecordDTO> RegistrosObservacion = new List<ResiPlusWS_ObservationsService.CustomObservationRecordDTO>();
+        public List<ResiPlusWS_ObservationsService.ObservationBaseDTO> ObservacionesPredefinidas = new List<ResiPlusWS_ObservationsService.ObservationBaseDTO>();
         public List<ResiPlusWS_ProgressNotesService.ProgressNoteDTO> NotasSeguimiento = new List<ResiPlusWS_ProgressNotesService.ProgressNoteDTO>();
         public int UltimoId = 100000;
 
@@ -100,60 +100,60 @@ namespace ResiPlusWS
             foreach (XElement e in raiz.Elements("Acceso"))
                 d.Accesos.Add(new Acceso { Usuario = (string)e.Attribute("Usuario"), Clave = (string)e.Attribute("Clave"), UserId = (int)e.Attribute("UserId") });
             d.BasesDatos.AddRange(Seccion(raiz, "BasesDatos").Select(e => Lector.Leer<ResiPlusWS_LogInService.DatabaseDTO>(e)));
-            d.Habitaciones.AddRange(Seccion(raiz, "Habitaciones").Select(e => Lector.Leer<ZenriZa.RoomDTO>(e)));
-            d.Residentes.AddRange(Seccion(raiz, "Residentes").Select(e => Lector.Leer<ZenriZa.ResidentDTO>(e)));
-            d.Contactos.AddRange(Seccion(raiz, "Contactos").Select(e => Lector.Leer<ZenriZa.ResidentContactDTO>(e)));
+            d.Habitaciones.AddRange(Seccion(raiz, "Habitaciones").Select(e => Lector.Leer<ResiPlusWS_ResidentsService.RoomDTO>(e)));
+            d.Residentes.AddRange(Seccion(raiz, "Residentes").Select(e => Lector.Leer<ResiPlusWS_ResidentsService.ResidentDTO>(e)));
+            d.Contactos.AddRange(Seccion(raiz, "Contactos").Select(e => Lector.Leer<ResiPlusWS_ResidentsService.ResidentContactDTO>(e)));
             foreach (XElement e in Seccion(raiz, "Direcciones"))
                 d.Direcciones.Add(new Direccion { IDResidente = Entero(e, "Residente"), IDContacto = Entero(e, "Contacto"), Datos = Lector.Leer<ResiPlusWS_AddressesService.AddressDTO>(e, "Residente", "Contacto") });
-            d.Estancias.AddRange(Seccion(raiz, "Estancias").Select(e => Lector.Leer<ZenriZa.StayHistoryDTO>(e)));
-            d.ComentariosEstancia.AddRange(Seccion(raiz, "ComentariosEstancia").Select(e => Lector.Leer<ZenriZa.StayHistoryCommentDTO>(e)));
-            d.Trabajadores.AddRange(Seccion(raiz, "Trabajadores").Select(e => Lector.Leer<WelneRex.StaffMemberDTO>(e)));
+            d.Estancias.AddRange(Seccion(raiz, "Estancias").Select(e => Lector.Leer<ResiPlusWS_ResidentsService.StayHistoryDTO>(e)));
+            d.ComentariosEstancia.AddRange(Seccion(raiz, "ComentariosEstancia").Select(e => Lector.Leer<ResiPlusWS_ResidentsService.StayHistoryCommentDTO>(e)));
+            d.Trabajadores.AddRange(Seccion(raiz, "Trabajadores").Select(e => Lector.Leer<ResiPlusWS_StaffService.StaffMemberDTO>(e)));
             foreach (XElement e in Seccion(raiz, "Usuarios"))
             {
-                FendaVo.UserDTO usuario = Lector.Leer<FendaVo.UserDTO>(e, "SuperUsuario");
-                if (usuario.AttributesAccess == null) usuario.AttributesAccess = new FendaVo.AttributeAccessDTO[0];
+                ResiPlusWS_UsersService.UserDTO usuario = Lector.Leer<ResiPlusWS_UsersService.UserDTO>(e, "SuperUsuario");
+                if (usuario.AttributesAccess == null) usuario.AttributesAccess = new ResiPlusWS_UsersService.AttributeAccessDTO[0];
                 d.Usuarios.Add(usuario);
                 if ((bool?)e.Attribute("SuperUsuario") == true) d.SuperUsuarios.Add(usuario.Id);
             }
-            d.Grupos.AddRange(Seccion(raiz, "Grupos").Select(e => Lector.Leer<FendaVo.GroupDTO>(e)));
+            d.Grupos.AddRange(Seccion(raiz, "Grupos").Select(e => Lector.Leer<ResiPlusWS_UsersService.GroupDTO>(e)));
             d.GruposTrabajo.AddRange(Seccion(raiz, "GruposTrabajo").Select(e => Lector.Leer<ResiPlusWS_PermissionsService.WorkGroupDTO>(e)));
             foreach (XElement e in Seccion(raiz, "TiposObservacion"))
             {
-                DallaLor.CustomObservationTypeDTO tipo = Lector.Leer<DallaLor.CustomObservationTypeDTO>(e, "Columnas");
+                ResiPlusWS_ObservationsService.CustomObservationTypeDTO tipo = Lector.Leer<ResiPlusWS_ObservationsService.CustomObservationTypeDTO>(e, "Columnas");
                 d.TiposObservacion.Add(tipo);
                 foreach (XElement c in e.Element("Columnas")?.Elements() ?? Enumerable.Empty<XElement>())
                     d.Columnas.Add(new Columna
                     {
                         IDTipo = tipo.Id,
-                        Datos = Lector.Leer<DallaLor.CustomObservationRecordColumnDTO>(c, "Valores"),
-                        Valores = (c.Element("Valores")?.Elements() ?? Enumerable.Empty<XElement>()).Select(v => Lector.Leer<DallaLor.CustomObservationTypeColumnValueDTO>(v)).ToList()
+                        Datos = Lector.Leer<ResiPlusWS_ObservationsService.CustomObservationRecordColumnDTO>(c, "Valores"),
+                        Valores = (c.Element("Valores")?.Elements() ?? Enumerable.Empty<XElement>()).Select(v => Lector.Leer<ResiPlusWS_ObservationsService.CustomObservationTypeColumnValueDTO>(v)).ToList()
                     });
             }
-            d.TiposTarea.AddRange(Seccion(raiz, "TiposTarea").Select(e => Lector.Leer<GalneBex.CareTasksTypeOfTaskDTO>(e)));
-            foreach (GalneBex.CareTasksTypeOfTaskDTO tipo in d.TiposTarea.Where(t => t.RegistryTypes == null))
-                tipo.RegistryTypes = new GalneBex.CareTasksRegistryTypeDTO[0];
+            d.TiposTarea.AddRange(Seccion(raiz, "TiposTarea").Select(e => Lector.Leer<ResiPlusWS_CareTasksService.CareTasksTypeOfTaskDTO>(e)));
+            foreach (ResiPlusWS_CareTasksService.CareTasksTypeOfTaskDTO tipo in d.TiposTarea.Where(t => t.RegistryTypes == null))
+                tipo.RegistryTypes = new ResiPlusWS_CareTasksService.CareTasksRegistryTypeDTO[0];
             foreach (XElement e in Seccion(raiz, "ValoresSubCuidado"))
                 d.ValoresSubCuidado.Add(new ValorSubCuidado
                 {
-                    TipoObservacion = (GalneBex.CareTasksRegistryTypeObservationTypeDTO)Lector.Convertir((string)e.Attribute("TipoObservacion"), typeof(GalneBex.CareTasksRegistryTypeObservationTypeDTO)),
+                    TipoObservacion = (ResiPlusWS_CareTasksService.CareTasksRegistryTypeObservationTypeDTO)Lector.Convertir((string)e.Attribute("TipoObservacion"), typeof(ResiPlusWS_CareTasksService.CareTasksRegistryTypeObservationTypeDTO)),
                     IDSubCuidado = Entero(e, "SubCuidado"),
-                    Datos = Lector.Leer<GalneBex.CareTasksTaskRecordItemListDTO>(e, "TipoObservacion", "SubCuidado")
+                    Datos = Lector.Leer<ResiPlusWS_CareTasksService.CareTasksTaskRecordItemListDTO>(e, "TipoObservacion", "SubCuidado")
                 });
             foreach (XElement e in Seccion(raiz, "Tareas"))
             {
-                GalneBex.CareTasksTaskDTO tarea = Lector.Leer<GalneBex.CareTasksTaskDTO>(e, "TipoTarea", "Usuario", "GruposTrabajo", "AnadidaPor");
+                ResiPlusWS_CareTasksService.CareTasksTaskDTO tarea = Lector.Leer<ResiPlusWS_CareTasksService.CareTasksTaskDTO>(e, "TipoTarea", "Usuario", "GruposTrabajo", "AnadidaPor");
                 d.Asignaciones(tarea, e, "UserWhoShouldPerformTask", "WorkGroupsWhoShouldPerformTask");
                 tarea.TaskType = d.TiposTarea.Single(t => t.Name == (string)e.Attribute("TipoTarea"));
-                if (tarea.Records == null) tarea.Records = new GalneBex.CareTasksTaskRecordDTO[0];
+                if (tarea.Records == null) tarea.Records = new ResiPlusWS_CareTasksService.CareTasksTaskRecordDTO[0];
                 d.Tareas.Add(tarea);
             }
             foreach (XElement e in Seccion(raiz, "Planes"))
             {
-                GalneBex.CareTasksPlanDTO plan = Lector.Leer<GalneBex.CareTasksPlanDTO>(e, "Pautas");
-                List<GalneBex.CareTasksScheduleDTO> pautas = new List<GalneBex.CareTasksScheduleDTO>();
+                ResiPlusWS_CareTasksService.CareTasksPlanDTO plan = Lector.Leer<ResiPlusWS_CareTasksService.CareTasksPlanDTO>(e, "Pautas");
+                List<ResiPlusWS_CareTasksService.CareTasksScheduleDTO> pautas = new List<ResiPlusWS_CareTasksService.CareTasksScheduleDTO>();
                 foreach (XElement p in e.Element("Pautas")?.Elements() ?? Enumerable.Empty<XElement>())
                 {
-                    GalneBex.CareTasksScheduleDTO pauta = Lector.Leer<GalneBex.CareTasksScheduleDTO>(p, "TipoTarea", "Usuario", "GruposTrabajo", "AnadidaPor", "ValorSubCuidado");
+                    ResiPlusWS_CareTasksService.CareTasksScheduleDTO pauta = Lector.Leer<ResiPlusWS_CareTasksService.CareTasksScheduleDTO>(p, "TipoTarea", "Usuario", "GruposTrabajo", "AnadidaPor", "ValorSubCuidado");
                     d.Asignaciones(pauta, p, "UserWhoShouldPerform", "WorkGroupsWhoShouldPerform");
                     pauta.TaskType = d.TiposTarea.SingleOrDefault(t => t.Name == (string)p.Attribute("TipoTarea"));
                     if (Entero(p, "ValorSubCuidado") != null)

@@ -1,6 +1,6 @@
 // Sustituto de los servicios web de ResiPlus: utilidades del servidor de pruebas.
 // Rellena los DTO del plug-in desde el archivo de datos (atributos y elementos con el nombre del miembro del DTO)
-// y copia DTO de un espacio de nombres de proxy a otro por nombre de miembro (p. ej. FendaVo.UserDTO -> GalneBex.UserDTO).
+// y copia DTO de un espacio de nombres de proxy a otro por nombre de miembro (p. ej. ResiPlusWS_UsersService.UserDTO -> ResiPlusWS_CareTasksService.UserDTO).
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -7,7 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Runtime.Serialization;
 using System.ServiceModel;
-using GalneBex;
+using ResiPlusWS_CareTasksService;
 
 namespace ResiPlusWS
 {
@@ -62,7 +62,7 @@ namespace ResiPlusWS
         #endregion
 
         #region StaffService
-        public WelneRex.StaffMemberDTO[] GetStaffMembers(WelneRex.GetStaffMembersFilterDTO filter)
+        public ResiPlusWS_StaffService.StaffMemberDTO[] GetStaffMembers(ResiPlusWS_StaffService.GetStaffMembersFilterDTO filter)
         {
             Registrar("GetStaffMembers(IsInactive={0})", filter?.IsInactive);
             return _Datos.Trabajadores.Where(t => filter == null || t.IsInactive == filter.IsInactive).ToArray();
@@ -70,43 +70,43 @@ namespace ResiPlusWS
         #endregion
 
         #region ResidentsService
-        public ZenriZa.ResidentDTO[] GetResidents()
+        public ResiPlusWS_ResidentsService.ResidentDTO[] GetResidents()
         {
             Registrar("GetResidents()");
             return _Datos.Residentes.ToArray();
         }
 
-        public ZenriZa.StayHistoryDTO[] GetStayHistory(ZenriZa.GetStayHistoryArgsDTO args)
+        public ResiPlusWS_ResidentsService.StayHistoryDTO[] GetStayHistory(ResiPlusWS_ResidentsService.GetStayHistoryArgsDTO args)
         {
             DateTime? hasta = (DateTime?)args?.DateTo;
             Registrar("GetStayHistory(residentes={0}, hasta={1})", args?.ResidentIds == null ? "todos" : string.Join(",", args.ResidentIds), hasta);
             return _Datos.Estancias.Where(s => (args?.ResidentIds == null || args.ResidentIds.Contains(s.ResidentId)) && (hasta == null || s.FromDate <= hasta)).ToArray();
         }
 
-        public ZenriZa.StayHistoryCommentDTO[] GetStayHistoryComments(ZenriZa.GetStayHistoryArgsDTO args)
+        public ResiPlusWS_ResidentsService.StayHistoryCommentDTO[] GetStayHistoryComments(ResiPlusWS_ResidentsService.GetStayHistoryArgsDTO args)
         {
             DateTime? hasta = (DateTime?)args?.DateTo;
             Registrar("GetStayHistoryComments(residentes={0}, hasta={1})", args?.ResidentIds == null ? "todos" : string.Join(",", args.ResidentIds), hasta);
             return _Datos.ComentariosEstancia.Where(c => (args?.ResidentIds == null || args.ResidentIds.Contains(c.ResidentId)) && (hasta == null || c.Date <= hasta)).ToArray();
         }
 
-        public ZenriZa.ResidentContactDTO[] GetContacts(int residentId)
+        public ResiPlusWS_ResidentsService.ResidentContactDTO[] GetContacts(int residentId)
         {
             Registrar("GetContacts({0})", residentId);
-            ZenriZa.ResidentContactDTO[] contactos = _Datos.Contactos.Where(c => c.ResidentId == residentId).ToArray();
-            foreach (ZenriZa.ResidentContactDTO contacto in contactos)
+            ResiPlusWS_ResidentsService.ResidentContactDTO[] contactos = _Datos.Contactos.Where(c => c.ResidentId == residentId).ToArray();
+            foreach (ResiPlusWS_ResidentsService.ResidentContactDTO contacto in contactos)
                 Lector.Asignar(contacto, "PostalAddresses", _Datos.Direcciones.Where(d => d.IDContacto == contacto.Id).Select(d => d.Datos).ToArray());
             return contactos;
         }
 
-        public ZenriZa.RoomDTO[] GetAllRooms(bool onlyActive, bool withFreeBeds)
+        public ResiPlusWS_ResidentsService.RoomDTO[] GetAllRooms(bool onlyActive, bool withFreeBeds)
         {
             Registrar("GetAllRooms(onlyActive={0}, withFreeBeds={1})", onlyActive, withFreeBeds);
             List<int> camasOcupadas = _Datos.Residentes.Where(r => !r.IsInactive && r.BedId != null).Select(r => (int)r.BedId).ToList();
-            foreach (ZenriZa.RoomDTO habitacion in _Datos.Habitaciones)
+            foreach (ResiPlusWS_ResidentsService.RoomDTO habitacion in _Datos.Habitaciones)
             {
-                if (habitacion.Beds == null) habitacion.Beds = new ZenriZa.BedDTO[0];
-                if (habitacion.Extensions == null) habitacion.Extensions = new ZenriZa.TelephoneExtensionDTO[0];
+                if (habitacion.Beds == null) habitacion.Beds = new ResiPlusWS_ResidentsService.BedDTO[0];
+                if (habitacion.Extensions == null) habitacion.Extensions = new ResiPlusWS_ResidentsService.TelephoneExtensionDTO[0];
             }
             return _Datos.Habitaciones.Where(h => (!onlyActive || !h.Discharge) && (!withFreeBeds || h.Beds.Any(c => c != null && !camasOcupadas.Contains(c.Id)))).ToArray();
         }
@@ -131,7 +131,7 @@ namespace ResiPlusWS
         public CareTasksTaskDTO[] GetTasks(int userId, DateTime dateTimeStart, DateTime dateTimeEnd, CareTasksTypeOfRegistryTypeDTO? typeOfRegistryType, CareTasksTaskStatusDTO? status)
         {
             Registrar("GetTasks(usuario={0}, {1:g} - {2:g}, {3}, {4})", userId, dateTimeStart, dateTimeEnd, typeOfRegistryType, status);
-            FendaVo.UserDTO usuario = _Datos.Usuarios.FirstOrDefault(u => u.Id == userId);
+            ResiPlusWS_UsersService.UserDTO usuario = _Datos.Usuarios.FirstOrDefault(u => u.Id == userId);
             if (usuario == null) return new CareTasksTaskDTO[0];
             return _Datos.Tareas.Where(t =>
                 (t.UserWhoShouldPerformTask != null ? t.UserWhoShouldPerformTask.Id == userId
@@ -152,7 +152,7 @@ namespace ResiPlusWS
         public CareTasksTaskDTO[][] GetVirtualTaskRecords2(CareTasksTaskDTO[] careTasksTaskDTOs, int userId, bool isUser)
         {
             Registrar("GetVirtualTaskRecords2({0}, usuario={1}, isUser={2})", string.Join(",", (careTasksTaskDTOs ?? new CareTasksTaskDTO[0]).Select(t => t.Id)), userId, isUser);
-            FendaVo.UserDTO usuario = isUser ? _Datos.Usuarios.FirstOrDefault(u => u.Id == userId) : null;
+            ResiPlusWS_UsersService.UserDTO usuario = isUser ? _Datos.Usuarios.FirstOrDefault(u => u.Id == userId) : null;
             List<CareTasksTaskDTO> tareas = new List<CareTasksTaskDTO>(), detalle = new List<CareTasksTaskDTO>();
             foreach (CareTasksTaskDTO pedida in careTasksTaskDTOs ?? new CareTasksTaskDTO[0])
             {
@@ -185,9 +185,9 @@ namespace ResiPlusWS
         {
             if (tipoRegistro.ObservationType == CareTasksRegistryTypeObservationTypeDTO.CustomObservation)
                 return _Datos.Columnas.Where(c => c.IDTipo == tipoRegistro.Id).Select(c => Campo(c.Datos.Key, c.Datos.Name,
-                    c.Datos.Type == DallaLor.CustomObservationColumnTypeDTO.Boolean ? CareTasksTaskRecordFieldTypeDTO.Boolean
-                    : c.Datos.Type == DallaLor.CustomObservationColumnTypeDTO.Numeric ? CareTasksTaskRecordFieldTypeDTO.Decimal
-                    : c.Datos.Type == DallaLor.CustomObservationColumnTypeDTO.List ? CareTasksTaskRecordFieldTypeDTO.List : CareTasksTaskRecordFieldTypeDTO.String,
+                    c.Datos.Type == ResiPlusWS_ObservationsService.CustomObservationColumnTypeDTO.Boolean ? CareTasksTaskRecordFieldTypeDTO.Boolean
+                    : c.Datos.Type == ResiPlusWS_ObservationsService.CustomObservationColumnTypeDTO.Numeric ? CareTasksTaskRecordFieldTypeDTO.Decimal
+                    : c.Datos.Type == ResiPlusWS_ObservationsService.CustomObservationColumnTypeDTO.List ? CareTasksTaskRecordFieldTypeDTO.List : CareTasksTaskRecordFieldTypeDTO.String,
                     c.Valores.Select(v => new CareTasksTaskRecordItemListDTO { Id = v.Id, Value = v.Value })));
             List<CareTasksTaskRecordItemListDTO> valores = _Datos.ValoresSubCuidado.Where(v => v.TipoObservacion == tipoRegistro.ObservationType).Select(v => v.Datos).ToList();
             if (!valores.Any())
@@ -214,11 +214,11 @@ namespace ResiPlusWS
         public ValidationResultAndObjectDTOOfCareTasksTaskDTOr_SbfUlEi SaveTaskRecord(CareTasksTaskDTO careTasksTaskDTO, int extensionToLog)
         {
             CareTasksTaskDTO tarea = _Datos.Tareas.FirstOrDefault(t => t.Id == careTasksTaskDTO.Id);
-            List<DallaLor.ValidationErrorDTO> errores = new List<DallaLor.ValidationErrorDTO>();
+            List<ResiPlusWS_ObservationsService.ValidationErrorDTO> errores = new List<ResiPlusWS_ObservationsService.ValidationErrorDTO>();
             if (tarea == null)
-                errores.Add(new DallaLor.ValidationErrorDTO { Message = string.Format("La tarea {0} no existe", careTasksTaskDTO.Id) });
+                errores.Add(new ResiPlusWS_ObservationsService.ValidationErrorDTO { Message = string.Format("La tarea {0} no existe", careTasksTaskDTO.Id) });
             else if (tarea.Status == CareTasksTaskStatusDTO.Done || tarea.Status == CareTasksTaskStatusDTO.NotDone)
-                errores.Add(new DallaLor.ValidationErrorDTO { Message = string.Format("La tarea {0} ya está registrada", careTasksTaskDTO.Id) });
+                errores.Add(new ResiPlusWS_ObservationsService.ValidationErrorDTO { Message = string.Format("La tarea {0} ya está registrada", careTasksTaskDTO.Id) });
             else
             {
                 CareTasksTaskRecordFieldDTO[] campos = careTasksTaskDTO.Records?.FirstOrDefault()?.Fields ?? new CareTasksTaskRecordFieldDTO[0];
@@ -242,13 +242,13 @@ namespace ResiPlusWS
         #endregion
 
         #region UsersService
-        public FendaVo.UserDTO GetUserById(int idUser)
+        public ResiPlusWS_UsersService.UserDTO GetUserById(int idUser)
         {
             Registrar("GetUserById({0})", idUser);
             return _Datos.Usuarios.FirstOrDefault(u => u.Id == idUser);
         }
 
-        public FendaVo.GroupDTO[] GetGroups()
+        public ResiPlusWS_UsersService.GroupDTO[] GetGroups()
         {
             Registrar("GetGroups()");
             return _Datos.Grupos.ToArray();
@@ -262,40 +262,40 @@ namespace ResiPlusWS
         #endregion
 
         #region ObservationsService
-        public DallaLor.CustomObservationTypeDTO[] GetCustomObservationTypes()
+        public ResiPlusWS_ObservationsService.CustomObservationTypeDTO[] GetCustomObservationTypes()
         {
             Registrar("GetCustomObservationTypes()");
             return _Datos.TiposObservacion.ToArray();
         }
 
-        public DallaLor.CustomObservationRecordColumnDTO[] GetCustomObservationRecordColumnsByCustomObservationType(int customObservationTypeId)
+        public ResiPlusWS_ObservationsService.CustomObservationRecordColumnDTO[] GetCustomObservationRecordColumnsByCustomObservationType(int customObservationTypeId)
         {
             Registrar("GetCustomObservationRecordColumnsByCustomObservationType({0})", customObservationTypeId);
             return _Datos.Columnas.Where(c => c.IDTipo == customObservationTypeId).Select(c => c.Datos).ToArray();
         }
 
-        public DallaLor.CustomObservationTypeColumnValueDTO[] GetCustomObservationTypeColumnValueByCustomObservationRecordColumn(int customObservationTypeColumnValueId)
+        public ResiPlusWS_ObservationsService.CustomObservationTypeColumnValueDTO[] GetCustomObservationTypeColumnValueByCustomObservationRecordColumn(int customObservationTypeColumnValueId)
         {
             Registrar("GetCustomObservationTypeColumnValueByCustomObservationRecordColumn({0})", customObservationTypeColumnValueId);
             return _Datos.Columnas.Where(c => c.Datos.Id == customObservationTypeColumnValueId).SelectMany(c => c.Valores).ToArray();
         }
 
-        private static DallaLor.ValidationResultDTO Resultado(string operacion, string error)
+        private static ResiPlusWS_ObservationsService.ValidationResultDTO Resultado(string operacion, string error)
         {
             Registrar("{0}: {1}", operacion, error ?? "guardado");
-            return new DallaLor.ValidationResultDTO { Errors = error == null ? new DallaLor.ValidationErrorDTO[0] : new[] { new DallaLor.ValidationErrorDTO { Message = error } } };
+            return new ResiPlusWS_ObservationsService.ValidationResultDTO { Errors = error == null ? new ResiPlusWS_ObservationsService.ValidationErrorDTO[0] : new[] { new ResiPlusWS_ObservationsService.ValidationErrorDTO { Message = error } } };
         }
 
         /// <summary>Guarda un registro de observación propia: tipo, residente y columnas deben existir.</summary>
-        public DallaLor.ValidationResultDTO SaveCustomObservationRecord(DallaLor.CustomObservationRecordDTO customObservationRecordDTO, int extensionToLog)
+        public ResiPlusWS_ObservationsService.ValidationResultDTO SaveCustomObservationRecord(ResiPlusWS_ObservationsService.CustomObservationRecordDTO customObservationRecordDTO, int extensionToLog)
         {
-            DallaLor.CustomObservationRecordDTO registro = customObservationRecordDTO;
+            ResiPlusWS_ObservationsService.CustomObservationRecordDTO registro = customObservationRecordDTO;
             string operacion = string.Format("SaveCustomObservationRecord(tipo {0}, residente {1}, extensión {2})", registro.TypeId, registro.ResidentId, extensionToLog);
             if (!_Datos.TiposObservacion.Any(t => t.Id == registro.TypeId))
                 return Resultado(operacion, string.Format("El tipo de observación {0} no existe", registro.TypeId));
             if (!ExisteResidente(registro.ResidentId))
                 return Resultado(operacion, string.Format("El residente {0} no existe", registro.ResidentId));
-            DallaLor.CustomObservationRecordColumnDTO desconocida = (registro.Columns ?? new DallaLor.CustomObservationRecordColumnDTO[0])
+            ResiPlusWS_ObservationsService.CustomObservationRecordColumnDTO desconocida = (registro.Columns ?? new ResiPlusWS_ObservationsService.CustomObservationRecordColumnDTO[0])
                 .FirstOrDefault(c => !_Datos.Columnas.Any(d => d.IDTipo == registro.TypeId && d.Datos.Key == c.Key));
             if (desconocida != null)
                 return Resultado(operacion, string.Format("La columna '{0}' no es del tipo de observación {1}", desconocida.Key, registro.TypeId));
@@ -304,14 +304,14 @@ namespace ResiPlusWS
             return Resultado(operacion + " Id " + registro.Id, null);
         }
 
-        public DallaLor.CustomObservationRecordDTO[] GetRecordsCustomObservation(int observationTypeId, int residentId, DateTime datetimeFrom, DateTime datetimeTo)
+        public ResiPlusWS_ObservationsService.CustomObservationRecordDTO[] GetRecordsCustomObservation(int observationTypeId, int residentId, DateTime datetimeFrom, DateTime datetimeTo)
         {
             Registrar("GetRecordsCustomObservation({0}, {1}, {2:g} - {3:g})", observationTypeId, residentId, datetimeFrom, datetimeTo);
             return _Datos.RegistrosObservacion.Where(r => r.TypeId == observationTypeId && r.ResidentId == residentId && r.DateTime >= datetimeFrom && r.DateTime <= datetimeTo).ToArray();
         }
 
         /// <summary>Guarda una observación predefinida (cambios posturales, peso...) de un residente existente.</summary>
-        private DallaLor.ValidationResultDTO GuardarObservacion(DallaLor.ObservationBaseDTO observacion, int extensionToLog)
+        private ResiPlusWS_ObservationsService.ValidationResultDTO GuardarObservacion(ResiPlusWS_ObservationsService.ObservationBaseDTO observacion, int extensionToLog)
         {
             object idResidente = Lector.Valor(Lector.Valor(observacion, "Resident"), "Id");
             string operacion = string.Format("Save{0}(residente {1}, {2:g}, extensión {3})", observacion.GetType().Name.Replace("DTO", ""), idResidente, observacion.DateTime, extensionToLog);
@@ -322,40 +322,40 @@ namespace ResiPlusWS
             return Resultado(operacion + " Id " + observacion.Id, null);
         }
 
-        private T[] LeerObservaciones<T>(int residentId, DateTime desde, DateTime hasta, int ultimas = int.MaxValue) where T : DallaLor.ObservationBaseDTO
+        private T[] LeerObservaciones<T>(int residentId, DateTime desde, DateTime hasta, int ultimas = int.MaxValue) where T : ResiPlusWS_ObservationsService.ObservationBaseDTO
         {
             Registrar("Get {0}(residente {1}, {2:g} - {3:g})", typeof(T).Name, residentId, desde, hasta);
             return _Datos.ObservacionesPredefinidas.OfType<T>().Where(o => Convert.ToInt32(Lector.Valor(Lector.Valor(o, "Resident"), "Id")) == residentId && o.DateTime >= desde && o.DateTime <= hasta)
                 .OrderByDescending(o => o.DateTime).Take(ultimas).ToArray();
         }
 
-        public DallaLor.ValidationResultDTO SavePosturalChanges(DallaLor.PosturalChangesDTO posturalChangesDTO, int extensionToLog) { return GuardarObservacion(posturalChangesDTO, extensionToLog); }
-        public DallaLor.ValidationResultDTO SaveBowelMovements(DallaLor.BowelMovementsDTO bowelMovementsDTO, int extensionToLog) { return GuardarObservacion(bowelMovementsDTO, extensionToLog); }
-        public DallaLor.ValidationResultDTO SaveFluidOutput(DallaLor.FluidOutputDTO fluidOutputDTO, int extensionToLog) { return GuardarObservacion(fluidOutputDTO, extensionToLog); }
-        public DallaLor.ValidationResultDTO SaveBloodSugar(DallaLor.BloodSugarDTO bloodSugarDTO, int extensionToLog) { return GuardarObservacion(bloodSugarDTO, extensionToLog); }
-        public DallaLor.ValidationResultDTO SaveFoodIntake(DallaLor.FoodIntakeDTO foodIntakeDTO, int extensionToLog) { return GuardarObservacion(foodIntakeDTO, extensionToLog); }
-        public DallaLor.ValidationResultDTO SaveWeight(DallaLor.WeightDTO weightDTO, int extensionToLog) { return GuardarObservacion(weightDTO, extensionToLog); }
-        public DallaLor.ValidationResultDTO SavePulseRate(DallaLor.PulseRateDTO pulseRateDTO, int extensionToLog) { return GuardarObservacion(pulseRateDTO, extensionToLog); }
-        public DallaLor.ValidationResultDTO SaveHeight(DallaLor.HeightDTO heightDTO, int extensionToLog) { return GuardarObservacion(heightDTO, extensionToLog); }
-        public DallaLor.ValidationResultDTO SaveTemperature(DallaLor.TemperatureDTO temperatureDTO, int extensionToLog) { return GuardarObservacion(temperatureDTO, extensionToLog); }
-        public DallaLor.ValidationResultDTO SaveBloodPressure(DallaLor.BloodPressureDTO bloodPressureDTO, int extensionToLog) { return GuardarObservacion(bloodPressureDTO, extensionToLog); }
-        public DallaLor.ValidationResultDTO SaveOxygenAdministration(DallaLor.OxygenAdministrationDTO oxygenAdministrationDTO, int extensionToLog) { return GuardarObservacion(oxygenAdministrationDTO, extensionToLog); }
+        public ResiPlusWS_ObservationsService.ValidationResultDTO SavePosturalChanges(ResiPlusWS_ObservationsService.PosturalChangesDTO posturalChangesDTO, int extensionToLog) { return GuardarObservacion(posturalChangesDTO, extensionToLog); }
+        public ResiPlusWS_ObservationsService.ValidationResultDTO SaveBowelMovements(ResiPlusWS_ObservationsService.BowelMovementsDTO bowelMovementsDTO, int extensionToLog) { return GuardarObservacion(bowelMovementsDTO, extensionToLog); }
+        public ResiPlusWS_ObservationsService.ValidationResultDTO SaveFluidOutput(ResiPlusWS_ObservationsService.FluidOutputDTO fluidOutputDTO, int extensionToLog) { return GuardarObservacion(fluidOutputDTO, extensionToLog); }
+        public ResiPlusWS_ObservationsService.ValidationResultDTO SaveBloodSugar(ResiPlusWS_ObservationsService.BloodSugarDTO bloodSugarDTO, int extensionToLog) { return GuardarObservacion(bloodSugarDTO, extensionToLog); }
+        public ResiPlusWS_ObservationsService.ValidationResultDTO SaveFoodIntake(ResiPlusWS_ObservationsService.FoodIntakeDTO foodIntakeDTO, int extensionToLog) { return GuardarObservacion(foodIntakeDTO, extensionToLog); }
+        public ResiPlusWS_ObservationsService.ValidationResultDTO SaveWeight(ResiPlusWS_ObservationsService.WeightDTO weightDTO, int extensionToLog) { return GuardarObservacion(weightDTO, extensionToLog); }
+        public ResiPlusWS_ObservationsService.ValidationResultDTO SavePulseRate(ResiPlusWS_ObservationsService.PulseRateDTO pulseRateDTO, int extensionToLog) { return GuardarObservacion(pulseRateDTO, extensionToLog); }
+        public ResiPlusWS_ObservationsService.ValidationResultDTO SaveHeight(ResiPlusWS_ObservationsService.HeightDTO heightDTO, int extensionToLog) { return GuardarObservacion(heightDTO, extensionToLog); }
+        public ResiPlusWS_ObservationsService.ValidationResultDTO SaveTemperature(ResiPlusWS_ObservationsService.TemperatureDTO temperatureDTO, int extensionToLog) { return GuardarObservacion(temperatureDTO, extensionToLog); }
+        public ResiPlusWS_ObservationsService.ValidationResultDTO SaveBloodPressure(ResiPlusWS_ObservationsService.BloodPressureDTO bloodPressureDTO, int extensionToLog) { return GuardarObservacion(bloodPressureDTO, extensionToLog); }
+        public ResiPlusWS_ObservationsService.ValidationResultDTO SaveOxygenAdministration(ResiPlusWS_ObservationsService.OxygenAdministrationDTO oxygenAdministrationDTO, int extensionToLog) { return GuardarObservacion(oxygenAdministrationDTO, extensionToLog); }
 
-        public DallaLor.PosturalChangesDTO[] GetPosturalChangesObservations(int residentId, DateTime datetimeFrom, DateTime datetimeTo) { return LeerObservaciones<DallaLor.PosturalChangesDTO>(residentId, datetimeFrom, datetimeTo); }
-        public DallaLor.BowelMovementsDTO[] GetBowelMovementsObservations(int residentId, DateTime datetimeFrom, DateTime datetimeTo) { return LeerObservaciones<DallaLor.BowelMovementsDTO>(residentId, datetimeFrom, datetimeTo); }
-        public DallaLor.FluidOutputDTO[] GetFluidOutputObservations(int residentId, DateTime datetimeFrom, DateTime datetimeTo) { return LeerObservaciones<DallaLor.FluidOutputDTO>(residentId, datetimeFrom, datetimeTo); }
-        public DallaLor.FoodIntakeDTO[] GetFoodIntakeObservations(int residentId, DateTime datetimeFrom, DateTime datetimeTo) { return LeerObservaciones<DallaLor.FoodIntakeDTO>(residentId, datetimeFrom, datetimeTo); }
-        public DallaLor.WeightDTO[] GetWeightObservations(int residentId, DateTime datetimeFrom, DateTime datetimeTo) { return LeerObservaciones<DallaLor.WeightDTO>(residentId, datetimeFrom, datetimeTo); }
-        public DallaLor.PulseRateDTO[] GetPulseRateObservations(int residentId, DateTime datetimeFrom, DateTime datetimeTo) { return LeerObservaciones<DallaLor.PulseRateDTO>(residentId, datetimeFrom, datetimeTo); }
-        public DallaLor.HeightDTO[] GetHeightObservations(int residentId, DateTime datetimeFrom, DateTime datetimeTo) { return LeerObservaciones<DallaLor.HeightDTO>(residentId, datetimeFrom, datetimeTo); }
-        public DallaLor.BloodPressureDTO[] GetBloodPressureObservations(int residentId, DateTime datetimeFrom, DateTime datetimeTo) { return LeerObservaciones<DallaLor.BloodPressureDTO>(residentId, datetimeFrom, datetimeTo); }
-        public DallaLor.OxygenAdministrationDTO[] GetOxygenAdministrationObservations(int residentId, DateTime datetimeFrom, DateTime datetimeTo) { return LeerObservaciones<DallaLor.OxygenAdministrationDTO>(residentId, datetimeFrom, datetimeTo); }
-        public DallaLor.BloodSugarDTO[] GetLastBloodSugars(int residentId, int numberOfRecords) { return LeerObservaciones<DallaLor.BloodSugarDTO>(residentId, DateTime.MinValue, DateTime.MaxValue, numberOfRecords); }
-        public DallaLor.TemperatureDTO[] GetLastTemperatures(int residentId, int numberOfRecords) { return LeerObservaciones<DallaLor.TemperatureDTO>(residentId, DateTime.MinValue, DateTime.MaxValue, numberOfRecords); }
+        public ResiPlusWS_ObservationsService.PosturalChangesDTO[] GetPosturalChangesObservations(int residentId, DateTime datetimeFrom, DateTime datetimeTo) { return LeerObservaciones<ResiPlusWS_ObservationsService.PosturalChangesDTO>(residentId, datetimeFrom, datetimeTo); }
+        public ResiPlusWS_ObservationsService.BowelMovementsDTO[] GetBowelMovementsObservations(int residentId, DateTime datetimeFrom, DateTime datetimeTo) { return LeerObservaciones<ResiPlusWS_ObservationsService.BowelMovementsDTO>(residentId, datetimeFrom, datetimeTo); }
+        public ResiPlusWS_ObservationsService.FluidOutputDTO[] GetFluidOutputObservations(int residentId, DateTime datetimeFrom, DateTime datetimeTo) { return LeerObservaciones<ResiPlusWS_ObservationsService.FluidOutputDTO>(residentId, datetimeFrom, datetimeTo); }
+        public ResiPlusWS_ObservationsService.FoodIntakeDTO[] GetFoodIntakeObservations(int residentId, DateTime datetimeFrom, DateTime datetimeTo) { return LeerObservaciones<ResiPlusWS_ObservationsService.FoodIntakeDTO>(residentId, datetimeFrom, datetimeTo); }
+        public ResiPlusWS_ObservationsService.WeightDTO[] GetWeightObservations(int residentId, DateTime datetimeFrom, DateTime datetimeTo) { return LeerObservaciones<ResiPlusWS_ObservationsService.WeightDTO>(residentId, datetimeFrom, datetimeTo); }
+        public ResiPlusWS_ObservationsService.PulseRateDTO[] GetPulseRateObservations(int residentId, DateTime datetimeFrom, DateTime datetimeTo) { return LeerObservaciones<ResiPlusWS_ObservationsService.PulseRateDTO>(residentId, datetimeFrom, datetimeTo); }
+        public ResiPlusWS_ObservationsService.HeightDTO[] GetHeightObservations(int residentId, DateTime datetimeFrom, DateTime datetimeTo) { return LeerObservaciones<ResiPlusWS_ObservationsService.HeightDTO>(residentId, datetimeFrom, datetimeTo); }
+        public ResiPlusWS_ObservationsService.BloodPressureDTO[] GetBloodPressureObservations(int residentId, DateTime datetimeFrom, DateTime datetimeTo) { return LeerObservaciones<ResiPlusWS_ObservationsService.BloodPressureDTO>(residentId, datetimeFrom, datetimeTo); }
+        public ResiPlusWS_ObservationsService.OxygenAdministrationDTO[] GetOxygenAdministrationObservations(int residentId, DateTime datetimeFrom, DateTime datetimeTo) { return LeerObservaciones<ResiPlusWS_ObservationsService.OxygenAdministrationDTO>(residentId, datetimeFrom, datetimeTo); }
+        public ResiPlusWS_ObservationsService.BloodSugarDTO[] GetLastBloodSugars(int residentId, int numberOfRecords) { return LeerObservaciones<ResiPlusWS_ObservationsService.BloodSugarDTO>(residentId, DateTime.MinValue, DateTime.MaxValue, numberOfRecords); }
+        public ResiPlusWS_ObservationsService.TemperatureDTO[] GetLastTemperatures(int residentId, int numberOfRecords) { return LeerObservaciones<ResiPlusWS_ObservationsService.TemperatureDTO>(residentId, DateTime.MinValue, DateTime.MaxValue, numberOfRecords); }
         #endregion
 
         #region ProgressNotesService
-        public DallaLor.ValidationResultDTO CreateProgressNote(ResiPlusWS_ProgressNotesService.ProgressNoteDTO newProgressNoteDTO, int extensionToLog)
+        public ResiPlusWS_ObservationsService.ValidationResultDTO CreateProgressNote(ResiPlusWS_ProgressNotesService.ProgressNoteDTO newProgressNoteDTO, int extensionToLog)
         {
             ResiPlusWS_ProgressNotesService.ProgressNoteDTO nota = newProgressNoteDTO;
             string error = !ExisteResidente(nota.ResidentId) ? string.Format("El residente {0} no existe", nota.ResidentId)
@@ -363,7 +363,7 @@ namespace ResiPlusWS
             if (error == null)
                 _Datos.NotasSeguimiento.Add(nota);
             Registrar("CreateProgressNote(residente {0}, {1}, usuario {2}, extensión {3}): {4}", nota.ResidentId, nota.ProfessionalType, nota.User?.Id, extensionToLog, error ?? "guardada: " + nota.Description);
-            return new DallaLor.ValidationResultDTO { Errors = error == null ? new DallaLor.ValidationErrorDTO[0] : new[] { new DallaLor.ValidationErrorDTO { Message = error } } };
+            return new ResiPlusWS_ObservationsService.ValidationResultDTO { Errors = error == null ? new ResiPlusWS_ObservationsService.ValidationErrorDTO[0] : new[] { new ResiPlusWS_ObservationsService.ValidationErrorDTO { Message = error } } };
         }
 
         /// <summary>Todas las notas guardadas (el filtro del proxy no tiene miembros).</summary>

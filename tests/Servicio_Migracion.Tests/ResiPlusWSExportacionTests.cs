@@ -154,13 +154,13 @@ namespace Servicio_Migracion.Tests
 			return crear(enlace, new EndpointAddress("https://localhost:" + ResiPlusWSImportacionTests.Puerto + "/Services/" + servicio + "Service.svc"));
 		}
 
-		private static DallaLor.CustomObservationRecordDTO[] Registros(int tipo)
+		private static ResiPlusWS_ObservationsService.CustomObservationRecordDTO[] Registros(int tipo)
 		{
-			using (var c = Cliente((b, e) => new DallaLor.ObservationsServiceClient(b, e), "Observations"))
+			using (var c = Cliente((b, e) => new ResiPlusWS_ObservationsService.ObservationsServiceClient(b, e), "Observations"))
 				return c.GetRecordsCustomObservation(tipo, 1, DateTime.Today.AddDays(-1), DateTime.Now);
 		}
 
-		private static string Columna(DallaLor.CustomObservationRecordDTO registro, string clave)
+		private static string Columna(ResiPlusWS_ObservationsService.CustomObservationRecordDTO registro, string clave)
 		{
 			var columna = registro.Columns.Single(c => c.Key == clave);
 			return columna.StringValue ?? Convert.ToString(columna.NumericValue, System.Globalization.CultureInfo.InvariantCulture);
@@ -184,7 +184,7 @@ namespace Servicio_Migracion.Tests
 				e.Disparo(2, e.Residente, paseo, "Pasear", null, (2, paseo, "Por el jardín"));
 				e.Reiniciar();
 
-				using (var c = Cliente((b, en) => new DallaLor.ObservationsServiceClient(b, en), "Observations"))
+				using (var c = Cliente((b, en) => new ResiPlusWS_ObservationsService.ObservationsServiceClient(b, en), "Observations"))
 				{
 					var temperatura = c.GetLastTemperatures(1, 10).Single();
 					Assert.Equal((37.5f, 2, "Sin fiebre"), (temperatura.Value, temperatura.User.Id, temperatura.Comments));

@@ -189,9 +189,9 @@ namespace Servicio_Migracion.Tests
 				var guardadas = sustituto.Registro.ToString().Split('\n').Where(l => l.Contains("SaveTaskRecord(")).ToList();
 				Assert.Equal(3, guardadas.Count);
 				Assert.All(guardadas, l => Assert.EndsWith("guardada como Done", l.TrimEnd()));
-				using (var c = ResiPlusWSExportacionTests.Cliente((b, e) => new GalneBex.CareTasksServiceClient(b, e), "CareTasks"))
+				using (var c = ResiPlusWSExportacionTests.Cliente((b, e) => new ResiPlusWS_CareTasksService.CareTasksServiceClient(b, e), "CareTasks"))
 				{
-					var realizadas = c.GetTasks(2, DateTime.Today.AddDays(-1), DateTime.Today.AddDays(2), null, GalneBex.CareTasksTaskStatusDTO.Done);
+					var realizadas = c.GetTasks(2, DateTime.Today.AddDays(-1), DateTime.Today.AddDays(2), null, ResiPlusWS_CareTasksService.CareTasksTaskStatusDTO.Done);
 					Assert.Equal(new[] { 1001, 1002, 1003 }, realizadas.Select(x => x.Id).OrderBy(x => x));
 					Assert.Equal(2, realizadas.Single(x => x.Id == 1002).Records.Single().Fields.Single(f => f.Key == "TipoCambioPostural").IntegerValue);
 				}

@@ -1988,7 +1988,7 @@ namespace Servicio_Migracion.Clases
                             basicHttpBinding.ReaderQuotas.MaxArrayLength = Int32.MaxValue;
                             basicHttpBinding.Security.Mode = BasicHttpSecurityMode.Transport;
 
-                            using (var staffServiceClient = new WelneRex.StaffServiceClient(basicHttpBinding, endpointAddress))
+                            using (var staffServiceClient = new ResiPlusWS_StaffService.StaffServiceClient(basicHttpBinding, endpointAddress))
                             {
                                 staffServiceClient.Endpoint.Behaviors.Add(new ReaderQuotaExtension());
                                 using (new System.ServiceModel.OperationContextScope(staffServiceClient.InnerChannel))
@@ -2002,7 +2002,7 @@ namespace Servicio_Migracion.Clases
                                     System.ServiceModel.Web.WebOperationContext.Current.OutgoingRequest.Headers.Add("UserId", _UserId.ToString(CultureInfo.CurrentCulture));
                                     System.ServiceModel.Web.WebOperationContext.Current.OutgoingRequest.Headers.Add("SessionGuid", _SessionGuid.ToString());
 
-                                    var getStaffsFilter = new WelneRex.GetStaffMembersFilterDTO();
+                                    var getStaffsFilter = new ResiPlusWS_StaffService.GetStaffMembersFilterDTO();
                                     // Only active staff with categories are requested. The call
                                     // proves the session and the database accept a real query. Its
                                     // result is discarded.
