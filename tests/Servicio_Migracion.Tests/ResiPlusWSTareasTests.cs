@@ -11,7 +11,7 @@ namespace Servicio_Migracion.Tests
 	/// <summary>
 	/// Paso 4 de la migración ResiPlusWS (detrás de la licencia, con ImportarTareas puesto en la configuración):
 	/// motivos de acción de los tipos de observación propios, tareas y planes importados como avisos del anfitrión
-	/// (con el eco SAEvento_NuevoAvisoCreado, J4) y tareas realizadas en el anfitrión guardadas en ResiPlus.
+	/// (con el eco SAEvento_NuevoAvisoCreado) y tareas realizadas en el anfitrión guardadas en ResiPlus.
 	/// </summary>
 	public class ResiPlusWSTareasTests
 	{

@@ -8,7 +8,7 @@ using static Servicio_Migracion.Clases.ServicioMigracion;
 namespace Servicio_Migracion.Tests
 {
 	/// <summary>
-	/// J10: los tipos predefinidos de ResiPlus que el paso 4a de la migración por servicios web instala como motivos
+	/// Los tipos predefinidos de ResiPlus que el paso 4a de la migración por servicios web instala como motivos
 	/// de acción del anfitrión (scripts embebidos), sobre una base de datos nueva.
 	/// </summary>
 	public class TiposPredefinidosTests
