@@ -160,11 +160,11 @@ namespace Servicio_Migracion
 										string migracion = Migrador._DC.MIG_Migracions.Where(m=>m.Tabla == "TipoMotivoAccionParamListaValor" && m.IDQualeto == idParametro).Select(m=>m.Objeto).FirstOrDefault();
 										// A value below -10000 is read as an encoded ID:
 										// Substring(1, Length - 5) drops the first character and
-										// the last four, so "-1239999" becomes "23". Any other
+										// the last four, so "-23000" becomes "2". Any other
 										// value is used as it is.
 										if (Convert.ToInt32(migracion) < -10000)
 										{
-											//we need to remove leading -1 and trailing 9999
+											//we need to remove the leading minus sign and the trailing base ID
 											migracion = migracion.Substring(1, migracion.Length - 5);
 										}
 										// The same value is written into the string, decimal and
