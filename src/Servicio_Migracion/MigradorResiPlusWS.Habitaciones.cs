@@ -228,8 +228,8 @@ namespace Servicio_Migracion
                                                     // to the next free slot.
                                                     camaResiPlus.ID = 100000 + (i * 10000) +
                                                                       (int)objMigrable.IDObjetoAMigrar;
-                                                    for (int hueco = i + 1; lObjTmp.Any(x => ((PLA_Zona)x.ObjetoAMigrar).ID == camaResiPlus.ID); hueco++)
-                                                        camaResiPlus.ID = 100000 + (hueco * 10000) + (int)objMigrable.IDObjetoAMigrar;
+                                                    while (lObjTmp.Any(x => ((PLA_Zona)x.ObjetoAMigrar).ID == camaResiPlus.ID))
+                                                        camaResiPlus.ID += 10000;
                                                 }
                                                 catch (Exception e)
                                                 {
