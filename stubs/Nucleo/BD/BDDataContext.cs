@@ -40,7 +40,9 @@ namespace BD
                 if (rutaCreada != ruta && !File.Exists(ruta)) CrearBaseDeDatos(ruta);
                 rutaCreada = ruta;
             }
-            return new ConexionSqlite("Data Source=" + ruta + ";Version=3;Journal Mode=WAL");
+            // Varias lecturas abiertas a la vez, que SQLite admite: así LINQ to SQL no copia la lectura abierta a un
+            // DataTable, donde las columnas INTEGER serían Int64 y no se leerían como int.
+            return new ConexionSqlite("Data Source=" + ruta + ";Version=3;Journal Mode=WAL;MultipleActiveResultSets=True");
         }
 
         // Crea el archivo con el esquema y las filas de partida; se escribe aparte y se mueve al final.
