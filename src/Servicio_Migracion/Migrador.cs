@@ -2563,8 +2563,9 @@ namespace Servicio_Migracion
 
                 // GENERACIÓN DE LA CONTRASEÑA:
                 // Si no se encuentra usuario para el trabajador no se le asignará una contraseña ni usuario
+                // La contraseña es aleatoria: nadie la conoce hasta que se le asigna una en el servidor
                 if (usuario.Login != null)
-                    usuario.Password = PGContraseña.Encriptar(usuario.Login);
+                    usuario.Password = PGContraseña.Encriptar(Guid.NewGuid().ToString());
                 else
                     usuario.Password = null;
 

@@ -261,7 +261,7 @@ namespace Servicio_Migracion
 				Login = TRA_Trabajador.GeneraLogin(_DC, nombre, apellido1)
 			};
 			if (usuario.Login != null)
-				usuario.Password = PGContraseña.Encriptar(usuario.Login);
+				usuario.Password = PGContraseña.Encriptar(Guid.NewGuid().ToString());
 
 			TRA_Trabajador trabajador = new TRA_Trabajador
 			{

@@ -570,7 +570,7 @@ namespace Servicio_Migracion
 
 				// A prefix match also picks up the records of every zone below the removed one,
 				// because their keys extend its path.
-				var borrar = _DC.MIG_Migracions.Where(x => x.Objeto.StartsWith(codigo));
+				var borrar = _DC.MIG_Migracions.Where(x => x.Tabla == migType && x.Objeto.StartsWith(codigo));
 	
 				foreach (var z in borrar)
 				{
@@ -1067,10 +1067,11 @@ namespace Servicio_Migracion
 		private TRA_GrupoTrabajador GrupoDesdeTablaRHPro(DataRow row, Func<DataRow, object> GetIdGrupo)
 		{
 			var getgrupo = GetIdGrupo(row);
-			if (getgrupo == null) return null;
+			int idGrupo;
+			if (getgrupo == null || !int.TryParse(getgrupo.ToString(), out idGrupo)) return null;
 			
 			return _DC.TRA_GrupoTrabajadors
-				.SingleOrDefault(x => x.ID == int.Parse(getgrupo.ToString()));
+				.SingleOrDefault(x => x.ID == idGrupo);
 		}
 
 		private ACC_Perfil PerfilAccesoDesdeTablaRHPro(DataRow row, Func<DataRow, object> GetIdPerfil)
@@ -1078,10 +1079,11 @@ namespace Servicio_Migracion
 			dbg("# PerfilAccesoDesdeTablaRHPro");
 			object getacc = GetIdPerfil(row);
 			dbg("# getacc "+getacc);
-			if (getacc == null) return null;
+			int idPerfil;
+			if (getacc == null || !int.TryParse(getacc.ToString(), out idPerfil)) return null;
 			
 			return _DC.ACC_Perfils
-				.SingleOrDefault(x => x.ID == int.Parse(getacc.ToString()));
+				.SingleOrDefault(x => x.ID == idPerfil);
 		}
 
 

@@ -1,8 +1,10 @@
 using BD;
 using MigracionBase;
 using PGNucleo;
+using PGNucleo.Clases.Crypt;
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -39,9 +41,40 @@ namespace Servicio_Migracion.Tests
 			return codigo.Substring(0, 1) + codigo.PadRight(6) + nombre.PadRight(30) + documento.PadRight(10) + "19400101\r\n";
 		}
 
-		private static ServicioMigracionAccesos Migra(ConfiguracionMigracionAccesos configuracion, Servidor servidor)
+		/// <summary>
+		/// El ejemplo con, además, las zonas de las filas de Edificios (edificio, habitación y cama), la cama
+		/// asignada a cada cliente y los usuarios asociados al grupo y al perfil de acceso cuyo ID da la tabla.
+		/// </summary>
+		private class ServicioPlazasYGrupos : ServicioMigracionAccesos
 		{
-			var servicio = new ServicioMigracionAccesos { Configuracion = configuracion, Servidor = servidor };
+			public Dictionary<string, string> Edificios = new Dictionary<string, string>(), Grupos = new Dictionary<string, string>(), Perfiles = new Dictionary<string, string>();
+
+			private Func<DataRow, PLA_Zona> Nivel(string nombre, Zona tipo)
+			{
+				return fila => Edificios.ContainsKey(fila["CODIGO"].ToString())
+					? GetZona(fila, nombre == null ? Edificios[fila["CODIGO"].ToString()] : nombre + fila["CODIGO"], tipo) : null;
+			}
+
+			private static Func<DataRow, object> Codigo(Dictionary<string, string> codigos)
+			{
+				return fila => codigos.ContainsKey(fila["CODIGO"].ToString()) ? codigos[fila["CODIGO"].ToString()] : null;
+			}
+
+			protected override void ProcesaDatos()
+			{
+				base.ProcesaDatos();
+				ProcesaZonas("FTP", Nivel(null, Zona.Edificio), null, Nivel("Habitación ", Zona.Habitacion), Nivel("Cama ", Zona.Cama));
+				AsignaPlazasYaExistentes("FTP", Nivel(null, Zona.Edificio), null, Nivel("Habitación ", Zona.Habitacion), Nivel("Cama ", Zona.Cama), null, null, fila => fila["DOCUMENTO"].ToString());
+				AsociaGruposATrabajadoresDesdeTabla("FTP", Codigo(Grupos), fila => fila["CODIGO"], fila => fila["NOMBRE"], null);
+				AsociaAccesosATrabajadoresDesdeTabla("FTP", Codigo(Perfiles), fila => fila["CODIGO"], fila => fila["NOMBRE"], null, null);
+			}
+		}
+
+		private static ServicioMigracionAccesos Migra(ConfiguracionMigracionAccesos configuracion, Servidor servidor, ServicioMigracionAccesos servicio = null)
+		{
+			servicio = servicio ?? new ServicioMigracionAccesos();
+			servicio.Configuracion = configuracion;
+			servicio.Servidor = servidor;
 			servicio.Iniciar();
 			servicio.ProcesarEvento(new Eventos.PGEvento_LanzarMigracion { IDServicioMigracion = servicio.IDServicio });
 			return servicio;
@@ -75,6 +108,8 @@ namespace Servicio_Migracion.Tests
 					Assert.Equal(new DateTime(1940, 1, 1), Cliente(dc, "1000X").FechaNacimiento);
 					Assert.NotNull(Cliente(dc, "2000X"));
 					Assert.Equal("Perez", Usuario(dc, "3000X").Apellido1);
+					var usuario = dc.TRA_Trabajadors.Single(x => x.PAC_Persona.Documento == "3000X").PGT_Usuario;
+					Assert.NotEqual(PGContraseña.Encriptar(usuario.Login), usuario.Password);
 					Assert.NotNull(Usuario(dc, "4000X"));
 				}
 
@@ -95,6 +130,79 @@ namespace Servicio_Migracion.Tests
 			finally
 			{
 				File.Delete(archivo);
+			}
+		}
+
+		/// <summary>
+		/// Modo de prueba con el archivo dado y el servicio de zonas, plazas y grupos.
+		/// </summary>
+		private static void MigraPrueba(string contenido, ServicioPlazasYGrupos servicio)
+		{
+			var archivo = Path.Combine(Environment.CurrentDirectory, "ACCESOS.TXT");
+			try
+			{
+				File.WriteAllText(archivo, contenido);
+				Migra(new ConfiguracionMigracionAccesos { Origen = ConfiguracionMigracionAccesos.TipoOrigen.Prueba }, new Servidor(), servicio);
+			}
+			finally
+			{
+				File.Delete(archivo);
+			}
+		}
+
+		[Fact]
+		public void LaAsignacionDePlazaSoloSeLiberaCuandoSuClienteDejaLaCama()
+		{
+			var filas = Fila("C1", "Garcia Lopez, Ana", "1000X") + Fila("U3", "Perez Gil, Marta", "3000X");
+			MigraPrueba(filas, new ServicioPlazasYGrupos { Edificios = { ["C1"] = "Norte" } });
+			int idCliente, idPlaza;
+			using (var dc = new BDDataContext())
+			{
+				idCliente = Cliente(dc, "1000X").ID;
+				idPlaza = dc.PLA_Zonas.Single(x => x.Nombre == "Cama C1").IDPlaza.Value;
+				Assert.Equal(idPlaza, dc.PLA_AsignacionPlazas.Single(x => x.IDCliente == idCliente).IDPlaza);
+			}
+
+			// Un edificio que se llama como el ID de la plaza del cliente aparece y desaparece: sus registros
+			// empiezan como el de la asignación del cliente, que se queda.
+			MigraPrueba(filas, new ServicioPlazasYGrupos { Edificios = { ["C1"] = "Norte", ["U3"] = idPlaza.ToString() } });
+			MigraPrueba(filas, new ServicioPlazasYGrupos { Edificios = { ["C1"] = "Norte" } });
+			using (var dc = new BDDataContext())
+			{
+				Assert.Null(dc.PLA_Zonas.FirstOrDefault(x => x.Nombre == idPlaza.ToString()));
+				Assert.Null(dc.PLA_AsignacionPlazas.Single(x => x.IDCliente == idCliente).FechaFin);
+				Assert.NotNull(dc.PLA_Zonas.SingleOrDefault(x => x.ID == 1));
+			}
+
+			// El cliente deja la cama: se borra su asignación.
+			MigraPrueba(filas, new ServicioPlazasYGrupos());
+			using (var dc = new BDDataContext())
+				Assert.Empty(dc.PLA_AsignacionPlazas.Where(x => x.IDCliente == idCliente));
+		}
+
+		[Fact]
+		public void AsociacionesDesdeTablaSaltanLosCodigosQueNoSonNumeros()
+		{
+			var grupo = new TRA_GrupoTrabajador { Nombre = "Noche", PGT_Perfil = new PGT_Perfil { Nombre = "Noche" } };
+			var acceso = new ACC_Perfil { Nombre = "General" };
+			using (var dc = new BDDataContext())
+			{
+				dc.TRA_GrupoTrabajadors.InsertOnSubmit(grupo);
+				dc.ACC_Perfils.InsertOnSubmit(acceso);
+				dc.SubmitChanges();
+			}
+
+			// El primer usuario no tiene grupo ni perfil (el texto NULL).
+			MigraPrueba(Fila("U4", "Sanz Moreno, Luis", "4000X") + Fila("U3", "Perez Gil, Marta", "3000X"), new ServicioPlazasYGrupos
+			{
+				Grupos = { ["U4"] = "NULL", ["U3"] = grupo.ID.ToString() },
+				Perfiles = { ["U4"] = "NULL", ["U3"] = acceso.ID.ToString() }
+			});
+			using (var dc = new BDDataContext())
+			{
+				var marta = dc.TRA_Trabajadors.Single(x => x.PAC_Persona.Documento == "3000X");
+				Assert.Equal(grupo.PGT_Perfil.ID, marta.PGT_Usuario.PGT_Usuario_Perfils.Single().IDPerfil);
+				Assert.Equal(acceso.ID, dc.ACC_Personas.Single().IDPerfil);
 			}
 		}
 

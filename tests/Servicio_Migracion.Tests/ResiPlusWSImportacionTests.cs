@@ -205,6 +205,7 @@ namespace Servicio_Migracion.Tests
 				Assert.Equal(("Laura", "Pérez", "Gómez", "44556677E"), (laura.PAC_Persona.Nombre, laura.PAC_Persona.Apellido1, laura.PAC_Persona.Apellido2, laura.PAC_Persona.Documento));
 				Assert.Equal("Enfermería", dc.TRA_GrupoTrabajadors.Single().Nombre);
 				Assert.Equal("Enfermería", laura.PGT_Usuario.PGT_Usuario_Perfils.Single().PGT_Perfil.Nombre);
+				Assert.NotEqual(PGNucleo.Clases.Crypt.PGContraseña.Encriptar(laura.PGT_Usuario.Login), laura.PGT_Usuario.Password);
 			}
 		}
 
