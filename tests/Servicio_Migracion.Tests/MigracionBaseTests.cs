@@ -63,8 +63,9 @@ namespace Servicio_Migracion.Tests
 			protected override void ProcesaDatos()
 			{
 				base.ProcesaDatos();
-				ProcesaZonas("FTP", Nivel(null, Zona.Edificio), null, Nivel("Habitación ", Zona.Habitacion), Nivel("Cama ", Zona.Cama));
-				AsignaPlazasYaExistentes("FTP", Nivel(null, Zona.Edificio), null, Nivel("Habitación ", Zona.Habitacion), Nivel("Cama ", Zona.Cama), null, null, fila => fila["DOCUMENTO"].ToString());
+				Func<DataRow, PLA_Zona> edificio = Nivel(null, Zona.Edificio), habitacion = Nivel("Habitación ", Zona.Habitacion), cama = Nivel("Cama ", Zona.Cama);
+				ProcesaZonas("FTP", edificio, null, habitacion, cama);
+				AsignaPlazasYaExistentes("FTP", edificio, null, habitacion, cama, null, null, fila => fila["DOCUMENTO"].ToString());
 				AsociaGruposATrabajadoresDesdeTabla("FTP", Codigo(Grupos), fila => fila["CODIGO"], fila => fila["NOMBRE"], null);
 				AsociaAccesosATrabajadoresDesdeTabla("FTP", Codigo(Perfiles), fila => fila["CODIGO"], fila => fila["NOMBRE"], null, null);
 			}
